@@ -1,0 +1,186 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using XModemProtocol;
+using XModemProtocol.EventData;
+
+namespace TeldeNia.Services.XModem
+{
+    /// <summary>
+    /// SendFile blocks its thread for up to 20 s while it waits for the ready message. UI updates
+    /// are marshalled through Program.fMain.Invoke.
+    /// </summary>
+    public class XModemFileTransfer
+    {
+        private SerialPort _serialPort;
+        private AutoResetEvent readyEvent;
+        private AutoResetEvent transferReadyEvent;
+        private bool _doneTransfer;
+
+        public event EventHandler SystemReady;
+        public event EventHandler TransferReady;
+
+        /// <summary>
+        /// The request is this prefix, followed by Program.FileName and ".g". For example, "peca"
+        /// becomes "[ESP775]peca.g", and WriteLine appends the port's NewLine.
+        /// </summary>
+        private string _espCmd = "[ESP775]";
+        private string _runCmd = "[ESP220]";
+        /// <summary>
+        /// This is matched as a substring within a single ReadExisting chunk, so the whole message
+        /// must arrive in one read.
+        /// </summary>
+        private string _readyTransferMsg = "[MSG:Ready to transfer file]";
+
+        public XModemFileTransfer(SerialPort serialPort)
+        {
+            _serialPort = serialPort;
+            readyEvent = new AutoResetEvent(false);
+            transferReadyEvent = new AutoResetEvent(false);
+        }
+
+        public bool SendFile(string filePath, bool willRun)
+        {
+            try
+            {
+                MethodInvoker upd = delegate
+                {
+                    if (!Program.fSvgConverterProgress.Visible)
+                    {
+                        Program.fSvgConverterProgress.Show();
+                    }
+
+                    Program.fSvgConverterProgress.SetLabelStatusText("Enviando arquivo G-Code pela USB...");
+                    Program.fSvgConverterProgress.ProgressSVGChanged(0);
+                };
+
+                Program.fMain.Invoke(upd);
+
+                // The handler is attached before the command is written, so a fast reply is not
+                // missed.
+                _serialPort.DataReceived += SerialPort_DataReceived;
+
+                Console.WriteLine("Will send message to request transfer");
+
+                string espCommand = _espCmd + Program.FileName + ".g";
+                _serialPort.WriteLine(espCommand);
+                Console.WriteLine("Sent:" + espCommand);
+
+                if (!WaitForResponse(transferReadyEvent))
+                {
+                    Console.WriteLine("Failed to receive transfer ready confirmation.");
+                    return false;
+                }
+
+                // The handler is detached before XModem takes over the port, so ReadExisting does
+                // not consume protocol bytes.
+                _serialPort.DataReceived -= SerialPort_DataReceived;
+                Console.WriteLine("Starting transfer now.");
+
+                Stopwatch sw = Stopwatch.StartNew();
+                int packetsCount = 0;
+
+                var xmodem = new XModemCommunicator();
+                xmodem.Port = _serialPort;
+
+                xmodem.Completed += (s, e) =>
+                {
+                    Console.WriteLine("Operation completed.");
+                    MethodInvoker upd2 = delegate
+                    {
+                        // willRun only changes what the progress window shows.
+                        if (willRun)
+                        {
+                            Program.fSvgConverterProgress.SetLabelStatusText("A máquina iniciará o trabalho em alguns segundos...");
+                            Program.fSvgConverterProgress.ProgressSVGChanged(100);
+                        }
+                        else
+                        {
+                            Program.fSvgConverterProgress.Hide();
+                        }
+                    };
+
+                    Program.fMain.Invoke(upd2);
+                };
+
+                xmodem.Aborted += (s, e) =>
+                {
+                    Console.WriteLine("Operation Aborted.");
+                    MethodInvoker upd3 = delegate
+                    {
+                        Program.fSvgConverterProgress.SetLabelStatusText("Envio de arquivo G-Code cancelado.");
+                        Program.fSvgConverterProgress.ProgressSVGChanged(0);
+                    };
+
+                    Program.fMain.Invoke(upd3);
+                };
+                xmodem.PacketToSend += (s, e) =>
+                {
+                    // Skips until PacketsBuilt has set the total, which avoids a division by zero.
+                    // With 50 packets, packet 10 gives 20.
+                    if (packetsCount == 0)
+                    {
+                        return;
+                    }
+                    int progress = (100 * e.PacketNumber) / packetsCount;
+                    Console.WriteLine("S: " + progress);
+                    Console.WriteLine(e.PacketToSend.Count());
+
+                    MethodInvoker upd4 = delegate
+                    {
+                        Program.fSvgConverterProgress.ProgressSVGChanged(progress);
+                    };
+
+                    Program.fMain.Invoke(upd4);
+                };
+
+                xmodem.PacketsBuilt += (s, e) =>
+                {
+                    Console.WriteLine("e.Packets.Count: " + e.Packets.Count);
+                    packetsCount = e.Packets.Count;
+                };
+
+                xmodem.Data = File.ReadAllBytes(filePath);
+
+                xmodem.Send();
+                // Any state other than Cold after Send is cancelled. The true result means only
+                // that the handshake succeeded and nothing threw.
+                if (xmodem.State != XModemStates.Cold)
+                {
+                    xmodem.CancelOperation();
+                }
+
+                sw.Stop();
+                Console.WriteLine("Upload time (ms): " + sw.ElapsedMilliseconds);
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("An error occurred: " + ex.Message);
+                return false;
+            }
+        }
+
+        private bool WaitForResponse(AutoResetEvent autoResetEvent)
+        {
+            return autoResetEvent.WaitOne(20000); // Wait for response
+        }
+
+        private void SerialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        {
+            string data = _serialPort.ReadExisting();
+            Console.Write(data);
+            if (data.Contains(_readyTransferMsg))
+            {
+                // Raised on the serial port's event thread, not on the UI thread.
+                TransferReady?.Invoke(this, EventArgs.Empty);
+                transferReadyEvent.Set();
+            }
+        }
+    }
+}

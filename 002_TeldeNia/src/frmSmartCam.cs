@@ -1,0 +1,119 @@
+using System;
+using System.Windows.Forms;
+using TeldeNia.Services;
+using TeldeNia.Vision;
+using Emgu.CV;
+using Emgu.CV.Structure;
+using DueLaser;
+using System.IO;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Emgu.CV.CvEnum;
+using DevExpress.XtraEditors;
+
+namespace TeldeNia
+{
+    public partial class frmSmartCam : XtraForm
+    {
+        public frmSmartCam()
+        {
+            InitializeComponent();
+            panWait.Caption = "Procurando câmera!";
+        }
+
+
+        private void simpleButton5_Click(object sender, EventArgs e)
+        {
+            Globals.TelraVik.fCamera.ShowDialog();
+            this.Close();
+        }
+
+        private void frmSmartCam_Load(object sender, EventArgs e)
+        {
+            // The search starts only when no camera is known yet; the timer then polls
+            // CameraFound.
+            if (!CameraApi.CameraFound)
+                CameraApi.SearchForCamera();
+        }
+
+        private void timCameraFound_Tick(object sender, EventArgs e)
+        {
+            panWait.Visible = !CameraApi.CameraFound;
+        }
+
+        private void btnSmartCut_Click(object sender, EventArgs e)
+        {
+            // Stopped during the scan because a tick would hide panWait whenever a camera is
+            // found. Both branches below re-enable it.
+            timCameraFound.Enabled = false;
+            panWait.Caption = "Scaneando area de trabalho!";
+            panWait.Visible = true;
+            // Runs on a thread-pool thread, so every control change goes through Invoke.
+            Task.Factory.StartNew(() =>
+            {
+                var image = DalreRenV2.GetImageDone();
+                if (image != null)
+                {
+                    Invoke(new Action(() =>
+                    {
+                        panWait.Caption = "Processando imagem!";
+                        panWait.Invalidate();
+                    }));
+                    image = DalreRenV2.ApplyFilter(image).Convert<Bgr, Byte>();
+                    var contours = DalreRenV2.GetContourFromImage(image,true, DalreRenV2.Configuration.Values.MinWidth, DalreRenV2.Configuration.Values.MaxWidth, true);
+                    // All-white canvas with the contours filled black, giving the tracer solid
+                    // shapes on a white ground.
+                    var image2 = image.CopyBlank();
+                    CvInvoke.BitwiseNot(image2, image2);
+                    CvInvoke.FillPoly(image2, contours, new MCvScalar());
+                     // The mask is resized to 550 by 250 mm through MilimeterToPX before tracing.
+                     int pxWidth = DalreRenV2.MilimeterToPX(550);
+                     int pxHeight = DalreRenV2.MilimeterToPX(250);
+                    image2 = image2.Resize(pxWidth, pxHeight, Inter.Area);
+                    // Cleared first so paths from an earlier scan are not added to this one.
+                    DueLaser.Trace.Clear();
+                    frmCamera.ListOfPathes.Clear();
+                    DueLaser.Trace.DueLaser_Trace(image2.ToBitmap(), frmCamera.ListOfPathes);
+                    var svg = DueLaser.Trace.getSVG("DalreRen", 1, 100);
+                    // SpecialFolderOption.Create makes the folder if it is missing. Both files are
+                    // deleted once conversion finishes.
+                    var path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "\\temp.svg";
+                    var path2 = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "\\temp.g";
+                    var file = new StreamWriter(path);
+                    file.WriteLine(svg);
+                    file.Flush();
+                    file.Close();
+                    Invoke(new Action(() =>
+                    {
+                        panWait.Caption = "Gerando G-Code!";
+                        panWait.Invalidate();
+                    }));
+                    // Reads the SVG at path and writes G-code to path2, with the same 1 and 100
+                    // passed to getSVG.
+                    Utils.Gcode.ConvertSvgToGcode(path, 1, 100, path2, false, true);
+                    Invoke(new Action(() =>
+                    {
+                        panWait.Caption = "Finalizado!";
+                        panWait.Invalidate();
+                    }));
+                    File.Delete(path);
+                    File.Delete(path2);
+                    Invoke(new Action(() =>
+                    {
+                        panWait.Visible = false;
+                        timCameraFound.Enabled = true;
+                    }));
+                }
+                else
+                {
+                    Invoke(new Action(() =>
+                    {
+                        panWait.Visible = false;
+                        timCameraFound.Enabled = true;
+                    }));
+                    MessageBox.Show("Erro ao obter imagem, tente reiniciar a câmera.");
+                }
+            });
+        }
+    }
+}
