@@ -3,12 +3,12 @@ using Nancy.ModelBinding;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using TeldeNia.Dtos.GcodeFiles;
+using static TeldeNia.Dtos.GcodeFiles;
 using TeldeNia.Globals;
 using TeldeNia.Services;
 using TeldeNia.Utils;
 using TeldeNia.DialogForms;
-using TeldeNia.Dtos.Connection;
+using static TeldeNia.Dtos.Connection;
 
 namespace TeldeNia
 {

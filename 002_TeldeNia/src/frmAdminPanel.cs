@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
 using TeldeNia.Dtos;
-using TeldeNia.Dtos.Users;
+using static TeldeNia.Dtos.Users;
 using TeldeNia.Interfaces;
 using TeldeNia.Services;
 

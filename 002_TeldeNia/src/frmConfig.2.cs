@@ -19,7 +19,7 @@ using DevExpress.XtraPrinting;
 using System.Net.Http;
 using System.Net.Http.Formatting;
 using Newtonsoft.Json;
-using static TeldeNia.Globals;
+using TeldeNia.Globals;
 using System.Media;
 using Emgu.CV.CvEnum;
 using Emgu.CV;
@@ -340,7 +340,7 @@ namespace TeldeNia
         {
             // Flashing needs an identified model, because the model picks the firmware folder.
             DueMachine machineType = CurrentMachine();
-            if (machineType == DueMachine.na)
+            if (machineType == DueMachine.none)
             {
                 XtraMessageBox.Show("A máquina não foi identificada.", "Erro");
                 return;

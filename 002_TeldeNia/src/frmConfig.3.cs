@@ -11,6 +11,7 @@ namespace TeldeNia
     {
         /// <summary>
         /// The order of these members must match the order of the items in cmbUnidadeEixo.
+        /// Declaration order sets the numeric values: mm is 0, cm is 1.
         /// </summary>
         public enum UnidadeEixo
         {

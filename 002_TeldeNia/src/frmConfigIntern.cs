@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
-using TeldeNia.Dtos.Connection;
+using static TeldeNia.Dtos.Connection;
 using TeldeNia.Services;
 
 namespace TeldeNia

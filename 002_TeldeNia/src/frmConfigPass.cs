@@ -2,7 +2,7 @@ using System;
 using System.Net.Http;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using TeldeNia.Dtos.Users;
+using static TeldeNia.Dtos.Users;
 using TeldeNia.Services;
 using Newtonsoft.Json;
 using Nancy.Json;

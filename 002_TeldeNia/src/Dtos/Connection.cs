@@ -1,4 +1,3 @@
-using CefSharp.DevTools.Debugger;
 
 namespace TeldeNia.Dtos
 {

@@ -1,4 +1,3 @@
-using CefSharp.DevTools.CacheStorage;
 
 namespace TeldeNia.Dtos
 {

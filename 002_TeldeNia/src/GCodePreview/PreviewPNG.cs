@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Threading;
 using TeldeNia.Utils;
+using File = System.IO.File;
 
 namespace TeldeNia.GCodePreview
 {

@@ -187,6 +187,27 @@ namespace TeldeNia.Properties {
             }
         }
         
+        public static System.Drawing.Bitmap dueink_icon_small {
+            get {
+                object obj = ResourceManager.GetObject("dueink_icon_small", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap dueink_icon_small_tb {
+            get {
+                object obj = ResourceManager.GetObject("dueink_icon_small_tb", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap duelaser_small_tb {
+            get {
+                object obj = ResourceManager.GetObject("duelaser_small_tb", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         public static System.Drawing.Bitmap zalrirel_icon_small {
             get {
                 object obj = ResourceManager.GetObject("zalrirel_icon_small", resourceCulture);
@@ -359,6 +380,13 @@ namespace TeldeNia.Properties {
             get {
                 object obj = ResourceManager.GetObject("moveup", resourceCulture);
                 return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap OblaviaSmall {
+            get {
+                object obj = ResourceManager.GetObject("OblaviaSmall", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         

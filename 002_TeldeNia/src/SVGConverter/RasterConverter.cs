@@ -12,7 +12,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using SkiaSharp;
-using GCodeCommon;
 
 namespace TeldeNia.SVGConverter
 {

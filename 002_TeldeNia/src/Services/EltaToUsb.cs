@@ -11,6 +11,7 @@ using TeldeNia.LaserGRBL;
 using TeldeNia.ComWrapper;
 using TeldeNia.Services.XModem;
 using TeldeNia.Utils;
+using File = System.IO.File;
 
 
 

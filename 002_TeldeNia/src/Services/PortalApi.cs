@@ -1,5 +1,5 @@
 using TeldeNia.Dtos;
-using TeldeNia.Dtos.Users;
+using static TeldeNia.Dtos.Users;
 using TeldeNia.Utils;
 using Newtonsoft.Json;
 using System;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using TeldeNia.Dtos.Users;
+using static TeldeNia.Dtos.Users;
 using TeldeNia.Services;
 
 namespace TeldeNia.UserControls

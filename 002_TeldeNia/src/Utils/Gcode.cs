@@ -13,7 +13,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using Color = System.Drawing.Color;
-using File = DueLaser.File;
+using File = TeldeNia.Utils.File;
 
 namespace TeldeNia.Utils {
 
@@ -50,7 +50,7 @@ namespace TeldeNia.Utils {
             GCodeCommon.AppendHeaderFooter(ref gcode);
             stopWatchSvg.Stop();
             if (gcodePath != "")
-                DueLaser.File.SaveStringToFile(gcodePath, gcode);
+                File.SaveStringToFile(gcodePath, gcode);
             if (showWorkspace)
                 OpenGcodeFileInWorkspace(gcodePath);
             if (runDirectly)

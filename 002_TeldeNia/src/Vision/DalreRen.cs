@@ -16,6 +16,9 @@ using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
 using Emgu.CV.Util;
 using System.Drawing.Drawing2D;
+using ScaleAttr = TeldeNia.Vision.Geometry.DalreRenScaleAttr;
+using BackgroundDimensions = TeldeNia.Vision.Geometry.DalreRenBackgroundDimensions;
+using AreaPoint = TeldeNia.Vision.Geometry.DalreRenAreaPoint;
 
 namespace TeldeNia.Vision
 {

@@ -3,6 +3,7 @@ using TeldeNia.Services;
 using TeldeNia.SVGConverter;
 using TeldeNia.Utils;
 using TeldeNia.Vision.Geometry;
+using AreaPoint = TeldeNia.Vision.Geometry.DalreRenAreaPoint;
 using Emgu.CV;
 using Emgu.CV.Structure;
 using Emgu.CV.Util;

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Localization;
+using DevExpress.Utils.Filtering.Internal;
+using ManagedWinapi.Windows;
+using Nancy.Hosting.Self;
+using TeldeNia.DialogForms;
+using TeldeNia.Globals;
+using TeldeNia.Utils;
+using TeldeNia.Vision.Geometry;
+using static TeldeNia.Dtos.ConnectionEsp32;
+using static TeldeNia.Dtos.EltaTo;
+
+namespace TeldeNia
+{
+    /// <summary>
+    /// Ponto de entrada e estado compartilhado da aplicação.
+    /// </summary>
+    public static class Program
+    {
+        #region Estado do trabalho
+        public static string FileName = "ultimo";
+        public static string SvgPath = "";
+        public static string TempSvgPath = Path.Combine(Path.GetTempPath(), "EltaToFiles", "temp.svg");
+        public static bool EixoRotativo = false;
+        public static string Resolution = "";
+        public static string FileToOpen = "";
+        public static bool EnableM20M21 = false;
+        public static string FrameInfo = "";
+        public static string FrameInfoBuffer = "";
+        public static string EstimatedTime = "";
+        public static bool PhotoDownloaded = false;
+        public static DalreRenBackgroundDimensions BackgroundDimensions = new DalreRenBackgroundDimensions(0, 0);
+        #endregion
+
+        #region Estado da máquina
+        public static Position FlowPosition = new Position();
+        public static FlowSensorsValues FlowSensors = new FlowSensorsValues();
+        public static string FlowState = "Fechado";
+        public static int PrintProgress = 0;
+        public static string UserCmdInputBuffer = "";
+        public static bool UserPaused = false;
+        public static bool IsAdmin = false;
+        public static List<CancellationTokenSource> SearchTasksTokens = new List<CancellationTokenSource>();
+        public static ObservableValue<FlowApList> UsbWifiList = new ObservableValue<FlowApList>();
+        #endregion
+
+        #region Portal
+        public static Color PortalPrimaryColor = Color.FromArgb(243, 146, 0);
+        public static Color PortalDarkPrimaryColor = Color.FromArgb(200, 110, 0);
+        public static Color PortalLightPrimaryColor = Color.FromArgb(255, 190, 90);
+        #endregion
+
+        /// <summary>
+        /// Janela do Studio, quando ele está aberto; pode ser null.
+        /// </summary>
+        public static SystemWindow sys_window;
+
+        #region Formulários
+        public static frmToolbar fMain;
+        public static frmConfig fConfig;
+        public static frmSvgConverterProgress fSvgConverterProgress;
+        public static frmGCodeProgress fGCodeProgress;
+        public static frmPreviewGcode fPreviewGcode;
+        public static frmDownloadProjectProgress fDownloadProjectProgress;
+        public static XtraForm fPortalSelmeVio;
+        #endregion
+
+        /// <summary>
+        /// Sensores lidos do relatório de status da máquina.
+        /// </summary>
+        public class FlowSensorsValues
+        {
+            public float therm;
+            public int level;
+            public float flowrate;
+        }
+
+        /// <summary>
+        /// Valor que avisa quem assina ValueChanged quando é trocado.
+        /// </summary>
+        public class ObservableValue<T>
+        {
+            private T _value;
+            public event EventHandler ValueChanged;
+
+            public T Value
+            {
+                get { return _value; }
+                set
+                {
+                    _value = value;
+                    ValueChanged?.Invoke(null, EventArgs.Empty);
+                }
+            }
+        }
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            UserLookAndFeel.Default.SetSkinStyle("DevExpress Dark Style");
+
+            GridLocalizer.Active = new Localization.PtBr_GridControlLocalizer();
+            FilterPanelLocalizer.Active = new Localization.PtBr_FilterPanelLocalizer();
+            FilterUIElementLocalizer.Active = new Localization.PtBr_FilterUIElementLocalizer();
+
+            // DueConfiguration salva em %TEMP%\EltaToFiles, que precisa existir antes.
+            Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "EltaToFiles"));
+            TelraVik.DueConfiguration = new DueConfiguration();
+
+            fMain = new frmToolbar();
+            Dtos.Connection.Global.fToolbar = fMain;
+            fConfig = new frmConfig();
+            fSvgConverterProgress = new frmSvgConverterProgress();
+            fGCodeProgress = new frmGCodeProgress();
+            fPreviewGcode = new frmPreviewGcode();
+            fDownloadProjectProgress = new frmDownloadProjectProgress();
+            // Os serviços chamam Invoke a partir de outras threads: os handles precisam existir.
+            foreach (Form form in new Form[] { fMain, fConfig, fSvgConverterProgress, fGCodeProgress, fPreviewGcode, fDownloadProjectProgress })
+            {
+                var handle = form.Handle;
+            }
+
+            sys_window = FindStudioWindow();
+
+            using (var host = new NancyHost(new Uri("http://127.0.0.1:3777/"), typeof(DSServiceModule)))
+            {
+                host.Start();
+                Application.Run(fMain);
+            }
+        }
+
+        /// <summary>
+        /// A janela principal do Studio (Inkscape), se ele estiver rodando.
+        /// </summary>
+        private static SystemWindow FindStudioWindow()
+        {
+            var studio = Process.GetProcessesByName("inkscape").FirstOrDefault();
+            return studio == null ? null : new SystemWindow(studio);
+        }
+    }
+}

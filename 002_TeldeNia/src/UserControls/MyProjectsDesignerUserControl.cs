@@ -1,0 +1,15 @@
+using System;
+using DevExpress.XtraEditors;
+
+namespace TeldeNia.UserControls
+{
+    /// <summary>
+    /// Projetos do designer.
+    /// </summary>
+    public class MyProjectsDesignerUserControl : XtraUserControl
+    {
+        public MyProjectsDesignerUserControl(Action<int> onClickProjectInfo)
+        {
+        }
+    }
+}
