@@ -23,5 +23,32 @@ namespace TeldeNia.Properties {
                 return ((string)(this["PortalSelmeVioConnectionString"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("10.3.3.1")]
+        public string MachineIp {
+            get {
+                return ((string)(this["MachineIp"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.cutportal.example")]
+        public string PortalUrl {
+            get {
+                return ((string)(this["PortalUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://brasilapi.com.br/api/banks/v1/")]
+        public string BankApiUrl {
+            get {
+                return ((string)(this["BankApiUrl"]));
+            }
+        }
     }
 }

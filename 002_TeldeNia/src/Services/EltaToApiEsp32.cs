@@ -35,7 +35,7 @@ namespace TeldeNia.Services
         private static readonly HttpClient httpClient = new HttpClient();
         public static bool Connected = false;
         public static string ApSsid = "";
-        public static string Ip = "10.3.3.1";
+        public static string Ip = Properties.Settings.Default.MachineIp;
         public static string FW_Version = "";
         public static string FW_Build = "";
         public static string FW_TargetTelraVikVersion = "";

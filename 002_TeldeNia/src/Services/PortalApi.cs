@@ -39,7 +39,7 @@ namespace TeldeNia.Services
 
         static PortalApi()
         {
-            BASE_URL = "https://api.cutportal.example";
+            BASE_URL = Properties.Settings.Default.PortalUrl;
             HttpClient = new HttpClient { BaseAddress = new Uri(BASE_URL) };
         }
 

@@ -32,8 +32,8 @@ namespace TeldeNia.Services
                 { onError?.Invoke(new IOException("Erro ao apagar arquivo existente antes do download.", ex)); return; }
             }
 
-            // This host repeats PortalApi's BASE_URL, so both must change together.
-            string url = $"https://api.cutportal.example/projects/{projectId}/file";
+            // The same PortalUrl setting as PortalApi's BASE_URL.
+            string url = $"{Properties.Settings.Default.PortalUrl}/projects/{projectId}/file";
 
             var wc = new WebClient();
             wc.Headers[HttpRequestHeader.Authorization] = "Bearer " + userToken;
