@@ -7,6 +7,8 @@ dotnet build TeldeNia.sln -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
 
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: *//')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The tests keep their files (%TEMP%\EltaToFiles, connections.xml ...) apart from the user's.
+export TMPDIR="$(mktemp -d)"
 mkdir -p tests/TestResults
 rm -f tests/TestResults/results.xml
 MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll \

@@ -62,6 +62,12 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         public FormIconOptions IconOptions { get; }
 
+        // Mono's WinForms has no Control.DeviceDpi: the screen's DPI, as the form sees it.
+        public new int DeviceDpi
+        {
+            get { using (var g = CreateGraphics()) return (int)g.DpiX; }
+        }
+
         void ApplyIcon()
         {
             try { Icon = Icon.FromHandle(((Bitmap)IconOptions.Image).GetHicon()); }
@@ -346,6 +352,13 @@ namespace DevExpress.XtraEditors
         {
             get { return SelectedItem ?? Text; }
             set { editValue = value; ShowEditValue(); }
+        }
+
+        // As in DevExpress, a value that is not among the items is still the editor's value.
+        public new object SelectedItem
+        {
+            get { return editValue ?? base.SelectedItem; }
+            set { EditValue = value; }
         }
 
         internal void ShowEditValue()
