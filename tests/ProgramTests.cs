@@ -36,7 +36,7 @@ namespace Tests
         [Fact]
         public void ProgramStartsAndEveryWindowOpens()
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TeldeNia.exe");
+            string exe = Path.Combine(Stands.Bin, "TeldeNia.exe");
             using (var program = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false }))
             {
                 string answer = null;

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
+using System.Xml.Linq;
 
 namespace Tests
 {
@@ -12,12 +13,31 @@ namespace Tests
     /// </summary>
     public static class Stands
     {
-        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+        /// <summary>The folder of the tests' build (the runner may run them in its own folder).</summary>
+        public static readonly string Bin = Path.GetDirectoryName(typeof(Stands).Assembly.Location);
+        private static readonly string Root = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", ".."));
         private static Process _machine, _portal;
+        private static bool _settings;
+
+        /// <summary>
+        /// The program's settings from Tests.dll.config (the loopback addresses): Mono's settings provider reads only the
+        /// entry assembly's config file, which a test domain has not, and would keep the defaults (fixed addresses).
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        public static void Settings()
+        {
+            if (_settings) return;
+            _settings = true;
+            var settings = (System.Configuration.SettingsBase)typeof(TeldeNia.DataSets.PortalSelmeVioDataSet).Assembly
+                .GetType("TeldeNia.Properties.Settings").GetProperty("Default").GetValue(null);
+            foreach (var setting in XDocument.Load(typeof(Stands).Assembly.Location + ".config").Descendants("setting"))
+                settings[(string)setting.Attribute("name")] = (string)setting.Element("value");
+        }
 
         /// <summary>The machine: HTTP 127.0.0.1:80, WebSocket :81 and the serial side at /dev/ttyUSB0.</summary>
         public static void Machine()
         {
+            Settings();
             if (_machine == null)
                 _machine = Start(Path.Combine(Root, "stubs", "machine", "bin", "Debug", "net48", "machine.exe"), "--serial /dev/ttyUSB0", 80);
         }
@@ -25,6 +45,7 @@ namespace Tests
         /// <summary>The portal and the bank lookup on 127.0.0.1:5080.</summary>
         public static void Portal()
         {
+            Settings();
             if (_portal == null)
                 _portal = Start(Path.Combine(Root, "stubs", "portal", "bin", "Debug", "net48", "PortalStub.exe"), "", 5080);
         }
@@ -37,7 +58,7 @@ namespace Tests
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true
             });
-            AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { process.Kill(); } catch { } };
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch { } };
             for (int i = 0; i < 200 && !Listening(port); i++)
                 Thread.Sleep(100);
             return process;
@@ -56,4 +77,11 @@ namespace Tests
             }
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>Runs Stands.Settings as the test assembly loads, before any test touches the program's settings.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }

@@ -10,14 +10,21 @@ runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 # The tests keep their files (%TEMP%\EltaToFiles, connections.xml ...) apart from the user's.
 export TMPDIR="$(mktemp -d)"
 mkdir -p tests/TestResults
-rm -f tests/TestResults/results.xml
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll \
-  -noshadow -parallel none -xml tests/TestResults/results.xml
-rc=$?
-
-attr() { grep -o "<assembly [^>]*" tests/TestResults/results.xml 2>/dev/null | grep -o " $1=\"[0-9]*\"" | grep -o '[0-9]*' | head -n 1; }
-passed=$(attr passed); failed=$(attr failed); errors=$(attr errors)
-passed=${passed:-0}; failed=$(( ${failed:-0} + ${errors:-0} ))
-[ "$rc" -ne 0 ] && [ "$failed" -eq 0 ] && failed=1
+rm -f tests/TestResults/*.xml
+# Each test class runs in a Mono process of its own (WinForms keeps per-process state), each bounded in time.
+# The machine stand-in's serial side is a pseudo-terminal: the shim lets Mono's SerialPort open it.
+passed=0; failed=0
+for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/*.cs | awk '{print $3}' | sort); do
+  xml="tests/TestResults/$class.xml"
+  MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/machine/bin/Debug/net48/libptyshim.so" timeout 600 xvfb-run -a mono "$runner" \
+    tests/bin/Debug/net48/Tests.dll -noshadow -noappdomain -verbose -parallel none -class "Tests.$class" -xml "$xml"
+  rc=$?
+  attr() { grep -o "<assembly [^>]*" "$xml" 2>/dev/null | grep -o " $1=\"[0-9]*\"" | grep -o '[0-9]*' | head -n 1; }
+  p=$(attr passed); f=$(attr failed); e=$(attr errors)
+  p=${p:-0}; f=$(( ${f:-0} + ${e:-0} ))
+  # A crash or a hang leaves no count: the class counts as one failure.
+  [ "$rc" -ne 0 ] && [ "$f" -eq 0 ] && f=1
+  passed=$((passed + p)); failed=$((failed + f))
+done
 echo "$passed passed, $failed failed"
-[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ]
+[ "$failed" -eq 0 ]

@@ -130,6 +130,13 @@ namespace TeldeNia
             {
                 var handle = form.Handle;
             }
+            fMain.Connections.StartSearchThreads();
+
+            // USB: o núcleo GRBL da FlowUsbConnection; a busca pela porta e o laço da conexão rodam
+            // num timer, um passo por vez (a busca pode levar segundos por porta).
+            Services.FlowUsbConnection.Core = new LaserGRBL.GrblCore(fMain);
+            Services.FlowUsbConnection.currentWrapper = ComWrapper.WrapperType.UsbSerial;
+            usbTimer = new System.Threading.Timer(UsbTimer_Tick, null, 2000, 2000);
 
             sys_window = FindStudioWindow();
 
@@ -137,6 +144,31 @@ namespace TeldeNia
             {
                 host.Start();
                 Application.Run(fMain);
+            }
+            fMain.Connections.CancelSearchThreads();
+        }
+
+        private static System.Threading.Timer usbTimer;
+        private static bool usbLoopStarted;
+
+        /// <summary>
+        /// Procura a máquina pela USB e, a cada nova conexão, inicia o ConnectionLoop (que termina
+        /// quando UsbFound volta a false).
+        /// </summary>
+        private static void UsbTimer_Tick(object state)
+        {
+            if (!Monitor.TryEnter(usbTimer))
+                return;
+            try
+            {
+                Services.FlowUsbConnection.FindFlowOnUsb();
+                if (Services.FlowUsbConnection.UsbFound && !usbLoopStarted)
+                    Services.FlowUsbConnection.ConnectionLoop();
+                usbLoopStarted = Services.FlowUsbConnection.UsbFound;
+            }
+            finally
+            {
+                Monitor.Exit(usbTimer);
             }
         }
 

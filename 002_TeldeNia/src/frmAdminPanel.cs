@@ -777,7 +777,7 @@ namespace TeldeNia {
             // authorColumn
             // 
             this.authorColumn.Caption = "Autor";
-            this.authorColumn.FieldName = "user";
+            this.authorColumn.FieldName = "designerUser";
             this.authorColumn.Name = "authorColumn";
             this.authorColumn.Visible = true;
             this.authorColumn.VisibleIndex = 2;
@@ -970,7 +970,7 @@ namespace TeldeNia {
             // gridColumn6
             // 
             this.gridColumn6.Caption = "Tipo de usuário";
-            this.gridColumn6.FieldName = "userType";
+            this.gridColumn6.FieldName = "type";
             this.gridColumn6.Name = "gridColumn6";
             this.gridColumn6.Visible = true;
             this.gridColumn6.VisibleIndex = 5;

@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using MySqlConnector;
 using System;
 using System.Windows.Forms;
 
@@ -21,8 +22,15 @@ namespace TeldeNia
             if (XtraMessageBox.Show("Deseja realmente alterar as informações?", "Confirmação", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 // Sends the table's added, changed and deleted rows; answering No leaves those
-                // edits pending in the DataSet.
-                bancosTableAdapter.Update(portalSelmeVioDataSet.Bancos);
+                // edits pending in the DataSet, and so does a save the database refuses.
+                try
+                {
+                    bancosTableAdapter.Update(portalSelmeVioDataSet.Bancos);
+                }
+                catch (MySqlException ex)
+                {
+                    XtraMessageBox.Show(ex.Message, "Erro ao salvar");
+                }
             }
         }
     }

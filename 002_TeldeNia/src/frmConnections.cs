@@ -280,9 +280,9 @@ namespace TeldeNia
                 // Rows.Add appends, so the new row is always the last one.
                 var lastRow = ds.Tables[0].Rows[ds.Tables[0].Rows.Count - 1];
 
-                if (deviceIp == "10.3.3.1") //Controladora LaserAPI
+                if (deviceIp == Properties.Settings.Default.MachineIp) //Controladora LaserAPI
                 {
-                    if (EltaToApiEsp32.Ip != "10.3.3.1")
+                    if (EltaToApiEsp32.Ip != Properties.Settings.Default.MachineIp)
                     {
                         ConnectNewDevice(lastRow);
                     }
@@ -300,7 +300,7 @@ namespace TeldeNia
             }
             else
             {
-                if(EltaToApiEsp32.Ip != "10.3.3.1" && deviceIp == "10.3.3.1")
+                if(EltaToApiEsp32.Ip != Properties.Settings.Default.MachineIp && deviceIp == Properties.Settings.Default.MachineIp)
                 {
                     ConnectNewDevice(rowFounded);
                 }
@@ -411,7 +411,7 @@ namespace TeldeNia
                                     catch { }
                                 }));
 
-                                if (row["Ip"].ToString() == "10.3.3.1")
+                                if (row["Ip"].ToString() == Properties.Settings.Default.MachineIp)
                                 {
                                     //Controladora LaserApi
                                     ConnectNewDevice(row);
@@ -498,7 +498,9 @@ namespace TeldeNia
 
         public void OnDeviceFound(string deviceIp)
         {
-            AddDeviceToConnectionsTable(deviceIp);
+            // The searches report from their own threads. The table is changed on the toolbar's
+            // UI thread, one device at a time.
+            RefToFrmToolbar.Invoke(new MethodInvoker(() => AddDeviceToConnectionsTable(deviceIp)));
         }
 
         public void StartSearchThreads()

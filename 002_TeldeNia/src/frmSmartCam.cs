@@ -24,6 +24,8 @@ namespace TeldeNia
 
         private void simpleButton5_Click(object sender, EventArgs e)
         {
+            if (Globals.TelraVik.fCamera == null)
+                Globals.TelraVik.fCamera = new frmCamera();
             Globals.TelraVik.fCamera.ShowDialog();
             this.Close();
         }
@@ -75,8 +77,9 @@ namespace TeldeNia
                     frmCamera.ListOfPathes.Clear();
                     DueLaser.Trace.DueLaser_Trace(image2.ToBitmap(), frmCamera.ListOfPathes);
                     var svg = DueLaser.Trace.getSVG("DalreRen", 1, 100);
-                    // SpecialFolderOption.Create makes the folder if it is missing. Both files are
-                    // deleted once conversion finishes.
+                    // SpecialFolderOption.Create makes the folder if it is missing. The SVG is
+                    // deleted once conversion finishes; the G-code stays, as the upload to the
+                    // machine reads it after ConvertSvgToGcode returns.
                     var path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "\\temp.svg";
                     var path2 = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "\\temp.g";
                     var file = new StreamWriter(path);
@@ -97,7 +100,6 @@ namespace TeldeNia
                         panWait.Invalidate();
                     }));
                     File.Delete(path);
-                    File.Delete(path2);
                     Invoke(new Action(() =>
                     {
                         panWait.Visible = false;

@@ -74,7 +74,7 @@ namespace TeldeNia
 
         private void bPortal_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[Portal]");
+            new frmPortalLogin().Show();
         }
 
         private void bConfigIntern_Click(object sender, EventArgs e)
@@ -95,7 +95,7 @@ namespace TeldeNia
 
         private void bMachineTests_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[Machine tests]");
+            new frmMachineTests().Show();
         }
 
         /// <summary>
@@ -121,6 +121,9 @@ namespace TeldeNia
 
                 _lastFlowState = state;
             }
+
+            // A link lost by the machine (no reply on the WebSocket) shows here as well.
+            OnChangeConnectionState(Services.EltaToApiEsp32.Connected || Services.FlowUsbConnection.UsbFound);
 
             int rotary = TelraVik.RotaryAxisState;
             if (rotary != _lastRotaryAxisState)

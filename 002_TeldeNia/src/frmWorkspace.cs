@@ -794,7 +794,7 @@ namespace TeldeNia
         {
             var formOpen = new frmFileName();
             formOpen.ShowDialog();
-            Utils.File.UploadFileUsbOrWebAsync(_gcodePath, "");
+            Utils.File.UploadFileUsbOrWebAsync(_gcodePath, formOpen.FileName);
         }
 
         private void btnTravaLiberaMotores_Click(object sender, EventArgs e)

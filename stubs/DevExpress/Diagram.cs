@@ -189,7 +189,12 @@ namespace DevExpress.XtraDiagram
             if (area.Width <= 0 || area.Height <= 0 || ClientSize.Width <= 0 || ClientSize.Height <= 0) return;
             zoom = Math.Min(ClientSize.Width / area.Width, ClientSize.Height / area.Height);
             UpdateCanvas();
-            AutoScrollPosition = new Point((int)(area.X * zoom), (int)(area.Y * zoom));
+            var position = new Point((int)(area.X * zoom), (int)(area.Y * zoom));
+            // Mono's scroll waits for the window on screen: while a form loads, it scrolls once the form is shown.
+            if (IsHandleCreated)
+                BeginInvoke((Action)(() => AutoScrollPosition = position));
+            else
+                AutoScrollPosition = position;
         }
 
         void UpdateCanvas()

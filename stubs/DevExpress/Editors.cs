@@ -371,7 +371,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            if (SelectedIndex >= 0) editValue = SelectedItem;
+            if (SelectedIndex >= 0) editValue = base.SelectedItem;
             base.OnSelectedIndexChanged(e);
         }
 

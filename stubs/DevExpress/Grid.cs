@@ -103,6 +103,24 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        // Under Xvfb a click does not always give the grid the keyboard (Delete, Insert).
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
+
+        // The navigator's append button is the Insert key here: a new row in the bound table.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            var view = (DataSource as BindingSource)?.List as DataView ?? (DataSource as DataTable)?.DefaultView ?? DataSource as DataView;
+            if (keyData != Keys.Insert || !AllowUserToDeleteRows || view == null)
+                return base.ProcessCmdKey(ref msg, keyData);
+            view.Table.Rows.Add(view.Table.NewRow());
+            CurrentCell = Rows[RowCount - 1].Cells[0];
+            return true;
+        }
+
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);

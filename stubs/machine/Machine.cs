@@ -88,6 +88,8 @@ namespace MachineStandIn
         long jobRead, jobDone, jobTotal;
         // [ESP776]..[ESP778] text upload
         StringBuilder textUpload;
+        // soft resets so far: a streamed line waiting for the planner is dropped by one
+        int resets;
 
         public Machine(string folder)
         {
@@ -361,9 +363,12 @@ namespace MachineStandIn
             {
                 if (jobName != null)
                     return 8;
-                // a streamed line waits for room in the planner, as Grbl holds back its "ok"
+                // a streamed line waits for room in the planner, as Grbl holds back its "ok"; a reset meanwhile drops it
+                int reset = resets;
                 while (queue.Count >= PlannerSize - 1 && !Alarm)
                     Monitor.Wait(Sync, 50);
+                if (resets != reset)
+                    return 0;
             }
             return Plan(Resolve(target, absolute), motion == 0 ? float.Parse(Settings[110], Inv) : feed, false);
         }
@@ -586,6 +591,7 @@ namespace MachineStandIn
         /// <summary>Soft reset: the planner, the job and the hold are dropped; laser and air go off.</summary>
         void Stop()
         {
+            resets++;
             queue.Clear();
             current = null;
             jobName = null;

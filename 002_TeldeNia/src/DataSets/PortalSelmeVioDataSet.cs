@@ -1,5 +1,7 @@
-using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using MySqlConnector;
 
 namespace TeldeNia.DataSets
 {
@@ -19,8 +21,10 @@ namespace TeldeNia.DataSets
             idBanco.AutoIncrement = true;
             idBanco.AutoIncrementSeed = -1;
             idBanco.AutoIncrementStep = -1;
-            Bancos.Columns.Add("CodigoBanco", typeof(string)).AllowDBNull = false;
-            Bancos.Columns.Add("NomeBanco", typeof(string)).AllowDBNull = false;
+            // Os campos obrigatórios são cobrados pelo banco (NOT NULL) ao salvar: a grade aceita a linha
+            // e Salvar mostra a recusa, em vez de a confirmação da linha na grade lançar a exceção.
+            Bancos.Columns.Add("CodigoBanco", typeof(string));
+            Bancos.Columns.Add("NomeBanco", typeof(string));
             Bancos.PrimaryKey = new[] { idBanco };
             Users = Tables.Add("Users");
             Users.Columns.Add("IdUser", typeof(int));
@@ -30,28 +34,70 @@ namespace TeldeNia.DataSets
 
 namespace TeldeNia.DataSets.PortalSelmeVioDataSetTableAdapters
 {
-    public class BancosTableAdapter
+    /// <summary>
+    /// Lê e grava uma tabela do PortalSelmeVioDataSet na tabela de mesmo nome do banco
+    /// (Settings.PortalSelmeVioConnectionString), pelas colunas da DataTable; a chave é auto-incremento.
+    /// </summary>
+    public abstract class MySqlTableAdapter
     {
+        private readonly string table, key;
+
+        protected MySqlTableAdapter(string table, string key)
+        {
+            this.table = table;
+            this.key = key;
+        }
+
         public bool ClearBeforeFill { get; set; } = true;
 
         public int Fill(DataTable dataTable)
         {
-            throw new NotImplementedException("[Database]");
+            if (ClearBeforeFill)
+                dataTable.Clear();
+            using (var adapter = Adapter(dataTable))
+                return adapter.Fill(dataTable);
         }
 
+        /// <summary>Grava as linhas incluídas, alteradas e excluídas; a inclusão traz a nova chave para a linha.</summary>
         public int Update(DataTable dataTable)
         {
-            throw new NotImplementedException("[Database]");
+            using (var adapter = Adapter(dataTable))
+                return adapter.Update(dataTable);
+        }
+
+        private MySqlDataAdapter Adapter(DataTable dataTable)
+        {
+            var columns = dataTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => c != key).ToList();
+            var connection = new MySqlConnection(Properties.Settings.Default.PortalSelmeVioConnectionString);
+            var adapter = new MySqlDataAdapter($"SELECT {key}{string.Concat(columns.Select(c => ", " + c))} FROM {table}", connection) { UpdateBatchSize = 1 };
+            adapter.InsertCommand = Command(connection, columns,
+                $"INSERT INTO {table} ({string.Join(", ", columns)}) VALUES ({string.Join(", ", columns.Select(c => "@" + c))}); SELECT LAST_INSERT_ID() AS {key}");
+            adapter.InsertCommand.UpdatedRowSource = UpdateRowSource.FirstReturnedRecord;
+            adapter.UpdateCommand = Command(connection, columns,
+                $"UPDATE {table} SET {string.Join(", ", columns.Select(c => c + " = @" + c))} WHERE {key} = @Original_{key}");
+            adapter.DeleteCommand = Command(connection, new List<string>(), $"DELETE FROM {table} WHERE {key} = @Original_{key}");
+            adapter.UpdateCommand.UpdatedRowSource = adapter.DeleteCommand.UpdatedRowSource = UpdateRowSource.None;
+            return adapter;
+        }
+
+        private MySqlCommand Command(MySqlConnection connection, List<string> columns, string sql)
+        {
+            var command = new MySqlCommand(sql, connection);
+            foreach (var column in columns)
+                command.Parameters.Add(new MySqlParameter("@" + column, null) { SourceColumn = column });
+            if (sql.Contains("@Original_"))
+                command.Parameters.Add(new MySqlParameter("@Original_" + key, null) { SourceColumn = key, SourceVersion = DataRowVersion.Original });
+            return command;
         }
     }
 
-    public class UsersTableAdapter
+    public class BancosTableAdapter : MySqlTableAdapter
     {
-        public bool ClearBeforeFill { get; set; } = true;
+        public BancosTableAdapter() : base("Bancos", "IdBanco") { }
+    }
 
-        public int Fill(DataTable dataTable)
-        {
-            throw new NotImplementedException("[Database]");
-        }
+    public class UsersTableAdapter : MySqlTableAdapter
+    {
+        public UsersTableAdapter() : base("Users", "IdUser") { }
     }
 }

@@ -64,6 +64,7 @@ namespace TeldeNia.DialogForms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Baixando projeto";
             this.TopMost = true;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDownloadProjectProgress_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.pbProgress.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -28,5 +28,15 @@ namespace TeldeNia.DialogForms
                     XtraMessageBox.Show(error.Message, "Erro ao baixar o projeto");
                 })));
         }
+
+        private void frmDownloadProjectProgress_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Fechar pelo usuário só esconde: as rotas do serviço voltam a mostrar este formulário.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+        }
     }
 }

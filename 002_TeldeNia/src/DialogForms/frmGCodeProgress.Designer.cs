@@ -64,6 +64,7 @@ namespace TeldeNia.DialogForms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Gerando G-code";
             this.TopMost = true;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmGCodeProgress_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.progressGCode.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

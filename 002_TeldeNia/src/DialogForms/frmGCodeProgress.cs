@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 namespace TeldeNia.DialogForms
@@ -10,6 +11,16 @@ namespace TeldeNia.DialogForms
         public frmGCodeProgress()
         {
             InitializeComponent();
+        }
+
+        private void frmGCodeProgress_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Fechar pelo usuário só esconde: as rotas do serviço voltam a mostrar este formulário.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
     }
 }

@@ -51,6 +51,7 @@ namespace TeldeNia.DialogForms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "G-Code Preview";
             this.TopMost = true;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmPreviewGcode_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 namespace TeldeNia.DialogForms
@@ -16,6 +17,16 @@ namespace TeldeNia.DialogForms
         {
             lblEstimatedTime.Text = "Tempo estimado: " + Program.EstimatedTime;
             Show();
+        }
+
+        private void frmPreviewGcode_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Fechar pelo usuário só esconde: as rotas do serviço voltam a mostrar este formulário.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
     }
 }

@@ -1,5 +1,12 @@
 using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using TeldeNia.GCodePreview;
+using TeldeNia.SvgConverter;
+using TeldeNia.SVGConverter;
 
 namespace TeldeNia.DialogForms
 {
@@ -13,14 +20,74 @@ namespace TeldeNia.DialogForms
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Converts Program.SvgPath off the UI thread, then saves %TEMP%\EltaToFiles\&lt;Program.FileName&gt;.g
+        /// with its header and footer and opens the workspace on it; when it is not a preview, the workspace
+        /// also sends it to the machine (SelmeVio).
+        /// </summary>
         public void StartSvgConverter(bool isPreview)
         {
-            throw new NotImplementedException("[Convert]");
+            string svgPath = Program.SvgPath;
+            StatusLabelChanged(false);
+            ProgressSVGChanged(0);
+            if (!File.Exists(svgPath))
+            {
+                EndWithMessage($"Arquivo SVG não encontrado: {svgPath}");
+                return;
+            }
+
+            var converter = new GCodeFromSVG();
+            converter.ProgressSVGChanged += progress => BeginInvoke((MethodInvoker)(() => ProgressSVGChanged(progress)));
+            Task.Run(() => converter.convertFromFile(svgPath)).ContinueWith(conversion =>
+                Invoke((MethodInvoker)(() => EndSvgConverter(conversion, svgPath, isPreview))));
         }
 
+        private void EndSvgConverter(Task<string> conversion, string svgPath, bool isPreview)
+        {
+            if (conversion.IsFaulted)
+            {
+                EndWithMessage("Erro ao converter o SVG: " + conversion.Exception.InnerException.Message);
+                return;
+            }
+
+            // Parenthesised comments go, as in Utils.Gcode.ConvertSvgToGcode, before the header is added.
+            string gcode = new Regex(@"\(([^\)]+)\)").Replace(conversion.Result, string.Empty);
+            if (new GCodeParser().Parse(gcode).Count == 0)
+            {
+                EndWithMessage("O desenho está vazio: não há formas nas camadas de corte, contorno ou preenchimento.");
+                return;
+            }
+            GCodeCommon.AppendHeaderFooter(ref gcode);
+            if (!GCodeCommon.SaveFileInTemp(Program.FileName, gcode))
+            {
+                EndWithMessage("Não foi possível salvar o arquivo G-Code.");
+                return;
+            }
+
+            Hide();
+            Utils.General.CloseFormIfOpen("frmWorkspace");
+            var workspace = new frmWorkspace("", true, svgPath);
+            workspace.Show();
+            if (!isPreview)
+                workspace.SelmeVio();
+        }
+
+        /// <summary>
+        /// The message is posted, so the Studio's request that started the conversion is answered at once.
+        /// </summary>
+        private void EndWithMessage(string text)
+        {
+            Hide();
+            BeginInvoke((MethodInvoker)(() => XtraMessageBox.Show(text: text, caption: "Aviso", buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Warning)));
+        }
+
+        /// <summary>
+        /// The services send the file and report its progress through ProgressSVGChanged/SetProgressSVG.
+        /// </summary>
         public void StartUpload(string file)
         {
-            throw new NotImplementedException("[Convert]");
+            SetLabelStatusText("Enviando arquivo G-Code " + Path.GetFileName(file) + "...");
+            ProgressSVGChanged(0);
         }
 
         public void ProgressSVGChanged(int percent)

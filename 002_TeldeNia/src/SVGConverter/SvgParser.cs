@@ -38,7 +38,7 @@ namespace TeldeNia.SVGConverter
         /// <summary>
         /// Converte "210mm", "8.5in", "300" (px) etc. para px; sem unidade usa o valor do viewBox.
         /// </summary>
-        private static float ToPx(string length, string viewBoxValue)
+        internal static float ToPx(string length, string viewBoxValue)
         {
             if (string.IsNullOrEmpty(length) || length.EndsWith("%"))
                 length = viewBoxValue;

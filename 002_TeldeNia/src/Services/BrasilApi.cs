@@ -1,4 +1,5 @@
-using System;
+using Newtonsoft.Json;
+using System.Net.Http;
 using System.Threading.Tasks;
 
 namespace TeldeNia.Services
@@ -8,9 +9,27 @@ namespace TeldeNia.Services
     /// </summary>
     public static class BrasilApi
     {
-        public static Task<string> getBankName(int bankCode)
+        private static readonly HttpClient HttpClient = new HttpClient();
+
+        private class BankResponse
         {
-            throw new NotImplementedException("[Portal]");
+            public string name { get; set; }
+        }
+
+        /// <summary>
+        /// GET {BankApiUrl}{código}. Um código desconhecido ou qualquer falha devolve "".
+        /// </summary>
+        public static async Task<string> getBankName(int bankCode)
+        {
+            try
+            {
+                string response = await HttpClient.GetStringAsync(Properties.Settings.Default.BankApiUrl + bankCode);
+                return JsonConvert.DeserializeObject<BankResponse>(response).name ?? "";
+            }
+            catch
+            {
+                return "";
+            }
         }
     }
 }

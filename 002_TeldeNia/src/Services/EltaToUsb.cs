@@ -226,7 +226,8 @@ namespace TeldeNia.Services
                 }
             }
 
-            if (Core.MachineStatus == GrblCore.MacStatus.NotConnected && !UpdatingFirmware)
+            // An XModem upload holds the port on a SerialPort of its own; a probe would open it too.
+            if (Core.MachineStatus == GrblCore.MacStatus.NotConnected && !UpdatingFirmware && !_busyUploading)
             {
                 var ports = SerialPort.GetPortNames();
                 foreach (var port in ports)
@@ -473,7 +474,8 @@ namespace TeldeNia.Services
         /// <summary>
         /// Sends at most one user command per second, and none while uploading or streaming. After
         /// a send, the next queued command moves into Program.UserCmdInputBuffer, keeping the order
-        /// set by InsertCmdIntoBuffer.
+        /// set by InsertCmdIntoBuffer. The port is Core's, which reads the replies; the loop ends
+        /// when UsbFound is cleared.
         /// </summary>
         public static void ConnectionLoop()
         {
@@ -488,18 +490,14 @@ namespace TeldeNia.Services
                 {
                     try
                     {
-                        _serialPort.Open();
-                        _serialPort.DiscardInBuffer();
-                        _serialPort.DiscardOutBuffer();
-                        _serialPort.DataReceived += new SerialDataReceivedEventHandler(port_DataReceived);
-
                         while (UsbFound)
                         {
                             // Disabling or forcing a reconnect closes the connection and ends the
-                            // loop.
+                            // loop; a firmware update under way keeps the scan stopped.
                             if (!Enabled || _forceReconnect)
                             {
-                                PortDisconnect(false);
+                                _forceReconnect = false;
+                                PortDisconnect(UpdatingFirmware);
                                 return;
                             }
 
@@ -507,7 +505,7 @@ namespace TeldeNia.Services
                             {
                                 if (Program.UserCmdInputBuffer != "")
                                 {
-                                    _serialPort.WriteLine(Program.UserCmdInputBuffer);
+                                    Core.EnqueueCommand(new GrblCommand(Program.UserCmdInputBuffer));
                                     if (_inputCmdsBuffer.Count > 0)
                                     {
                                         Program.UserCmdInputBuffer = _inputCmdsBuffer.Dequeue();
@@ -528,7 +526,6 @@ namespace TeldeNia.Services
                         PortDisconnect(false);
                         return;
                     }
-                    PortDisconnect(false);
                 }
             );
         }

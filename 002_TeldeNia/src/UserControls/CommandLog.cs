@@ -18,9 +18,16 @@ namespace TeldeNia.UserControls
             Controls.Add(_list);
         }
 
+        /// <summary>
+        /// Shows the USB core's lines from now on. The USB scan calls this from its own thread on every try, with the
+        /// same core, so the core's event is taken only once.
+        /// </summary>
         public void SetCom(GrblCore core)
         {
+            if (_core != null)
+                _core.LineLogged -= AddComLine;
             _core = core;
+            _core.LineLogged += AddComLine;
             _webSocket = false;
         }
 
@@ -33,7 +40,24 @@ namespace TeldeNia.UserControls
         {
             if (!_webSocket)
                 return;
-            _list.Items.Add(msg);
+            AddLine(msg);
+        }
+
+        /// <summary>
+        /// Raised on the core's reader thread: the line is added on the UI thread, through the window when this tab has
+        /// not been shown yet.
+        /// </summary>
+        private void AddComLine(string line)
+        {
+            Control ui = IsHandleCreated ? this : TopLevelControl;
+            if (_webSocket || ui == null || !ui.IsHandleCreated)
+                return;
+            ui.BeginInvoke(new MethodInvoker(() => AddLine(line)));
+        }
+
+        private void AddLine(string line)
+        {
+            _list.Items.Add(line);
             _list.TopIndex = _list.Items.Count - 1;
         }
     }

@@ -283,6 +283,10 @@ namespace TeldeNia.UserControls
           return;
         }
 
+        // A project file picked in this session replaces the project's file.
+        if (projectFile != null)
+          await PortalApi.UploadProjectFile(projectFile, project.id);
+
         XtraMessageBox.Show("Seu projeto foi alterado com sucesso", "Alterado com sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
         // Fields are cleared only after a successful save, before the host is told which project

@@ -1,15 +1,34 @@
 using System;
+using System.Collections.Generic;
 using DevExpress.XtraEditors;
+using TeldeNia.Dtos;
+using TeldeNia.Services;
 
 namespace TeldeNia.UserControls
 {
     /// <summary>
     /// Lista os projetos do portal.
     /// </summary>
-    public class ProjectsListUserControl : XtraUserControl
+    public partial class ProjectsListUserControl : XtraUserControl
     {
+        private readonly Action<int> onClickProjectInfo;
+
         public ProjectsListUserControl(Action<int> onClickProjectInfo)
         {
+            InitializeComponent();
+            this.onClickProjectInfo = onClickProjectInfo;
+            // Não é aguardado: a lista aparece quando o portal responder.
+            FetchProjects();
+        }
+
+        private async void FetchProjects()
+        {
+            List<Project> projects = await PortalApi.GetProjects();
+
+            foreach (Project project in projects)
+                flowPanelProjects.Controls.Add(new DesignerProjectListItemUserControl(project, p => onClickProjectInfo(p.id)));
+
+            labelEmpty.Visible = projects.Count == 0;
         }
     }
 }

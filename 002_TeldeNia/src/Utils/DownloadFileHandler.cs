@@ -30,7 +30,11 @@ namespace TeldeNia.Utils
 
         private static string GetUserDownloadsFolderPath()
         {
-            return Path.Combine(Environment.GetEnvironmentVariable("USERPROFILE"), "Downloads");
+            // UserProfile is %USERPROFILE% on Windows and $HOME on Mono, where USERPROFILE is unset
+            // and the folder may not exist yet.
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads");
+            Directory.CreateDirectory(path);
+            return path;
         }
     }
 }

@@ -574,6 +574,8 @@ namespace TeldeNia.Vision
                 // Saved to CameraPhotoPath, the file GetLocalLastImage reloads later.
                 img.Save(CameraApi.CameraPhotoPath);
                 Program.PhotoDownloaded = true;
+                // A foto cobre a mesa de 550 por 250 mm, como em CalibrateImage e no traçado.
+                Program.BackgroundDimensions = new DalreRenBackgroundDimensions(550, 250);
                 return img;
             }
             else

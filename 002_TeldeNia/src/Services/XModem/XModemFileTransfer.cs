@@ -168,7 +168,16 @@ namespace TeldeNia.Services.XModem
 
         private bool WaitForResponse(AutoResetEvent autoResetEvent)
         {
-            return autoResetEvent.WaitOne(20000); // Wait for response
+            // Wait for response. Mono never raises DataReceived, so the port is also read here,
+            // every 100 ms for up to 20 s.
+            for (int i = 0; i < 200; i++)
+            {
+                if (autoResetEvent.WaitOne(100))
+                    return true;
+                if (_serialPort.BytesToRead > 0)
+                    SerialPort_DataReceived(_serialPort, null);
+            }
+            return false;
         }
 
         private void SerialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)

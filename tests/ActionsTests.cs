@@ -1,0 +1,314 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using TeldeNia;
+using TeldeNia.Globals;
+using TeldeNia.Services;
+using TeldeNia.Utils;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The machine actions of the workspace, the settings and the sensors window, through EltaToApiEsp32
+    /// against the machine stand-in on 127.0.0.1; each effect is read back from the stand-in's state.
+    /// </summary>
+    public class ActionsTests
+    {
+        const string MachineIp = "127.0.0.1";
+        static readonly string Circle = Path.Combine(Stands.Bin, "..", "..", "..", "..", "002_TeldeNia", "GCodeFiles", "teste_circulo.g");
+
+        /// <summary>The toolbar, the settings (the machine's terminal), the upload progress window and the USB core on a UI thread, as Program.Main has them.</summary>
+        static void Windows()
+        {
+            if (Program.fMain == null || Program.fSvgConverterProgress == null)
+            {
+                var ready = new ManualResetEvent(false);
+                var thread = new Thread(() =>
+                {
+                    Directory.CreateDirectory(Path.GetTempPath() + "EltaToFiles");
+                    if (TelraVik.DueConfiguration == null)
+                        TelraVik.DueConfiguration = new DueConfiguration();
+                    if (Program.fMain == null)
+                        Program.fMain = new frmToolbar();
+                    if (Program.fConfig == null)
+                        Program.fConfig = new frmConfig();
+                    Program.fSvgConverterProgress = new TeldeNia.DialogForms.frmSvgConverterProgress();
+                    if (FlowUsbConnection.Core == null)
+                        FlowUsbConnection.Core = new TeldeNia.LaserGRBL.GrblCore(Program.fMain);
+                    var handles = new[] { Program.fMain.Handle, Program.fConfig.Handle, Program.fSvgConverterProgress.Handle };
+                    ready.Set();
+                    Application.Run();
+                }) { IsBackground = true };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
+            TelraVik.DueConfiguration.Values.SearchUsb = false;
+        }
+
+        static JObject Machine(string query = "")
+        {
+            return JObject.Parse(new WebClient().DownloadString("http://" + MachineIp + "/_stub/state?" + query));
+        }
+
+        static void Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 300 && !condition(); i++)
+                Thread.Sleep(100);
+            Assert.True(condition());
+        }
+
+        /// <summary>Connects over Wi-Fi and waits for the machine's state and travel ($130/$131) to arrive.</summary>
+        static void Connect()
+        {
+            Stands.Machine();
+            Windows();
+            Machine("lid=closed&alarm=0&speed=1");
+            Assert.True(EltaToApiEsp32.TestConnection(MachineIp).Result);
+            EltaToApiEsp32.SetConnected(MachineIp);
+            Until(() => Program.FlowState == "Operacional" && EltaToApiEsp32.Frame(new[] { 0f, 0f, 399f, 10f }, true) == null);
+        }
+
+        /// <summary>GCodePostProcessing is internal to the program.</summary>
+        static object PostProcessing(string method, params object[] args)
+        {
+            return typeof(Program).Assembly.GetType("TeldeNia.SVGConverter.GCodePostProcessing").GetMethod(method).Invoke(null, args);
+        }
+
+        static float[] WPos() => Machine()["wpos"].Select(v => (float)v).ToArray();
+
+        [Fact]
+        public void SelmeVioUploadsAndRunsThenPausesResumesAndCancels()
+        {
+            Connect();
+            try
+            {
+                Machine("speed=0.05");
+                // SelmeVio! with every layer on: post-processing, upload, and the run on the next WebSocket frame
+                PostProcessing("SetNewGCodeFromFile", Circle);
+                Assert.True((bool)PostProcessing("ProcessGCode", true, true, true, 1, 1, 1));
+                var gcode = Path.Combine(Path.GetTempPath() + "EltaToFiles", Program.FileName + ".g");
+                TeldeNia.Utils.File.UploadAndRunFileUsbOrWebAsync(gcode, true, "");
+                Until(() => Program.FlowState == "Trabalhando");
+                Assert.Contains("G1 X10.005 Y-30.472", new WebClient().DownloadString("http://" + MachineIp + "/_stub/file?name=ultimo.g"));
+
+                EltaToApiEsp32.PausePrint();
+                Until(() => Program.FlowState == "Pausado");
+                EltaToApiEsp32.Resume();
+                Until(() => Program.FlowState == "Trabalhando");
+                // "Cancelar" (also the lid and sensor warnings' button)
+                EltaToApiEsp32.CancelPrint();
+                Until(() => Program.FlowState == "Operacional" && Machine()["job"].Type == JTokenType.Null);
+            }
+            finally
+            {
+                Machine("speed=1");
+                EltaToApiEsp32.SetDisconnected();
+                if (Machine()["job"].Type != JTokenType.Null)
+                    new WebClient().DownloadString("http://" + MachineIp + "/command?commandText=%18");
+            }
+        }
+
+        [Fact]
+        public void FrameRunsInsideTheTravelAndNothingIsSentPastIt()
+        {
+            Connect();
+            try
+            {
+                Machine("mpos=100,-100,0");
+                EltaToApiEsp32.SetaInicio();
+                var before = WPos();
+                // 2 mm inside the 400 x 300 travel of a Flow 2.0: nothing sent, and the workspace shows its message
+                Assert.Null(EltaToApiEsp32.Frame(new[] { 10f, 10f, 399f, 50f }));
+                Assert.Null(EltaToApiEsp32.Frame(new[] { 10f, 10f, 50f, 299f }));
+                Thread.Sleep(500);
+                Assert.Equal(before, WPos());
+
+                Assert.Equal("[ESP570]X0=10 Y0=-10 X1=50 Y1=-50", EltaToApiEsp32.Frame(new[] { 10f, 10f, 50f, 50f }));
+                // the head goes round the frame and back
+                Until(() => Program.FlowState == "Movimentando");
+                Until(() => Program.FlowState == "Operacional");
+                Assert.Equal(before, WPos());
+            }
+            finally
+            {
+                EltaToApiEsp32.SetDisconnected();
+            }
+        }
+
+        [Fact]
+        public void CentreSetOriginAndMotorLock()
+        {
+            Connect();
+            try
+            {
+                // set origin: the work position becomes 0,0
+                EltaToApiEsp32.SetaInicio();
+                Until(() => Math.Abs(Program.FlowPosition.x) < 0.01 && Math.Abs(Program.FlowPosition.y) < 0.01);
+                // centre of a 10..50 x 20..40 drawing, Y negated
+                EltaToApiEsp32.MoveAbsolutePosition(30, -30, 0);
+                Until(() => Math.Abs(Program.FlowPosition.x - 30) < 0.01 && Math.Abs(Program.FlowPosition.y + 30) < 0.01);
+                // lock the motors, then the two jogs that cancel out
+                EltaToApiEsp32.MotorsLockUnlock(true);
+                EltaToApiEsp32.SendJogCommand(0.1f, 0.1f);
+                EltaToApiEsp32.SendJogCommand(-0.1f, -0.1f);
+                Until(() => (string)Machine()["settings"]["$1"] == "255" && Program.FlowState == "Operacional");
+                Assert.True(Math.Abs(Program.FlowPosition.x - 30) < 0.01);
+                EltaToApiEsp32.MotorsLockUnlock(false);
+                Until(() => (string)Machine()["settings"]["$1"] == "250");
+            }
+            finally
+            {
+                EltaToApiEsp32.SetDisconnected();
+            }
+        }
+
+        [Fact]
+        public void ActuatorsSwitchOnAndOff()
+        {
+            Connect();
+            try
+            {
+                EltaToApiEsp32.MistOn();
+                EltaToApiEsp32.FloodOn(85);
+                Until(() => (bool)Machine()["actuators"]["pump"] && (bool)Machine()["actuators"]["mist"]
+                    && (bool)Machine()["actuators"]["flood"] && (int)Machine()["actuators"]["coolerPwmJob"] == 85);
+                EltaToApiEsp32.MistOff();
+                EltaToApiEsp32.FloodOff(35);
+                Until(() => !(bool)Machine()["actuators"]["pump"] && !(bool)Machine()["actuators"]["mist"]
+                    && !(bool)Machine()["actuators"]["flood"] && (int)Machine()["actuators"]["coolerPwmIdle"] == 35);
+                // the sensors window shows the readings of the status report
+                Machine("therm=41.5&flowrate=60");
+                Until(() => Program.FlowSensors.therm == 41.5f && Program.FlowSensors.flowrate == 60f);
+            }
+            finally
+            {
+                Machine("therm=25&flowrate=100");
+                EltaToApiEsp32.SetDisconnected();
+            }
+        }
+
+        [Fact]
+        public void ConfigurationTogglesAndRotaryAxis()
+        {
+            Connect();
+            try
+            {
+                EltaToApiEsp32.DesativarSoftLimit();
+                EltaToApiEsp32.DesativarPortaFrontal();
+                EltaToApiEsp32.AtivarHomingAutomatico();
+                EltaToApiEsp32.ToggleThermSensor(false);
+                // 50 mm diameter: 3200 / (π·50)
+                EltaToApiEsp32.Change102(((float)(3200 / (Math.PI * 50))).ToString());
+                Until(() => (string)Machine()["settings"]["$20"] == "0" && (string)Machine()["settings"]["$50"] == "0"
+                    && (string)Machine()["settings"]["$51"] == "1" && !(bool)Machine()["sensors"]["thermOn"]
+                    && (string)Machine()["settings"]["$102"] == "20.37183");
+                // the machine info the toggles take their direction from
+                EltaToApiEsp32.GetMachineInfo();
+                Assert.False(TelraVik.MachineInfo.softLimitsEnabled);
+                Assert.False(TelraVik.MachineInfo.frontDoorEnabled);
+                Assert.True(TelraVik.MachineInfo.automaticHomingEnabled);
+            }
+            finally
+            {
+                EltaToApiEsp32.AtivarSoftLimit();
+                EltaToApiEsp32.AtivarPortaFrontal();
+                EltaToApiEsp32.DesativarHomingAutomatico();
+                EltaToApiEsp32.ToggleThermSensor(true);
+                EltaToApiEsp32.Change102("80");
+                EltaToApiEsp32.SetDisconnected();
+            }
+        }
+
+        [Fact]
+        public void WifiScanJoinForgetAndRename()
+        {
+            Connect();
+            try
+            {
+                var list = EltaToApiEsp32.GetApList();
+                Assert.NotEmpty(list.ap_list);
+                Assert.All(list.ap_list, ap => int.Parse(ap.signal));
+
+                EltaToApiEsp32.ConnectWifi(list.ap_list[0].ssid, "segredo123");
+                Until(() => (string)Machine()["wifi"]["activeMode"] == "STA" && (string)Machine()["wifi"]["activeSsid"] == list.ap_list[0].ssid);
+                // the machine restarted on the network: connect again, as the user does
+                EltaToApiEsp32.SetDisconnected();
+                Connect();
+                EltaToApiEsp32.ConnectAp();
+                Until(() => (string)Machine()["wifi"]["activeMode"] == "AP");
+                // frmConfigIntern: rename the access point
+                EltaToApiEsp32.SetDisconnected();
+                Connect();
+                EltaToApiEsp32.PostRenameAp("0042");
+                Until(() => (string)Machine()["wifi"]["activeApName"] == "Due-Flow-2.00042");
+            }
+            finally
+            {
+                EltaToApiEsp32.SetDisconnected();
+                foreach (var command in new[] { "[ESP110]AP", "[ESP105]Due-Flow-2.0-0001" })
+                    new WebClient().DownloadString("http://" + MachineIp + "/command?commandText=" + Uri.EscapeDataString(command));
+            }
+        }
+
+        [Fact]
+        public void CameraWifiFileIsWrittenToTheDrive()
+        {
+            // frmConfig hands the dialog <drive root>/wpa_supplicant.conf; a folder stands for the drive
+            var drive = Path.Combine(Path.GetTempPath(), "camera-drive");
+            Directory.CreateDirectory(drive);
+            var file = Path.Combine(drive, "wpa_supplicant.conf");
+            System.IO.File.Delete(file);
+            var form = new frmWifiConfig("Casa", true, file);
+            form.Controls.Find("txtPsk", true)[0].Text = "segredo123";
+            typeof(frmWifiConfig).GetMethod("btnAplicar_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+            Assert.Equal(DialogResult.Yes, form.DialogResult);
+            var text = System.IO.File.ReadAllText(file);
+            Assert.Contains("ssid = Casa\n", text);
+            Assert.Contains("psk = segredo123\n", text);
+        }
+
+        [Fact]
+        public void LayersAndPassesShapeTheJob()
+        {
+            Windows();
+            PostProcessing("SetNewGCode",
+                ";***** Nome Camada: Corte *****\n;***** Modo: Corte *****\nG1 X1 Y-1\n" +
+                ";***** Nome Camada: Contorno *****\n;***** Modo: Contorno *****\nG1 X2 Y-2\n" +
+                ";***** Nome Camada: Preenchimento *****\n;***** Modo: Preenchimento *****\nG1 X3 Y-3\n");
+            var gcode = Path.Combine(Path.GetTempPath() + "EltaToFiles", Program.FileName + ".g");
+
+            // cutting off, contour twice, fill three times
+            Assert.True((bool)PostProcessing("ProcessGCode", false, true, true, 1, 2, 3));
+            var text = System.IO.File.ReadAllText(gcode);
+            Assert.DoesNotContain("G1 X1 Y-1", text);
+            Assert.Equal(2, Regex.Matches(text, "G1 X2 Y-2").Count);
+            Assert.Equal(3, Regex.Matches(text, "G1 X3 Y-3").Count);
+            Assert.StartsWith("; Frame", text);
+
+            // each run starts again from the whole drawing
+            Assert.True((bool)PostProcessing("ProcessGCode", true, true, true, 1, 1, 1));
+            text = System.IO.File.ReadAllText(gcode);
+            Assert.Equal(1, Regex.Matches(text, "G1 X1 Y-1").Count);
+        }
+
+        [Fact]
+        public void TilesAreSpacedByTheDrawingAndTheOffsets()
+        {
+            Windows();
+            // a 30 x 20 drawing, 2 x 2 tiles, spacing 2 (columns) and 3 (rows), as frmWorkspaceReplicateTile passes them
+            PostProcessing("SetNewGCode", "G0 X0 Y0\nG1 X30 Y-20\n");
+            PostProcessing("ReplicateGCodeTile", 2, 2, 2f, -3f, false);
+            var text = System.IO.File.ReadAllText(Path.Combine(Path.GetTempPath() + "EltaToFiles", Program.FileName + ".g"));
+            var moves = Regex.Matches(text, @"G1X(\S+)Y(\S+)").Cast<Match>().Select(m => m.Groups[1].Value + "," + m.Groups[2].Value).ToArray();
+            Assert.Equal(new[] { "30,-20", "62,-20", "30,-43", "62,-43" }, moves);
+        }
+    }
+}

@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using TeldeNia;
+using TeldeNia.Dtos;
+using TeldeNia.Services;
+using Xunit;
+using static TeldeNia.Dtos.Users;
+
+namespace Tests
+{
+    /// <summary>
+    /// The portal's jobs as the login, the cutter's and the designer's windows run them: through
+    /// PortalApi, BrasilApi and ProjectDownloadService against the portal stand-in.
+    /// </summary>
+    public class PortalTests
+    {
+        const string Portal = "http://127.0.0.1:5080";
+        const string Svg = "<svg xmlns=\"http://www.w3.org/2000/svg\"><rect width=\"10\" height=\"10\"/></svg>";
+
+        public PortalTests()
+        {
+            Stands.Portal();
+        }
+
+        static SelectedFile Picked(string name, string text)
+        {
+            return new SelectedFile { filename = "/tmp/" + name, file = new MemoryStream(Encoding.UTF8.GetBytes(text)) };
+        }
+
+        static string Post(string path, string json)
+        {
+            using (var wc = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json";
+                return wc.UploadString(Portal + path, json);
+            }
+        }
+
+        /// <summary>The stand-in's test-only route: the only way to give the cutter a balance.</summary>
+        static void SetBalance(int amount)
+        {
+            Post("/_stub/balance", "{\"email\":\"cutter@example.com\",\"amount\":" + amount + "}");
+        }
+
+        static async Task LoginCutter()
+        {
+            Assert.Null((await PortalApi.LoginCutter("cutter@example.com", "cutter123")).error);
+        }
+
+        static async Task LoginDesigner()
+        {
+            Assert.Null((await PortalApi.LoginDesigner("designer@example.com", "designer123")).error);
+        }
+
+        /// <summary>A new project of the designer, as NewProjectUserControl creates it.</summary>
+        static async Task<Project> NewProject()
+        {
+            await LoginDesigner();
+            string name = "Caixa " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DefaultResponse response = await PortalApi.CreateNewProject(new Project
+            {
+                name = name,
+                shortDescription = "Caixa de MDF",
+                longDescription = "Caixa de MDF com tampa.",
+                formattedPrice = "12",
+                categories = (await PortalApi.GetProjecCategories()).Take(1).ToList(),
+                materials = (await PortalApi.GetMaterials()).Take(1).ToList()
+            }, new List<SelectedFile> { Picked("caixa.png", "png") }, Picked("caixa.svg", Svg));
+            Assert.Null(response.error);
+            return (await PortalApi.GetDesignerProjects()).Single(p => p.name == name);
+        }
+
+        [Fact]
+        public async Task LoginKeepsEachRoleToItsWindowAndShowsThePortalsErrors()
+        {
+            Assert.Equal("Informe o e-mail e a senha", (await PortalApi.LoginCutter("", "")).error);
+            Assert.Equal("E-mail ou senha incorretos", (await PortalApi.LoginCutter("cutter@example.com", "errada")).error);
+            Assert.Equal("Este usuário não é um designer!", (await PortalApi.LoginDesigner("cutter@example.com", "cutter123")).error);
+
+            await LoginDesigner();
+            Assert.Equal("Designer", PortalApi.user.type);
+            Assert.False(Program.IsAdmin);
+            await LoginCutter();
+            Assert.Equal("Cortador Exemplo", PortalApi.user.name);
+        }
+
+        [Fact]
+        public async Task DesignerCreatesAProjectWithItsImagesAndFile()
+        {
+            Project project = await NewProject();
+
+            Assert.Equal("caixa.png", project.images.Single().path);
+            using (var wc = new WebClient { Encoding = Encoding.UTF8 })
+                Assert.Equal(Svg, wc.DownloadString(project.projectFile.url));
+        }
+
+        [Fact]
+        public async Task ProjectCreationIsRefusedBeforeAndByThePortal()
+        {
+            await LoginDesigner();
+            var project = new Project { name = "", formattedPrice = "12", categories = new List<ProjectCategory>(), materials = new List<Material>() };
+            var images = new List<SelectedFile> { Picked("a.png", "png") };
+
+            Assert.Equal("Preço inválido", (await PortalApi.CreateNewProject(new Project { formattedPrice = "doze" }, images, Picked("a.svg", Svg))).error);
+            Assert.Equal("Selecione pelo menos uma imagem", (await PortalApi.CreateNewProject(project, new List<SelectedFile>(), Picked("a.svg", Svg))).error);
+            Assert.Equal("Selecione um arquivo de projeto", (await PortalApi.CreateNewProject(project, images, null)).error);
+            Assert.Contains("O nome do projeto é obrigatório", (await PortalApi.CreateNewProject(project, images, Picked("a.svg", Svg))).errorsArray);
+        }
+
+        [Fact]
+        public async Task DesignerEditsAProjectAndItsImages()
+        {
+            Project project = await NewProject();
+            project.name += " v2";
+            project.formattedPrice = "15";
+
+            DefaultResponse response = await PortalApi.UpdateProject(project, new List<SelectedFile> { Picked("nova.png", "png2") }, project.images);
+
+            Assert.Null(response.error);
+            Project edited = await PortalApi.GetProject(project.id);
+            Assert.Equal(project.name, edited.name);
+            Assert.Equal(15f, edited.price);
+            Assert.Equal("nova.png", edited.images.Single().path);
+        }
+
+        [Fact]
+        public async Task ExploreListsProjectsWithoutTheFileOfAnUnboughtOne()
+        {
+            Project project = await NewProject();
+            await LoginCutter();
+
+            Project listed = (await PortalApi.GetProjects()).Single(p => p.id == project.id);
+
+            Assert.False(listed.bought);
+            Assert.Null(listed.projectFile);
+            Assert.Equal(project.name, (await PortalApi.GetProject(project.id)).name);
+        }
+
+        [Fact]
+        public async Task BuyingIsRefusedWithoutBalanceThenShowsTheFileAndDebitsTheWallet()
+        {
+            Project project = await NewProject();
+            await LoginCutter();
+            SetBalance(0);
+
+            Assert.Equal("Saldo insuficiente!", (await PortalApi.BuyProject(project.id)).error);
+
+            SetBalance(20);
+            Assert.Null((await PortalApi.BuyProject(project.id)).error);
+            Project bought = (await PortalApi.GetCutterProjects()).Single(p => p.id == project.id);
+            Assert.True(bought.bought);
+            Assert.NotNull(bought.projectFile);
+            Assert.Equal("R$ 8,00", (await PortalApi.GetUserWallet()).balance);
+        }
+
+        [Fact]
+        public async Task PremiumProjectIsRefusedWithoutThePlanAndThePlanLinkGrantsNothing()
+        {
+            await LoginCutter();
+            SetBalance(100);
+
+            Assert.StartsWith(Portal + "/pay", await PortalApi.GetPlanLink());
+            Project premium = (await PortalApi.GetProjects()).First(p => p.premium && !p.bought);
+            Assert.Equal("Este projeto é exclusivo para assinantes premium", (await PortalApi.BuyProject(premium.id)).error);
+        }
+
+        [Fact]
+        public async Task WalletShowsBalanceAndTransactionsAndADepositOnlyGivesALink()
+        {
+            await LoginCutter();
+            SetBalance(30);
+
+            Assert.StartsWith(Portal + "/pay", await PortalApi.GetPaymentLink("25,50"));
+            Assert.Null(await PortalApi.GetPaymentLink(""));
+            PortalApi.UserWalletResponse wallet = await PortalApi.GetUserWallet();
+            Assert.Equal("R$ 30,00", wallet.balance);
+            Assert.Equal("Ajuste de saldo (teste)", wallet.transactions.Last().description);
+        }
+
+        [Fact]
+        public async Task ProfileSavesBankDataAndPictureAndNamesTheBank()
+        {
+            await LoginDesigner();
+            User user = await PortalApi.GetUser();
+            user.bankCode = 341;
+            user.account = "12345-6";
+
+            Assert.Null((await PortalApi.UpdateUser(user)).error);
+            PortalApi.UploadFileResponse upload = await PortalApi.UploadUserImage(new MemoryStream(Encoding.UTF8.GetBytes("png")), "/tmp/eu.png");
+            User saved = await PortalApi.GetUser();
+            Assert.Equal("12345-6", saved.account);
+            Assert.Equal(upload.url, saved.imageUrl);
+            Assert.Equal("Itaú Unibanco S.A.", await BrasilApi.getBankName(saved.bankCode));
+            Assert.Equal("", await BrasilApi.getBankName(999));
+
+            user.email = "sem-arroba";
+            Assert.Contains("E-mail inválido", (await PortalApi.UpdateUser(user)).errorsArray);
+        }
+
+        /// <summary>
+        /// What /download/{projectId}/{token} runs: the file of a bought project comes with the
+        /// token, an unbought one is refused.
+        /// </summary>
+        [Fact]
+        public async Task DownloadFetchesABoughtProjectWithTheTokenAndRefusesAnUnboughtOne()
+        {
+            Project project = await NewProject();
+            await LoginCutter();
+            SetBalance(20);
+            Assert.Null((await PortalApi.BuyProject(project.id)).error);
+            Project unbought = (await PortalApi.GetProjects()).First(p => !p.bought);
+            string token = (string)JObject.Parse(Post("/auth", "{\"email\":\"cutter@example.com\",\"password\":\"cutter123\"}"))["token"];
+            string path = Path.Combine(Path.GetTempPath(), "EltaToFiles", "portal-test.svg");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+
+            Assert.Null(Download(path, project.id, token));
+            Assert.Equal(Svg, File.ReadAllText(path));
+            Assert.Equal("Erro ao baixar o arquivo do projeto.", Download(path, unbought.id, token)?.Message);
+        }
+
+        /// <summary>Runs the download as frmDownloadProjectProgress does; returns the error reported
+        /// before the download finished, or null once it finished.</summary>
+        static Exception Download(string path, int projectId, string token)
+        {
+            var done = new ManualResetEventSlim();
+            Exception error = null;
+            Task.Run(() => ProjectDownloadService.DownloadAndOpen(path, projectId.ToString(), token, p => { },
+                status => { if (status.StartsWith("Download concluído")) done.Set(); },
+                e => { if (!done.IsSet) { error = e; done.Set(); } }));
+            Assert.True(done.Wait(30000));
+            return error;
+        }
+    }
+}

@@ -1,0 +1,278 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Nancy.Hosting.Self;
+using Newtonsoft.Json.Linq;
+using TeldeNia;
+using TeldeNia.DialogForms;
+using TeldeNia.Globals;
+using TeldeNia.Services;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The program's service as Program.Main hosts it (NancyHost on 127.0.0.1:3777), with the forms its
+    /// routes drive made on a UI thread of their own that runs a message loop for the whole run.
+    /// </summary>
+    public static class Service
+    {
+        static frmToolbar _main;
+        static frmSvgConverterProgress _svg;
+        static frmGCodeProgress _gcode;
+        static frmPreviewGcode _preview;
+        static frmDownloadProjectProgress _download;
+
+        // The forms are made on the UI thread; the first Host() starts it.
+        static void StartUi()
+        {
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                _main = new frmToolbar();
+                _svg = new frmSvgConverterProgress();
+                _gcode = new frmGCodeProgress();
+                _preview = new frmPreviewGcode();
+                _download = new frmDownloadProjectProgress();
+                foreach (Form form in new Form[] { _main, _svg, _gcode, _preview, _download })
+                {
+                    var handle = form.Handle;
+                }
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.Wait();
+        }
+
+        /// <summary>Starts the host; another program on the port is waited for (up to a minute).</summary>
+        public static NancyHost Host()
+        {
+            if (_main == null)
+                StartUi();
+            Program.fMain = _main;
+            Program.fSvgConverterProgress = _svg;
+            Program.fGCodeProgress = _gcode;
+            Program.fPreviewGcode = _preview;
+            Program.fDownloadProjectProgress = _download;
+            for (int i = 0; ; i++)
+            {
+                var host = new NancyHost(new Uri("http://127.0.0.1:3777/"), typeof(DSServiceModule));
+                try { host.Start(); return host; }
+                catch (Exception) when (i < 600) { host.Dispose(); Thread.Sleep(100); }
+            }
+        }
+
+        public static T OnUi<T>(Func<T> read)
+        {
+            return (T)_main.Invoke(read);
+        }
+    }
+
+    public class ServiceTests
+    {
+        static readonly HttpClient Client = new HttpClient();
+
+        static ServiceTests()
+        {
+            Client.DefaultRequestHeaders.ConnectionClose = true;
+        }
+
+        static HttpResponseMessage Send(HttpMethod method, string url, HttpContent content = null, string token = null)
+        {
+            var request = new HttpRequestMessage(method, url.StartsWith("http") ? url : "http://127.0.0.1:3777/" + url) { Content = content };
+            if (token != null)
+                request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
+            return Client.SendAsync(request).Result;
+        }
+
+        static string Get(string url, string token = null)
+        {
+            HttpResponseMessage response = Send(HttpMethod.Get, url, null, token);
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return response.Content.ReadAsStringAsync().Result;
+        }
+
+        static string Text(Form form, string control)
+        {
+            return Service.OnUi(() => form.Controls.Find(control, true).Single().Text);
+        }
+
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++)
+                Thread.Sleep(100);
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void StateRoutesAnswerFromTheProgram()
+        {
+            Program.FileName = "caixa";
+            Program.EixoRotativo = true;
+            Program.Resolution = "0.1";
+            TelraVik.MachineInfo.dynamicAcceleration = 500;
+            using (Service.Host())
+            {
+                Assert.Equal("TeldeNia is working...", Get(""));
+                HttpResponseMessage version = Send(HttpMethod.Get, "version");
+                Assert.Equal("\"v3.0\"", version.Content.ReadAsStringAsync().Result);
+                Assert.Equal("*", version.Headers.GetValues("Access-Control-Allow-Origin").Single());
+                Assert.Equal(EltaToApiEsp32.Ip, Get("get_ip"));
+                Assert.Equal("caixa", Get("get_file_name"));
+                Assert.Equal("true", Get("get_rotatory"));
+                Assert.Equal("0.1", Get("get_resolution"));
+                Assert.Equal("true", Get("get_dynamic_acceleration_enabled"));
+                Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "onticks", new StringContent("")).StatusCode);
+                Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "ontrade", new StringContent("")).StatusCode);
+            }
+            Program.EixoRotativo = false;
+            TelraVik.MachineInfo.dynamicAcceleration = 0;
+        }
+
+        [Fact]
+        public void SvgPathIsDecodedAndBadBase64Gives500()
+        {
+            using (Service.Host())
+            {
+                Assert.Equal("\"C:\\\\temp\\\\caixa.svg\"", Get("set_svg_path/" + Convert.ToBase64String(Encoding.ASCII.GetBytes(@"C:\temp\caixa.svg"))));
+                Assert.Equal(@"C:\temp\caixa.svg", Get("get_svg_path"));
+                foreach (string route in new[] { "set_svg_path", "preview_svg", "selmevio_svg" })
+                    Assert.Equal(HttpStatusCode.InternalServerError, Send(HttpMethod.Get, route + "/n%C3%A3o-base64").StatusCode);
+                Assert.Equal(@"C:\temp\caixa.svg", Get("get_svg_path"));
+            }
+        }
+
+        [Fact]
+        public void FrameInfoKeepsTheLastNonZeroFrame()
+        {
+            using (Service.Host())
+            {
+                Assert.Equal("\"10.5;20;30;40\"", Get("set_frame_info/10.5;20;30;40"));
+                Assert.Equal("\"0.000000;0.000000;0.000000;0.000000\"", Get("set_frame_info/0.000000;0.000000;0.000000;0.000000"));
+                Assert.Equal("10.5;20;30;40", Get("get_frame_info/"));
+            }
+        }
+
+        [Fact]
+        public void FileToOpenIsGivenOnce()
+        {
+            Program.FileToOpen = "/tmp/projeto.svg";
+            using (Service.Host())
+            {
+                Assert.Equal("/tmp/projeto.svg", Get("file_to_open"));
+                Assert.Equal("", Get("file_to_open"));
+            }
+        }
+
+        [Fact]
+        public void M20M21FollowsTheMachineBuild()
+        {
+            Stands.Machine();
+            // The program as connected over Wi-Fi to the machine stand-in.
+            EltaToApiEsp32.Ip = "127.0.0.1";
+            FlowUsbConnection.UsbFound = false;
+            using (Service.Host())
+            {
+                Get("http://127.0.0.1/_stub/state?build=100000000");
+                Assert.Equal("true", Get("get_m20m21enabled"));
+                Get("http://127.0.0.1/_stub/state?build=20240101");
+                Assert.Equal("false", Get("get_m20m21enabled"));
+            }
+        }
+
+        [Fact]
+        public void GCodeProgressShowsMovesAndHidesOnPronto()
+        {
+            using (Service.Host())
+            {
+                frmGCodeProgress form = Program.fGCodeProgress;
+                Assert.Equal("3", Get("update_gcode_progress/3/10/Gerando%20G-code"));
+                Assert.True(Service.OnUi(() => form.Visible));
+                Assert.Equal("Gerando G-code", Service.OnUi(() => form.lblStatus.Text));
+                Assert.Equal(10, Service.OnUi(() => form.progressGCode.Properties.Maximum));
+                Assert.Equal(3, Convert.ToInt32(Service.OnUi(() => form.progressGCode.EditValue)));
+                Assert.Equal(3, TeldeNia.Dtos.Connection.Global.GCodeGenerateProgress);
+
+                // Closed by the user, it is only hidden and the next update shows it again.
+                Service.OnUi(() => { form.Close(); return 0; });
+                Assert.Equal("5", Get("update_gcode_progress/5/10/Gerando"));
+                Assert.True(Service.OnUi(() => form.Visible));
+
+                Assert.Equal("10", Get("update_gcode_progress/10/10/Pronto"));
+                Assert.False(Service.OnUi(() => form.Visible));
+            }
+        }
+
+        [Fact]
+        public void EstimateGcodeShowsTheTimeOrTheErrorForAMissingFile()
+        {
+            string gcode = Path.Combine(Path.GetTempPath(), "service-estimate.gcode");
+            File.WriteAllText(gcode, "G21\nG90\nG0 X0 Y0\nG1 X100 Y0 F1000\nG1 X100 Y100\nM5\n");
+            Program.EixoRotativo = false;
+            using (Service.Host())
+            {
+                var json = new StringContent(new JObject { ["filePath"] = gcode }.ToString(), Encoding.UTF8, "application/json");
+                Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "estimate_gcode", json).StatusCode);
+                Assert.Equal("00:00:12", Program.EstimatedTime);
+                Assert.Equal("Tempo estimado: 00:00:12", Text(Program.fPreviewGcode, "lblEstimatedTime"));
+
+                // Closed by the user, it is only hidden and the next estimate shows it again.
+                frmPreviewGcode form = Program.fPreviewGcode;
+                Service.OnUi(() => { form.Close(); return 0; });
+                var missing = new FormUrlEncodedContent(new[] { new System.Collections.Generic.KeyValuePair<string, string>("filePath", gcode + ".nao-existe") });
+                Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "estimate_gcode", missing).StatusCode);
+                Assert.Equal("Erro encontrado", Program.EstimatedTime);
+                Assert.True(Service.OnUi(() => form.Visible));
+                Assert.Equal("Tempo estimado: Erro encontrado", Text(form, "lblEstimatedTime"));
+                Service.OnUi(() => { form.Hide(); return 0; });
+            }
+        }
+
+        [Fact]
+        public void DownloadFetchesTheBoughtProjectAndStudioReadyHidesTheProgress()
+        {
+            Stands.Portal();
+            const string portal = "http://127.0.0.1:5080/";
+            var auth = new StringContent("{\"email\":\"cutter@example.com\",\"password\":\"cutter123\"}", Encoding.UTF8, "application/json");
+            string token = (string)JObject.Parse(Send(HttpMethod.Post, portal + "auth", auth).Content.ReadAsStringAsync().Result)["token"];
+            JToken project = JArray.Parse(Get(portal + "projects", token)).First(p => (string)p["name"] == "Porta-retrato");
+            string id = (string)project["id"];
+            if (!(bool)project["bought"])
+            {
+                Send(HttpMethod.Post, portal + "_stub/balance", new StringContent("{\"email\":\"cutter@example.com\",\"amount\":100}", Encoding.UTF8, "application/json"));
+                Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, portal + "buy_project/" + id, new StringContent("{}", Encoding.UTF8, "application/json"), token).StatusCode);
+            }
+            string expected = Get(portal + "projects/" + id + "/file", token);
+            string path = Path.Combine(Path.GetTempPath(), "EltaToFiles", "downloaded_project.svg");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, "antigo");
+
+            using (Service.Host())
+            {
+                frmDownloadProjectProgress form = Program.fDownloadProjectProgress;
+                HttpResponseMessage started = Send(HttpMethod.Get, "download/" + id + "/" + token);
+                Assert.Equal("\"Download iniciado.\"", started.Content.ReadAsStringAsync().Result);
+                Assert.Equal("*", started.Headers.GetValues("Access-Control-Allow-Origin").Single());
+
+                // No Studio runs here: after the download the error callback hides the progress and tells so.
+                Form box = null;
+                Until(() => (box = Service.OnUi(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Erro ao baixar o projeto"))) != null);
+                Assert.Equal("Download concluído. Abrindo no TelraVik...", Text(form, "lblStatus"));
+                Assert.False(Service.OnUi(() => form.Visible));
+                Assert.Equal(expected, File.ReadAllText(path));
+                Service.OnUi(() => { box.Close(); return 0; });
+
+                Service.OnUi(() => { form.Show(); return 0; });
+                Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Get, "studio_ready").StatusCode);
+                Assert.False(Service.OnUi(() => form.Visible));
+            }
+        }
+    }
+}

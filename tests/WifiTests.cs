@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using TeldeNia;
+using TeldeNia.Globals;
+using TeldeNia.Interfaces;
+using TeldeNia.Services;
+using TeldeNia.Utils;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The machine over Wi-Fi, against the machine stand-in on 127.0.0.1 (HTTP :80, WebSocket :81).
+    /// </summary>
+    public class WifiTests
+    {
+        const string MachineIp = "127.0.0.1";
+        static frmToolbar _toolbar;
+        static frmConfig _config;
+
+        /// <summary>
+        /// The toolbar and the settings window on a UI thread of their own, as Program.Main has them:
+        /// the WebSocket hands the machine's state over through them.
+        /// </summary>
+        static void Windows()
+        {
+            if (_toolbar == null)
+            {
+                var ready = new ManualResetEvent(false);
+                var thread = new Thread(() =>
+                {
+                    Directory.CreateDirectory(Path.GetTempPath() + "EltaToFiles");
+                    TelraVik.DueConfiguration = new DueConfiguration();
+                    _toolbar = new frmToolbar();
+                    _config = new frmConfig();
+                    var handles = new[] { _toolbar.Handle, _config.Handle };
+                    ready.Set();
+                    Application.Run();
+                }) { IsBackground = true };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
+            Program.fMain = _toolbar;
+            Program.fConfig = _config;
+            // As with the "Habilitar busca pela USB" box cleared: Wi-Fi does not wait for a USB scan.
+            TelraVik.DueConfiguration.Values.SearchUsb = false;
+        }
+
+        static JObject Machine(string query = "")
+        {
+            return JObject.Parse(new WebClient().DownloadString("http://" + MachineIp + "/_stub/state?" + query));
+        }
+
+        static void Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 300 && !condition(); i++)
+                Thread.Sleep(100);
+            Assert.True(condition());
+        }
+
+        [Fact]
+        public async Task ConnectsShowsTheMachinesStateAndDisconnects()
+        {
+            Stands.Machine();
+            Windows();
+            string build = (string)Machine("firmware=1.3a_flow_2_0&therm=31.5&rotary=1")["build"];
+            try
+            {
+                // [ESP800]: the firmware id gives the machine type, build and target version
+                Assert.True(await EltaToApiEsp32.TestConnection(MachineIp));
+                Assert.Equal(EltaToApiEsp32.DueMachine.flow_2_0, EltaToApiEsp32._currentMachineWifi);
+                Assert.Equal(build, EltaToApiEsp32.FW_Build);
+                Assert.Equal("3.0", EltaToApiEsp32.FW_TargetTelraVikVersion);
+
+                EltaToApiEsp32.SetConnected(MachineIp);
+                Assert.True(EltaToApiEsp32.Connected);
+
+                // status reports on the WebSocket: state, work position, sensors and inputs
+                Until(() =>
+                {
+                    var wpos = Machine()["wpos"].Select(v => (float)v).ToArray();
+                    return Program.FlowState == "Operacional"
+                        && Math.Abs(Program.FlowPosition.x - wpos[0]) < 0.01 && Math.Abs(Program.FlowPosition.y - wpos[1]) < 0.01
+                        && Program.FlowSensors.therm == 31.5f && Program.FlowSensors.level == 1 && TelraVik.RotaryAxisState == 1;
+                });
+                // $$ on the WebSocket: $130/$131 bound the frame (Flow 2.0 keeps 2 mm inside 400 x 300)
+                Until(() => EltaToApiEsp32.Frame(new[] { 0f, 0f, 399f, 10f }, true) == null);
+                Assert.NotNull(EltaToApiEsp32.Frame(new[] { 0f, 0f, 100f, 100f }, true));
+                // [ESP571]: the machine info
+                Until(() => TelraVik.MachineInfo.maxTravelX == 400 && TelraVik.MachineInfo.frontDoorEnabled && TelraVik.MachineInfo.ip == MachineIp);
+            }
+            finally
+            {
+                EltaToApiEsp32.SetDisconnected();
+                Machine("therm=25&rotary=0");
+            }
+            Assert.False(EltaToApiEsp32.Connected);
+            // the connection loop ends and clears the state
+            Until(() => Program.FlowState == "Fechado" && Program.FlowSensors.therm == 0);
+        }
+
+        [Fact]
+        public void AnOpenLidShowsTheWarningUntilItCloses()
+        {
+            Stands.Machine();
+            Windows();
+            Func<bool> warning = () => Application.OpenForms.OfType<frmAvisoTampa>().Any(f => f.Visible);
+            try
+            {
+                EltaToApiEsp32.SetConnected(MachineIp);
+                Until(() => Program.FlowState == "Operacional");
+                Machine("lid=open");
+                Until(() => Program.FlowState == "Tampa de segurança aberta" && warning());
+                Machine("lid=closed");
+                Until(() => Program.FlowState == "Operacional" && !warning());
+            }
+            finally
+            {
+                Machine("lid=closed");
+                EltaToApiEsp32.SetDisconnected();
+            }
+        }
+
+        [Fact]
+        public async Task AnUnknownFirmwareOrNoAnswerIsNotConnected()
+        {
+            Stands.Machine();
+            Windows();
+            try
+            {
+                Machine("firmware=1.2b_other");
+                Assert.False(await EltaToApiEsp32.TestConnection(MachineIp));
+            }
+            finally
+            {
+                Machine("firmware=1.3a_flow_2_0");
+            }
+
+            // a host that takes the connection and never answers
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                Assert.False(await EltaToApiEsp32.TestConnection(MachineIp + ":" + ((IPEndPoint)silent.LocalEndpoint).Port));
+            }
+            finally
+            {
+                silent.Stop();
+            }
+
+            // a connection to an address where nothing answers drops by itself
+            EltaToApiEsp32.SetConnected("127.0.0.2");
+            Until(() => !EltaToApiEsp32.Connected);
+        }
+
+        class Found : IConnectionListener
+        {
+            public readonly List<string> Ips = new List<string>();
+            public void OnDeviceFound(string deviceIp) { lock (Ips) Ips.Add(deviceIp); }
+        }
+
+        [Fact]
+        public void DiscoveryFindsTheMachineAtTheDefaultAddress()
+        {
+            Stands.Machine();
+            Windows();
+            var found = new Found();
+            var handler = new ConnectionHandler(new DataSet(), found);
+            handler.SearchDevicesCableAP();
+            handler.SearchDevicesRecursevly();
+            try
+            {
+                Until(() => { lock (found.Ips) return found.Ips.Contains(MachineIp); });
+            }
+            finally
+            {
+                handler.CancelTokens();
+            }
+        }
+    }
+}
