@@ -363,7 +363,7 @@ namespace DevExpress.XtraEditors
 
         internal void ShowEditValue()
         {
-            if (editValue == null) return;
+            if (editValue == null) { SelectedIndex = -1; return; }
             int index = Items.IndexOf(editValue);
             if (index >= 0) SelectedIndex = index;
             else if (DropDownStyle != ComboBoxStyle.DropDownList) Text = Convert.ToString(editValue, CultureInfo.CurrentCulture);
