@@ -210,6 +210,7 @@ namespace TeldeNia
             btnUnlockTerminal.Visible = true;
             btnUnlockMachineConfig.Visible = true;
             SetSensorsBtnsVisibility(false);
+            tabFirmware.PageVisible = false;
             e.Cancel = true;
             this.Hide();
             if (_png != null)
@@ -722,6 +723,7 @@ namespace TeldeNia
                         btnUnlockTerminal.Visible = false;
                         btnUnlockMachineConfig.Visible = false;
                         SetSensorsBtnsVisibility(true);
+                        tabFirmware.PageVisible = true;
                     }
                     else
                     {

@@ -581,7 +581,7 @@ namespace TeldeNia
 
         private void btnConectarUsb_Click(object sender, EventArgs e)
         {
-            string portName = cmbUsbCom.SelectedText;
+            string portName = cmbUsbCom.SelectedItem?.ToString();
 
             if (cmbUsbCom.SelectedIndex == -1) return;
 

@@ -113,6 +113,13 @@ namespace DevExpress.XtraGrid
         // The navigator's append button is the Insert key here: a new row in the bound table.
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            // Mono's Delete key removes the selected rows without UserDeletingRow, so the view's RowDeleting is raised here.
+            if (keyData == Keys.Delete && AllowUserToDeleteRows && !IsCurrentCellInEditMode && CurrentRow != null && !CurrentRow.IsNewRow)
+            {
+                var args = new RowDeletingEventArgs(CurrentRow.Index);
+                (mainView as GridView)?.OnRowDeleting(args);
+                if (args.Cancel) return true;
+            }
             var view = (DataSource as BindingSource)?.List as DataView ?? (DataSource as DataTable)?.DefaultView ?? DataSource as DataView;
             if (keyData != Keys.Insert || !AllowUserToDeleteRows || view == null)
                 return base.ProcessCmdKey(ref msg, keyData);
@@ -125,14 +132,6 @@ namespace DevExpress.XtraGrid
         {
             base.OnMouseDoubleClick(e);
             (mainView as GridView)?.OnDoubleClick(new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
-        }
-
-        protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
-        {
-            base.OnUserDeletingRow(e);
-            var args = new RowDeletingEventArgs(e.Row.Index);
-            (mainView as GridView)?.OnRowDeleting(args);
-            e.Cancel |= args.Cancel;
         }
     }
 }
