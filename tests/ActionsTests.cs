@@ -143,6 +143,31 @@ namespace Tests
         }
 
         [Fact]
+        public void TheMachineTestPagesFrameTestFramesTheCircleAsSoonAsItsWorkspaceOpens()
+        {
+            Connect();
+            string cwd = Environment.CurrentDirectory;
+            try
+            {
+                Machine("mpos=100,-100,0");
+                EltaToApiEsp32.SetaInicio();
+                // the machine tests read GCodeFiles\teste_circulo.g from the working directory
+                Environment.CurrentDirectory = Stands.Bin;
+                var test = new TeldeNia.MachineTests.TestFrame();
+                Program.fMain.Invoke(new Action(() => frmMachineTests.RunTest(test, question => true)));
+                // the frame of the circle (X 10..50, widened by the overscan) reaches its far side
+                Until(() => WPos()[0] >= 50);
+                Until(() => Program.FlowState == "Operacional");
+                Assert.Equal("Passou", test.GetResult());
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                EltaToApiEsp32.SetDisconnected();
+            }
+        }
+
+        [Fact]
         public void CentreSetOriginAndMotorLock()
         {
             Connect();

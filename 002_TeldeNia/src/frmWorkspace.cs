@@ -402,9 +402,11 @@ namespace TeldeNia
             spinPassesContorno.Visible = true;
             spinPassesPreenchimento.Visible = true;
 
-            // Parsing runs off the UI thread. Drawing, estimating and label updates are marshalled
-            // back through Program.fMain in that order.
-            Task.Factory.StartNew(() => ParseGCode()).ContinueWith((result) =>
+            // The lines are parsed before Load returns, so a caller that opens the workspace and frames,
+            // centres or replicates at once finds them. Drawing, estimating and label updates are
+            // marshalled back through Program.fMain in that order.
+            ParseGCode();
+            Task.Run(() =>
             {
                 MethodInvoker inv = () => UpdateDiagramControl();
                 Program.fMain.Invoke(inv);

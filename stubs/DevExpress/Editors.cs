@@ -101,6 +101,13 @@ namespace DevExpress.XtraEditors
             LookAndFeel.Changed += () => FlatStyle = LookAndFeel.Style == LookAndFeelStyle.Skin ? FlatStyle.Standard : FlatStyle.Flat;
         }
 
+        // DevExpress paints a colour named "@Name" (Color.FromName("@Critical")) in the skin's colour of that name.
+        public override Color ForeColor
+        {
+            get { return base.ForeColor; }
+            set { base.ForeColor = value.Name == "@Question" ? DXSkinColors.ForeColors.Question : value.Name == "@Critical" ? DXSkinColors.ForeColors.Critical : value; }
+        }
+
         public AppearanceObject Appearance { get; }
         public SimpleButtonImageOptions ImageOptions { get; }
         public UserLookAndFeel LookAndFeel { get; }

@@ -332,6 +332,7 @@ namespace DevExpress.LookAndFeel
         {
             public static Color ControlText { get { return SystemColors.ControlText; } }
             public static Color Question { get { return Color.RoyalBlue; } }
+            public static Color Critical { get { return Color.Firebrick; } }
         }
     }
 }
