@@ -168,6 +168,30 @@ namespace Tests
         }
 
         [Fact]
+        public void UploadOnlyStoresTheFileWithoutRunningIt()
+        {
+            Connect();
+            try
+            {
+                Machine("speed=0.05");
+                // the workspace's Upload (frmFileName) with the name the user typed
+                TeldeNia.Utils.File.UploadFileUsbOrWebAsync(Circle, "so_upload.g");
+                Until(() => new WebClient().DownloadString("http://" + MachineIp + "/upload?path=/").Contains("so_upload.g")
+                    && !(bool)Program.fMain.Invoke(new Func<bool>(() => Program.fSvgConverterProgress.Visible)));
+                // a run would be handed to the next WebSocket frame, or already be on the machine
+                Assert.Equal("", typeof(Program).Assembly.GetType("TeldeNia.Services.FlowWebSocket").GetField("_runFileBuffer").GetValue(null));
+                Assert.Equal(JTokenType.Null, Machine()["job"].Type);
+            }
+            finally
+            {
+                Machine("speed=1");
+                EltaToApiEsp32.SetDisconnected();
+                if (Machine()["job"].Type != JTokenType.Null)
+                    new WebClient().DownloadString("http://" + MachineIp + "/command?commandText=%18");
+            }
+        }
+
+        [Fact]
         public void CentreSetOriginAndMotorLock()
         {
             Connect();

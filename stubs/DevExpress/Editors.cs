@@ -416,6 +416,13 @@ namespace DevExpress.XtraEditors
 
         static int Scale(decimal number) { return Math.Min(4, (decimal.GetBits(number)[3] >> 16) & 0xFF); }
 
+        // Mono's NumericUpDown takes typed text only on Enter; DevExpress takes it as it is typed.
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (ContainsFocus) UserEdit = true;
+        }
+
         // As in DevExpress, MinValue and MaxValue both 0 mean no limits.
         void ApplyProperties()
         {

@@ -108,7 +108,7 @@ namespace TeldeNia.Utils
             else
             {
                 if (EltaToApiEsp32.Connected)
-                    Task.Run(async () => await EltaToApiEsp32.UploadFileToRemoteUrlAsync(gcodePath, filename));
+                    Task.Run(async () => await EltaToApiEsp32.UploadFileToRemoteUrlAsync(gcodePath, filename, false));
             }
         }
 
