@@ -463,6 +463,8 @@ namespace DevExpress.XtraEditors
         {
             Properties = new RepositoryItemTrackBar();
             Properties.Changed += ApplyProperties;
+            // Mono's TrackBar raises ValueChanged without calling OnValueChanged.
+            ValueChanged += (sender, e) => EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public RepositoryItemTrackBar Properties { get; }
@@ -480,12 +482,6 @@ namespace DevExpress.XtraEditors
                 pending = number < Minimum || number > Maximum ? number : (int?)null;
                 Value = Math.Max(Minimum, Math.Min(Maximum, number));
             }
-        }
-
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnScroll(EventArgs e)
