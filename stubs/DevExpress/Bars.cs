@@ -168,6 +168,13 @@ namespace DevExpress.XtraBars.Navigation
             showingPages = false;
         }
 
+        // Taking out the pages moves the focus into the control while its selected index is stale; Mono's
+        // TabControl then fails reading the selected tab on Enter.
+        protected override void OnEnter(EventArgs e)
+        {
+            if (!showingPages) base.OnEnter(e);
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
