@@ -352,6 +352,11 @@ namespace Tests
         public void TilesAreSpacedByTheDrawingAndTheOffsets()
         {
             Windows();
+            // tiles made with the rotary axis on advance in Z; with it off again, in Y
+            Program.EixoRotativo = true;
+            PostProcessing("SetNewGCode", "G0 X0 Z0\nG1 X30 Z-20\n");
+            PostProcessing("ReplicateGCodeTile", 2, 2, 2f, -3f, false);
+            Program.EixoRotativo = false;
             // a 30 x 20 drawing, 2 x 2 tiles, spacing 2 (columns) and 3 (rows), as frmWorkspaceReplicateTile passes them
             PostProcessing("SetNewGCode", "G0 X0 Y0\nG1 X30 Y-20\n");
             PostProcessing("ReplicateGCodeTile", 2, 2, 2f, -3f, false);

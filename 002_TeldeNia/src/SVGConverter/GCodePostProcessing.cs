@@ -226,10 +226,8 @@ namespace TeldeNia.SVGConverter {
             // Stored negated because successive rows advance in negative Y.
             _offsetY = -offsetY;
             _movementType = movementType;
-            if (Program.EixoRotativo)
-            {
-                _y_or_z = "Z";
-            }
+            // Rows advance in Z with the rotary axis and in Y without it.
+            _y_or_z = Program.EixoRotativo ? "Z" : "Y";
 
             float[] max_xy = GetMaxXY();
             // The step between tiles is the spacing plus the design extent. For a design 30 wide
