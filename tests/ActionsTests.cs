@@ -28,8 +28,7 @@ namespace Tests
         {
             if (Program.fMain == null || Program.fSvgConverterProgress == null)
             {
-                var ready = new ManualResetEvent(false);
-                var thread = new Thread(() =>
+                Stands.UiThread(() =>
                 {
                     Directory.CreateDirectory(Path.GetTempPath() + "EltaToFiles");
                     if (TelraVik.DueConfiguration == null)
@@ -42,12 +41,7 @@ namespace Tests
                     if (FlowUsbConnection.Core == null)
                         FlowUsbConnection.Core = new TeldeNia.LaserGRBL.GrblCore(Program.fMain);
                     var handles = new[] { Program.fMain.Handle, Program.fConfig.Handle, Program.fSvgConverterProgress.Handle };
-                    ready.Set();
-                    Application.Run();
-                }) { IsBackground = true };
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                ready.WaitOne();
+                });
             }
             TelraVik.DueConfiguration.Values.SearchUsb = false;
         }
@@ -71,6 +65,8 @@ namespace Tests
             Windows();
             Machine("lid=closed&alarm=0&speed=1");
             Assert.True(EltaToApiEsp32.TestConnection(MachineIp).Result);
+            // a state left from a link that the machine's restart dropped does not count
+            Program.FlowState = "";
             EltaToApiEsp32.SetConnected(MachineIp);
             Until(() => Program.FlowState == "Operacional" && EltaToApiEsp32.Frame(new[] { 0f, 0f, 399f, 10f }, true) == null);
         }

@@ -62,16 +62,7 @@ namespace Tests
         {
             if (ui == null)
             {
-                var ready = new ManualResetEventSlim();
-                var thread = new Thread(() =>
-                {
-                    ui = new UiContext();
-                    ready.Set();
-                    Application.Run();
-                }) { IsBackground = true };
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                ready.Wait();
+                Stands.UiThread(() => ui = new UiContext());
             }
             var done = new TaskCompletionSource<bool>();
             ui.Post(async _ =>

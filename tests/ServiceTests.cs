@@ -31,8 +31,7 @@ namespace Tests
         // The forms are made on the UI thread; the first Host() starts it.
         static void StartUi()
         {
-            var ready = new ManualResetEventSlim();
-            var thread = new Thread(() =>
+            Stands.UiThread(() =>
             {
                 _main = new frmToolbar();
                 _svg = new frmSvgConverterProgress();
@@ -43,12 +42,7 @@ namespace Tests
                 {
                     var handle = form.Handle;
                 }
-                ready.Set();
-                Application.Run();
-            }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            ready.Wait();
+            });
         }
 
         /// <summary>Starts the host; another program on the port is waited for (up to a minute).</summary>

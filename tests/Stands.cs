@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Linq;
 
 namespace Tests
@@ -32,6 +33,21 @@ namespace Tests
                 .GetType("TeldeNia.Properties.Settings").GetProperty("Default").GetValue(null);
             foreach (var setting in XDocument.Load(typeof(Stands).Assembly.Location + ".config").Descendants("setting"))
                 settings[(string)setting.Attribute("name")] = (string)setting.Element("value");
+        }
+
+        /// <summary>Makes windows on a UI thread of their own that keeps its message loop for the whole run, as Program.Main does.</summary>
+        public static void UiThread(Action makeWindows)
+        {
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                makeWindows();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.Wait();
         }
 
         /// <summary>The machine: HTTP 127.0.0.1:80, WebSocket :81 and the serial side at /dev/ttyUSB0.</summary>

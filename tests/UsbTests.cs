@@ -37,8 +37,7 @@ namespace Tests
         {
             if (_toolbar == null)
             {
-                var ready = new ManualResetEvent(false);
-                var thread = new Thread(() =>
+                Stands.UiThread(() =>
                 {
                     Directory.CreateDirectory(Path.GetTempPath() + "EltaToFiles");
                     TelraVik.DueConfiguration = new DueConfiguration();
@@ -46,12 +45,7 @@ namespace Tests
                     _config = new frmConfig();
                     _progress = new frmSvgConverterProgress();
                     var handles = new[] { _toolbar.Handle, _config.Handle, _progress.Handle };
-                    ready.Set();
-                    Application.Run();
-                }) { IsBackground = true };
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                ready.WaitOne();
+                });
             }
             Program.fMain = _toolbar;
             Program.fConfig = _config;

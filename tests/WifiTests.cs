@@ -35,20 +35,14 @@ namespace Tests
         {
             if (_toolbar == null)
             {
-                var ready = new ManualResetEvent(false);
-                var thread = new Thread(() =>
+                Stands.UiThread(() =>
                 {
                     Directory.CreateDirectory(Path.GetTempPath() + "EltaToFiles");
                     TelraVik.DueConfiguration = new DueConfiguration();
                     _toolbar = new frmToolbar();
                     _config = new frmConfig();
                     var handles = new[] { _toolbar.Handle, _config.Handle };
-                    ready.Set();
-                    Application.Run();
-                }) { IsBackground = true };
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                ready.WaitOne();
+                });
             }
             Program.fMain = _toolbar;
             Program.fConfig = _config;

@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using DevExpress.XtraEditors;
-using TeldeNia.Dtos;
 using TeldeNia.Services;
 
 namespace TeldeNia.UserControls
@@ -9,26 +6,11 @@ namespace TeldeNia.UserControls
     /// <summary>
     /// Projetos comprados pelo cortador.
     /// </summary>
-    public partial class MyProjectsCutterUserControl : XtraUserControl
+    public class MyProjectsCutterUserControl : ProjectsListUserControl
     {
-        private readonly Action<int> onClickProjectInfo;
-
         public MyProjectsCutterUserControl(Action<int> onClickProjectInfo)
+            : base(onClickProjectInfo, "Meus projetos", "Você ainda não comprou nenhum projeto.", PortalApi.GetCutterProjects)
         {
-            InitializeComponent();
-            this.onClickProjectInfo = onClickProjectInfo;
-            // Não é aguardado: a lista aparece quando o portal responder.
-            FetchProjects();
-        }
-
-        private async void FetchProjects()
-        {
-            List<Project> projects = await PortalApi.GetCutterProjects();
-
-            foreach (Project project in projects)
-                flowPanelProjects.Controls.Add(new DesignerProjectListItemUserControl(project, p => onClickProjectInfo(p.id)));
-
-            labelEmpty.Visible = projects.Count == 0;
         }
     }
 }
