@@ -65,7 +65,9 @@ namespace Tests
             Windows();
             Machine("lid=closed&alarm=0&speed=1");
             Assert.True(EltaToApiEsp32.TestConnection(MachineIp).Result);
-            // a state left from a link that the machine's restart dropped does not count
+            // The last test's WebSocket loop notices its disconnection within its one-second poll and then clears
+            // Ip and Connected, which would undo a connection made before; a state it left does not count either.
+            Thread.Sleep(1500);
             Program.FlowState = "";
             EltaToApiEsp32.SetConnected(MachineIp);
             Until(() => Program.FlowState == "Operacional" && EltaToApiEsp32.Frame(new[] { 0f, 0f, 399f, 10f }, true) == null);
