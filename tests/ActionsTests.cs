@@ -11,6 +11,7 @@ using TeldeNia.Globals;
 using TeldeNia.Services;
 using TeldeNia.Utils;
 using Xunit;
+using static Tests.Stands;
 
 namespace Tests
 {
@@ -46,24 +47,12 @@ namespace Tests
             TelraVik.DueConfiguration.Values.SearchUsb = false;
         }
 
-        static JObject Machine(string query = "")
-        {
-            return JObject.Parse(new WebClient().DownloadString("http://" + MachineIp + "/_stub/state?" + query));
-        }
-
-        static void Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 300 && !condition(); i++)
-                Thread.Sleep(100);
-            Assert.True(condition());
-        }
-
         /// <summary>Connects over Wi-Fi and waits for the machine's state and travel ($130/$131) to arrive.</summary>
         static void Connect()
         {
             Stands.Machine();
             Windows();
-            Machine("lid=closed&alarm=0&speed=1");
+            MachineState("lid=closed&alarm=0&speed=1");
             Assert.True(EltaToApiEsp32.TestConnection(MachineIp).Result);
             // The last test's WebSocket loop notices its disconnection within its one-second poll and then clears
             // Ip and Connected, which would undo a connection made before; a state it left does not count either.
@@ -73,13 +62,22 @@ namespace Tests
             Until(() => Program.FlowState == "Operacional" && EltaToApiEsp32.Frame(new[] { 0f, 0f, 399f, 10f }, true) == null);
         }
 
+        /// <summary>Full speed again, disconnected, and a job still on the machine reset.</summary>
+        static void Release()
+        {
+            MachineState("speed=1");
+            EltaToApiEsp32.SetDisconnected();
+            if (MachineState()["job"].Type != JTokenType.Null)
+                new WebClient().DownloadString("http://" + MachineIp + "/command?commandText=%18");
+        }
+
         /// <summary>GCodePostProcessing is internal to the program.</summary>
         static object PostProcessing(string method, params object[] args)
         {
             return typeof(Program).Assembly.GetType("TeldeNia.SVGConverter.GCodePostProcessing").GetMethod(method).Invoke(null, args);
         }
 
-        static float[] WPos() => Machine()["wpos"].Select(v => (float)v).ToArray();
+        static float[] WPos() => MachineState()["wpos"].Select(v => (float)v).ToArray();
 
         [Fact]
         public void SelmeVioUploadsAndRunsThenPausesResumesAndCancels()
@@ -87,7 +85,7 @@ namespace Tests
             Connect();
             try
             {
-                Machine("speed=0.05");
+                MachineState("speed=0.05");
                 // SelmeVio! with every layer on: post-processing, upload, and the run on the next WebSocket frame
                 PostProcessing("SetNewGCodeFromFile", Circle);
                 Assert.True((bool)PostProcessing("ProcessGCode", true, true, true, 1, 1, 1));
@@ -102,14 +100,11 @@ namespace Tests
                 Until(() => Program.FlowState == "Trabalhando");
                 // "Cancelar" (also the lid and sensor warnings' button)
                 EltaToApiEsp32.CancelPrint();
-                Until(() => Program.FlowState == "Operacional" && Machine()["job"].Type == JTokenType.Null);
+                Until(() => Program.FlowState == "Operacional" && MachineState()["job"].Type == JTokenType.Null);
             }
             finally
             {
-                Machine("speed=1");
-                EltaToApiEsp32.SetDisconnected();
-                if (Machine()["job"].Type != JTokenType.Null)
-                    new WebClient().DownloadString("http://" + MachineIp + "/command?commandText=%18");
+                Release();
             }
         }
 
@@ -119,7 +114,7 @@ namespace Tests
             Connect();
             try
             {
-                Machine("mpos=100,-100,0");
+                MachineState("mpos=100,-100,0");
                 EltaToApiEsp32.SetaInicio();
                 var before = WPos();
                 // 2 mm inside the 400 x 300 travel of a Flow 2.0: nothing sent, and the workspace shows its message
@@ -147,7 +142,7 @@ namespace Tests
             string cwd = Environment.CurrentDirectory;
             try
             {
-                Machine("mpos=100,-100,0");
+                MachineState("mpos=100,-100,0");
                 EltaToApiEsp32.SetaInicio();
                 // the machine tests read GCodeFiles\teste_circulo.g from the working directory
                 Environment.CurrentDirectory = Stands.Bin;
@@ -171,21 +166,18 @@ namespace Tests
             Connect();
             try
             {
-                Machine("speed=0.05");
+                MachineState("speed=0.05");
                 // the workspace's Upload (frmFileName) with the name the user typed
                 TeldeNia.Utils.File.UploadFileUsbOrWebAsync(Circle, "so_upload.g");
                 Until(() => new WebClient().DownloadString("http://" + MachineIp + "/upload?path=/").Contains("so_upload.g")
                     && !(bool)Program.fMain.Invoke(new Func<bool>(() => Program.fSvgConverterProgress.Visible)));
                 // a run would be handed to the next WebSocket frame, or already be on the machine
                 Assert.Equal("", typeof(Program).Assembly.GetType("TeldeNia.Services.FlowWebSocket").GetField("_runFileBuffer").GetValue(null));
-                Assert.Equal(JTokenType.Null, Machine()["job"].Type);
+                Assert.Equal(JTokenType.Null, MachineState()["job"].Type);
             }
             finally
             {
-                Machine("speed=1");
-                EltaToApiEsp32.SetDisconnected();
-                if (Machine()["job"].Type != JTokenType.Null)
-                    new WebClient().DownloadString("http://" + MachineIp + "/command?commandText=%18");
+                Release();
             }
         }
 
@@ -205,10 +197,10 @@ namespace Tests
                 EltaToApiEsp32.MotorsLockUnlock(true);
                 EltaToApiEsp32.SendJogCommand(0.1f, 0.1f);
                 EltaToApiEsp32.SendJogCommand(-0.1f, -0.1f);
-                Until(() => (string)Machine()["settings"]["$1"] == "255" && Program.FlowState == "Operacional");
+                Until(() => (string)MachineState()["settings"]["$1"] == "255" && Program.FlowState == "Operacional");
                 Assert.True(Math.Abs(Program.FlowPosition.x - 30) < 0.01);
                 EltaToApiEsp32.MotorsLockUnlock(false);
-                Until(() => (string)Machine()["settings"]["$1"] == "250");
+                Until(() => (string)MachineState()["settings"]["$1"] == "250");
             }
             finally
             {
@@ -224,19 +216,19 @@ namespace Tests
             {
                 EltaToApiEsp32.MistOn();
                 EltaToApiEsp32.FloodOn(85);
-                Until(() => (bool)Machine()["actuators"]["pump"] && (bool)Machine()["actuators"]["mist"]
-                    && (bool)Machine()["actuators"]["flood"] && (int)Machine()["actuators"]["coolerPwmJob"] == 85);
+                Until(() => (bool)MachineState()["actuators"]["pump"] && (bool)MachineState()["actuators"]["mist"]
+                    && (bool)MachineState()["actuators"]["flood"] && (int)MachineState()["actuators"]["coolerPwmJob"] == 85);
                 EltaToApiEsp32.MistOff();
                 EltaToApiEsp32.FloodOff(35);
-                Until(() => !(bool)Machine()["actuators"]["pump"] && !(bool)Machine()["actuators"]["mist"]
-                    && !(bool)Machine()["actuators"]["flood"] && (int)Machine()["actuators"]["coolerPwmIdle"] == 35);
+                Until(() => !(bool)MachineState()["actuators"]["pump"] && !(bool)MachineState()["actuators"]["mist"]
+                    && !(bool)MachineState()["actuators"]["flood"] && (int)MachineState()["actuators"]["coolerPwmIdle"] == 35);
                 // the sensors window shows the readings of the status report
-                Machine("therm=41.5&flowrate=60");
+                MachineState("therm=41.5&flowrate=60");
                 Until(() => Program.FlowSensors.therm == 41.5f && Program.FlowSensors.flowrate == 60f);
             }
             finally
             {
-                Machine("therm=25&flowrate=100");
+                MachineState("therm=25&flowrate=100");
                 EltaToApiEsp32.SetDisconnected();
             }
         }
@@ -253,9 +245,9 @@ namespace Tests
                 EltaToApiEsp32.ToggleThermSensor(false);
                 // 50 mm diameter: 3200 / (π·50)
                 EltaToApiEsp32.Change102(((float)(3200 / (Math.PI * 50))).ToString());
-                Until(() => (string)Machine()["settings"]["$20"] == "0" && (string)Machine()["settings"]["$50"] == "0"
-                    && (string)Machine()["settings"]["$51"] == "1" && !(bool)Machine()["sensors"]["thermOn"]
-                    && (string)Machine()["settings"]["$102"] == "20.37183");
+                Until(() => (string)MachineState()["settings"]["$20"] == "0" && (string)MachineState()["settings"]["$50"] == "0"
+                    && (string)MachineState()["settings"]["$51"] == "1" && !(bool)MachineState()["sensors"]["thermOn"]
+                    && (string)MachineState()["settings"]["$102"] == "20.37183");
                 // the machine info the toggles take their direction from
                 EltaToApiEsp32.GetMachineInfo();
                 Assert.False(TelraVik.MachineInfo.softLimitsEnabled);
@@ -284,17 +276,17 @@ namespace Tests
                 Assert.All(list.ap_list, ap => int.Parse(ap.signal));
 
                 EltaToApiEsp32.ConnectWifi(list.ap_list[0].ssid, "segredo123");
-                Until(() => (string)Machine()["wifi"]["activeMode"] == "STA" && (string)Machine()["wifi"]["activeSsid"] == list.ap_list[0].ssid);
+                Until(() => (string)MachineState()["wifi"]["activeMode"] == "STA" && (string)MachineState()["wifi"]["activeSsid"] == list.ap_list[0].ssid);
                 // the machine restarted on the network: connect again, as the user does
                 EltaToApiEsp32.SetDisconnected();
                 Connect();
                 EltaToApiEsp32.ConnectAp();
-                Until(() => (string)Machine()["wifi"]["activeMode"] == "AP");
+                Until(() => (string)MachineState()["wifi"]["activeMode"] == "AP");
                 // frmConfigIntern: rename the access point
                 EltaToApiEsp32.SetDisconnected();
                 Connect();
                 EltaToApiEsp32.PostRenameAp("0042");
-                Until(() => (string)Machine()["wifi"]["activeApName"] == "Due-Flow-2.00042");
+                Until(() => (string)MachineState()["wifi"]["activeApName"] == "Due-Flow-2.00042");
             }
             finally
             {

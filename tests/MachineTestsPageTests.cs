@@ -1,8 +1,7 @@
-using System.Net;
-using Newtonsoft.Json.Linq;
 using TeldeNia;
 using TeldeNia.MachineTests;
 using Xunit;
+using static Tests.Stands;
 
 namespace Tests
 {
@@ -10,7 +9,7 @@ namespace Tests
     {
         private static bool PumpOn()
         {
-            return (bool)JObject.Parse(new WebClient().DownloadString("http://127.0.0.1/_stub/state"))["actuators"]["pump"];
+            return (bool)MachineState()["actuators"]["pump"];
         }
 
         [Fact]

@@ -13,6 +13,7 @@ using TeldeNia.DialogForms;
 using TeldeNia.Globals;
 using TeldeNia.Services;
 using Xunit;
+using static Tests.Stands;
 
 namespace Tests
 {
@@ -96,13 +97,6 @@ namespace Tests
         static string Text(Form form, string control)
         {
             return Service.OnUi(() => form.Controls.Find(control, true).Single().Text);
-        }
-
-        static void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 300 && !done(); i++)
-                Thread.Sleep(100);
-            Assert.True(done());
         }
 
         [Fact]

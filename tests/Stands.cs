@@ -5,6 +5,8 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Newtonsoft.Json.Linq;
+using Xunit;
 
 namespace Tests
 {
@@ -48,6 +50,20 @@ namespace Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.Wait();
+        }
+
+        /// <summary>Waits up to 30 s for the condition, then asserts it.</summary>
+        public static void Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 300 && !condition(); i++)
+                Thread.Sleep(100);
+            Assert.True(condition());
+        }
+
+        /// <summary>The machine stand-in's state; a query (key=value&amp;...) changes it first.</summary>
+        public static JObject MachineState(string query = "")
+        {
+            return JObject.Parse(new System.Net.WebClient().DownloadString("http://127.0.0.1/_stub/state?" + query));
         }
 
         /// <summary>The machine: HTTP 127.0.0.1:80, WebSocket :81 and the serial side at /dev/ttyUSB0.</summary>

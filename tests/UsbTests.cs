@@ -7,7 +7,6 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
 using TeldeNia;
 using TeldeNia.DialogForms;
 using TeldeNia.Globals;
@@ -17,6 +16,7 @@ using TeldeNia.Services.XModem;
 using TeldeNia.Utils;
 using Xunit;
 using File = System.IO.File;
+using static Tests.Stands;
 
 namespace Tests
 {
@@ -68,23 +68,11 @@ namespace Tests
             FlowUsbConnection.UsbFound = false;
         }
 
-        static JObject Machine(string query = "")
-        {
-            return JObject.Parse(new WebClient().DownloadString("http://127.0.0.1/_stub/state?" + query));
-        }
-
         static string GcodeFile(params string[] lines)
         {
             string path = Path.Combine(Path.GetTempPath(), "EltaToFiles", "usb-test.g");
             File.WriteAllText(path, string.Join("\n", lines) + "\n");
             return path;
-        }
-
-        static void Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 300 && !condition(); i++)
-                Thread.Sleep(100);
-            Assert.True(condition());
         }
 
         [Fact]
@@ -141,14 +129,14 @@ namespace Tests
                 // after connecting, [ESP571] gives the machine and its travel, which the position check reads
                 Until(() => TelraVik.MachineInfo.maxTravelX == 400 && EltaToApiEsp32.CurrentMachine() == EltaToApiEsp32.DueMachine.flow_2_0);
                 var moves = Enumerable.Range(0, 40).Select(i => "G1 X" + (10 + i) + " Y-" + (10 + i % 2 * 10) + " F3000");
-                var wco = Machine()["wco"].Select(v => (float)v).ToArray();
+                var wco = MachineState()["wco"].Select(v => (float)v).ToArray();
                 string path = GcodeFile(new[] { "; Frame Total: X0=10 Y0=-10 X1=49 Y1=-20", "G90" }.Concat(moves).ToArray());
 
                 TeldeNia.Utils.File.UploadAndRunFileUsbOrWebAsync(path, true);
 
                 Until(() => Program.PrintProgress > 0 && Program.FlowState == "Trabalhando");
-                Until(() => !FlowUsbConnection.Core.Running && (string)Machine()["state"] == "Idle");
-                var mpos = Machine()["mpos"].Select(v => (float)v).ToArray();
+                Until(() => !FlowUsbConnection.Core.Running && (string)MachineState()["state"] == "Idle");
+                var mpos = MachineState()["mpos"].Select(v => (float)v).ToArray();
                 Assert.Equal(49 + wco[0], mpos[0], 2);
                 Assert.Equal(-20 + wco[1], mpos[1], 2);
                 Assert.Equal(100, FlowUsbConnection.Core.Progress);
@@ -169,15 +157,15 @@ namespace Tests
                 Until(() => TelraVik.MachineInfo.maxTravelX == 400);
                 string path = GcodeFile("; Frame Total: X0=5 Y0=-5 X1=200 Y1=-5", "G90", "G0 X5 Y-5", "G1 X200 F600", "G1 X5 F600");
                 TeldeNia.Utils.File.UploadAndRunFileUsbOrWebAsync(path, true);
-                Until(() => (string)Machine()["state"] == "Run");
+                Until(() => (string)MachineState()["state"] == "Run");
 
                 EltaToApiEsp32.PausePrint();
-                Until(() => (string)Machine()["state"] == "Hold:0" && Program.FlowState == "Pausado");
+                Until(() => (string)MachineState()["state"] == "Hold:0" && Program.FlowState == "Pausado");
                 EltaToApiEsp32.Resume();
-                Until(() => (string)Machine()["state"] == "Run");
+                Until(() => (string)MachineState()["state"] == "Run");
 
                 EltaToApiEsp32.CancelPrint();
-                Until(() => (string)Machine()["state"] == "Idle");
+                Until(() => (string)MachineState()["state"] == "Idle");
                 Assert.False(FlowUsbConnection.Core.Running);
             }
             finally
@@ -213,7 +201,7 @@ namespace Tests
                     FlowUsbConnection.FindFlowOnUsb();
                     return FlowUsbConnection.UsbFound;
                 });
-                Until(() => Machine()["job"].ToString().Contains("\"usb-xmodem.g\""));
+                Until(() => MachineState()["job"].ToString().Contains("\"usb-xmodem.g\""));
             }
             finally
             {

@@ -8,13 +8,13 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
 using TeldeNia;
 using TeldeNia.Globals;
 using TeldeNia.Interfaces;
 using TeldeNia.Services;
 using TeldeNia.Utils;
 using Xunit;
+using static Tests.Stands;
 
 namespace Tests
 {
@@ -50,24 +50,12 @@ namespace Tests
             TelraVik.DueConfiguration.Values.SearchUsb = false;
         }
 
-        static JObject Machine(string query = "")
-        {
-            return JObject.Parse(new WebClient().DownloadString("http://" + MachineIp + "/_stub/state?" + query));
-        }
-
-        static void Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 300 && !condition(); i++)
-                Thread.Sleep(100);
-            Assert.True(condition());
-        }
-
         [Fact]
         public async Task ConnectsShowsTheMachinesStateAndDisconnects()
         {
             Stands.Machine();
             Windows();
-            string build = (string)Machine("firmware=1.3a_flow_2_0&therm=31.5&rotary=1")["build"];
+            string build = (string)MachineState("firmware=1.3a_flow_2_0&therm=31.5&rotary=1")["build"];
             try
             {
                 // [ESP800]: the firmware id gives the machine type, build and target version
@@ -82,7 +70,7 @@ namespace Tests
                 // status reports on the WebSocket: state, work position, sensors and inputs
                 Until(() =>
                 {
-                    var wpos = Machine()["wpos"].Select(v => (float)v).ToArray();
+                    var wpos = MachineState()["wpos"].Select(v => (float)v).ToArray();
                     return Program.FlowState == "Operacional"
                         && Math.Abs(Program.FlowPosition.x - wpos[0]) < 0.01 && Math.Abs(Program.FlowPosition.y - wpos[1]) < 0.01
                         && Program.FlowSensors.therm == 31.5f && Program.FlowSensors.level == 1 && TelraVik.RotaryAxisState == 1;
@@ -96,7 +84,7 @@ namespace Tests
             finally
             {
                 EltaToApiEsp32.SetDisconnected();
-                Machine("therm=25&rotary=0");
+                MachineState("therm=25&rotary=0");
             }
             Assert.False(EltaToApiEsp32.Connected);
             // the connection loop ends and clears the state
@@ -113,14 +101,14 @@ namespace Tests
             {
                 EltaToApiEsp32.SetConnected(MachineIp);
                 Until(() => Program.FlowState == "Operacional");
-                Machine("lid=open");
+                MachineState("lid=open");
                 Until(() => Program.FlowState == "Tampa de segurança aberta" && warning());
-                Machine("lid=closed");
+                MachineState("lid=closed");
                 Until(() => Program.FlowState == "Operacional" && !warning());
             }
             finally
             {
-                Machine("lid=closed");
+                MachineState("lid=closed");
                 EltaToApiEsp32.SetDisconnected();
             }
         }
@@ -132,12 +120,12 @@ namespace Tests
             Windows();
             try
             {
-                Machine("firmware=1.2b_other");
+                MachineState("firmware=1.2b_other");
                 Assert.False(await EltaToApiEsp32.TestConnection(MachineIp));
             }
             finally
             {
-                Machine("firmware=1.3a_flow_2_0");
+                MachineState("firmware=1.3a_flow_2_0");
             }
 
             // a host that takes the connection and never answers
