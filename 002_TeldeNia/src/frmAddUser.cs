@@ -8,7 +8,7 @@ using static TeldeNia.Dtos.Users;
 namespace TeldeNia
 {
     /// <summary>
-    /// Novo usuário do portal (painel administrativo).
+    /// New portal user (admin panel).
     /// </summary>
     public partial class frmAddUser : XtraForm
     {

@@ -11,15 +11,15 @@ using TeldeNia.Vision;
 namespace TeldeNia
 {
     /// <summary>
-    /// Câmera em modo manual: a foto da área de trabalho com os filtros da Smart Câmera e os
-    /// contornos encontrados; Salvar grava os filtros e as larguras. ListOfPathes guarda os
-    /// caminhos do último traçado.
+    /// The camera in manual mode: the photo of the work area with the Smart Camera filters and the
+    /// contours found; the Salvar button saves the filters and the widths. ListOfPathes holds the
+    /// paths of the last trace.
     /// </summary>
     public partial class frmCamera : XtraForm
     {
         public static ArrayList ListOfPathes = new ArrayList();
 
-        // Foto sem filtros
+        // Photo without filters
         private Image<Bgr, Byte> _Photo;
         private bool _Loading;
 
@@ -36,7 +36,7 @@ namespace TeldeNia
             RefreshPhoto();
         }
 
-        // Mostra nos controles os filtros e as larguras em uso
+        // Shows in the controls the filters and the widths in use
         private void ShowValues()
         {
             _Loading = true;
@@ -74,7 +74,7 @@ namespace TeldeNia
             _Loading = false;
         }
 
-        // Os filtros marcados, na ordem de DalreRenFilterType, passam a valer já
+        // The checked filters, in the order of DalreRenFilterType, take effect at once
         private void Values_Changed(object sender, EventArgs e)
         {
             if (_Loading) return;
@@ -96,7 +96,7 @@ namespace TeldeNia
             RefreshPhoto();
         }
 
-        // Mostra a foto filtrada com os contornos que o traçado usará
+        // Shows the filtered photo with the contours that the trace will use
         private void RefreshPhoto()
         {
             if (_Photo == null) return;

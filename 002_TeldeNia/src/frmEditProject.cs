@@ -8,7 +8,7 @@ using TeldeNia.Services;
 namespace TeldeNia
 {
     /// <summary>
-    /// Edita um projeto do portal (painel administrativo).
+    /// Edits a portal project (admin panel).
     /// </summary>
     public partial class frmEditProject : XtraForm
     {

@@ -9,7 +9,7 @@ using static TeldeNia.Dtos.Users;
 namespace TeldeNia
 {
     /// <summary>
-    /// Edita um usuário do portal (painel administrativo).
+    /// Edits a portal user (admin panel).
     /// </summary>
     public partial class frmEditUser : XtraForm
     {

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 namespace TeldeNia
 {
     /// <summary>
-    /// Nome do arquivo enviado à máquina.
+    /// Name of the file sent to the machine.
     /// </summary>
     public partial class frmFileName : XtraForm
     {

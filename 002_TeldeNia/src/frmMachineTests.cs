@@ -9,8 +9,8 @@ using TeldeNia.MachineTests;
 namespace TeldeNia
 {
     /// <summary>
-    /// Página de testes de máquinas: executa cada teste, pergunta ao usuário se deu certo,
-    /// mostra as soluções quando falha e guarda o relatório.
+    /// Machine tests page: runs each test, asks the user whether it worked, shows the solutions
+    /// when it fails and saves the report.
     /// </summary>
     public partial class frmMachineTests : XtraForm
     {
@@ -33,7 +33,8 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// Executa o teste, grava "Passou" ou "Falhou" conforme a resposta à pergunta do teste e desfaz o que ele fez.
+        /// Runs the test, records "Passou" (passed) or "Falhou" (failed) according to the answer to
+        /// the test's question, and undoes what the test did.
         /// </summary>
         public static void RunTest(IMachineTest test, Func<string, bool> askYesNo)
         {
@@ -43,7 +44,8 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// Uma linha por teste: nome e resultado ("Não realizado" quando ainda não rodou).
+        /// One line per test: its name and result ("Não realizado", not run, when it has not run
+        /// yet).
         /// </summary>
         public static string BuildReport(IMachineTest[] tests)
         {

@@ -7,7 +7,7 @@ using TeldeNia.Services;
 namespace TeldeNia
 {
     /// <summary>
-    /// Entrada do portal: e-mail, senha e se o usuário entra como cortador ou como designer.
+    /// Portal sign-in: e-mail, password and whether the user enters as a cutter or as a designer.
     /// </summary>
     public partial class frmPortalLogin : XtraForm
     {

@@ -7,7 +7,7 @@ using TeldeNia.Services;
 namespace TeldeNia
 {
     /// <summary>
-    /// Senha de administrador que libera o terminal e as configurações da máquina.
+    /// Administrator password that unlocks the terminal and the machine's settings.
     /// </summary>
     public partial class frmTerminalPass : XtraForm
     {
@@ -19,8 +19,9 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// The password is checked against the portal's admin login, as frmConfigPass does. The dialog closes with OK
-        /// either way, and _isAdmin tells whether the login was accepted; the caller says when it was not.
+        /// The password is checked against the portal's admin login, as frmConfigPass does. The
+        /// dialog closes with OK either way, and _isAdmin tells whether the login was accepted; the
+        /// caller says when it was not.
         /// </summary>
         private async void btnAccess_Click(object sender, EventArgs e)
         {

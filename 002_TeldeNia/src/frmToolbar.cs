@@ -6,7 +6,7 @@ using TeldeNia.Globals;
 namespace TeldeNia
 {
     /// <summary>
-    /// Janela principal: a barra que fica ao lado do Studio e abre as demais janelas.
+    /// Main window: the bar that sits beside the Studio and opens the other windows.
     /// </summary>
     public partial class frmToolbar : XtraForm
     {
@@ -25,7 +25,7 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// Mostra as mesmas entradas da barra como um menu, onde o mouse estiver.
+        /// Shows the same entries as the bar as a menu, wherever the mouse is.
         /// </summary>
         public void OpenRadialMenu()
         {
@@ -99,7 +99,8 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// Abre os avisos de tampa, sensores e eixo rotativo conforme o estado que a máquina informa.
+        /// Opens the lid, sensor and rotary axis notices according to the state that the machine
+        /// reports.
         /// </summary>
         private void timerState_Tick(object sender, EventArgs e)
         {

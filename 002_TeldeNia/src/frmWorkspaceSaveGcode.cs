@@ -6,7 +6,7 @@ using TeldeNia.SVGConverter;
 namespace TeldeNia
 {
     /// <summary>
-    /// Salva o G-code do workspace com as camadas escolhidas.
+    /// Saves the workspace's G-code with the chosen layers.
     /// </summary>
     public partial class frmWorkspaceSaveGcode : XtraForm
     {
@@ -32,7 +32,8 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// The workspace's .g is rewritten with the chosen layers only (as for SelmeVio), then copied where the user said.
+        /// The workspace's .g is rewritten with the chosen layers only (as for SelmeVio), then
+        /// copied where the user said.
         /// </summary>
         private void btnSalvar_Click(object sender, EventArgs e)
         {

@@ -6,7 +6,7 @@ using TeldeNia.SVGConverter;
 namespace TeldeNia
 {
     /// <summary>
-    /// Executa só as camadas escolhidas no workspace, com as passadas de cada uma.
+    /// Runs only the layers chosen in the workspace, with the passes of each one.
     /// </summary>
     public partial class frmWorkspaceSelectedLayers : XtraForm
     {
@@ -33,8 +33,8 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// As the workspace's SelmeVio does with every layer: the chosen ones, each repeated by its passes,
-        /// go to the .g, which is sent and run.
+        /// As the workspace's SelmeVio does with every layer: the chosen ones, each repeated by its
+        /// passes, go to the .g, which is sent and run.
         /// </summary>
         private void btnSelmeVio_Click(object sender, EventArgs e)
         {

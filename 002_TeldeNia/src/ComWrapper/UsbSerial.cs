@@ -11,7 +11,7 @@ namespace TeldeNia.ComWrapper
     }
 
     /// <summary>
-    /// Porta serial da máquina com leitura de linha bloqueante.
+    /// The machine's serial port, with a blocking line read.
     /// </summary>
     public class UsbSerial
     {
@@ -22,9 +22,10 @@ namespace TeldeNia.ComWrapper
         private int _at, _count;
 
         /// <summary>
-        /// Waits for a whole line and returns it without the "\n"; the "\r" the machine sends before it stays, so an
-        /// answer reads "ok\r". With a ReadTimeout set on com, a TimeoutException comes when nothing arrives in time,
-        /// and the part of a line already read is kept for the next call.
+        /// Waits for a whole line and returns it without the "\n"; the "\r" the machine sends
+        /// before it stays, so an answer reads "ok\r". With a ReadTimeout set on com, a
+        /// TimeoutException comes when nothing arrives in time, and the part of a line already read
+        /// is kept for the next call.
         /// </summary>
         public string ReadLineBlocking()
         {

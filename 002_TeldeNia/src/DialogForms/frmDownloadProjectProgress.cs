@@ -7,7 +7,8 @@ using TeldeNia.Services;
 namespace TeldeNia.DialogForms
 {
     /// <summary>
-    /// Baixa um projeto do portal (rota /download) e o abre no Studio, mostrando o andamento.
+    /// Downloads a project from the portal (the /download route) and opens it in the Studio,
+    /// showing the progress.
     /// </summary>
     public partial class frmDownloadProjectProgress : XtraForm
     {
@@ -31,7 +32,7 @@ namespace TeldeNia.DialogForms
 
         private void frmDownloadProjectProgress_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Fechar pelo usuário só esconde: as rotas do serviço voltam a mostrar este formulário.
+            // Closing by the user only hides it: the service's routes show this form again.
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;

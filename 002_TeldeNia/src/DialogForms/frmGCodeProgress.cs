@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 namespace TeldeNia.DialogForms
 {
     /// <summary>
-    /// Progresso da geração do G-code no Studio (rota /update_gcode_progress).
+    /// Progress of the G-code generation in the Studio (the /update_gcode_progress route).
     /// </summary>
     public partial class frmGCodeProgress : XtraForm
     {
@@ -15,7 +15,7 @@ namespace TeldeNia.DialogForms
 
         private void frmGCodeProgress_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Fechar pelo usuário só esconde: as rotas do serviço voltam a mostrar este formulário.
+            // Closing by the user only hides it: the service's routes show this form again.
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;

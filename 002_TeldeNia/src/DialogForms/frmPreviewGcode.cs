@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 namespace TeldeNia.DialogForms
 {
     /// <summary>
-    /// Tempo estimado do G-code que o Studio pediu em /estimate_gcode.
+    /// Estimated time of the G-code that the Studio asked for in /estimate_gcode.
     /// </summary>
     public partial class frmPreviewGcode : XtraForm
     {
@@ -21,7 +21,7 @@ namespace TeldeNia.DialogForms
 
         private void frmPreviewGcode_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Fechar pelo usuário só esconde: as rotas do serviço voltam a mostrar este formulário.
+            // Closing by the user only hides it: the service's routes show this form again.
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;

@@ -11,7 +11,8 @@ using TeldeNia.SVGConverter;
 namespace TeldeNia.DialogForms
 {
     /// <summary>
-    /// Progresso da conversão do SVG do Studio em G-code e do envio do arquivo à máquina.
+    /// Progress of the conversion of the Studio's SVG into G-code and of sending the file to the
+    /// machine.
     /// </summary>
     public partial class frmSvgConverterProgress : XtraForm
     {
@@ -21,9 +22,10 @@ namespace TeldeNia.DialogForms
         }
 
         /// <summary>
-        /// Converts Program.SvgPath off the UI thread, then saves %TEMP%\EltaToFiles\&lt;Program.FileName&gt;.g
-        /// with its header and footer and opens the workspace on it; when it is not a preview, the workspace
-        /// also sends it to the machine (SelmeVio).
+        /// Converts Program.SvgPath off the UI thread, then saves
+        /// %TEMP%\EltaToFiles\&lt;Program.FileName&gt;.g with its header and footer and opens the
+        /// workspace on it; when it is not a preview, the workspace also sends it to the machine
+        /// (SelmeVio).
         /// </summary>
         public void StartSvgConverter(bool isPreview)
         {
@@ -50,7 +52,8 @@ namespace TeldeNia.DialogForms
                 return;
             }
 
-            // Parenthesised comments go, as in Utils.Gcode.ConvertSvgToGcode, before the header is added.
+            // Parenthesised comments go, as in Utils.Gcode.ConvertSvgToGcode, before the header is
+            // added.
             string gcode = new Regex(@"\(([^\)]+)\)").Replace(conversion.Result, string.Empty);
             if (new GCodeParser().Parse(gcode).Count == 0)
             {
@@ -73,7 +76,8 @@ namespace TeldeNia.DialogForms
         }
 
         /// <summary>
-        /// The message is posted, so the Studio's request that started the conversion is answered at once.
+        /// The message is posted, so the Studio's request that started the conversion is answered
+        /// at once.
         /// </summary>
         private void EndWithMessage(string text)
         {
@@ -82,7 +86,8 @@ namespace TeldeNia.DialogForms
         }
 
         /// <summary>
-        /// The services send the file and report its progress through ProgressSVGChanged/SetProgressSVG.
+        /// The services send the file and report its progress through
+        /// ProgressSVGChanged/SetProgressSVG.
         /// </summary>
         public void StartUpload(string file)
         {

@@ -10,13 +10,13 @@ using System.Text;
 namespace DueLaser
 {
     /// <summary>
-    /// Contornos de um bitmap preto e branco como caminhos SVG.
-    /// Cada forma preta dá um caminho fechado pela sua borda e um por furo; os cantos ficam
-    /// nos vértices dos pixels e os degraus das diagonais são aparados em até 1 pixel.
+    /// Contours of a black-and-white bitmap as SVG paths. Each black shape gives one closed path
+    /// along its border and one per hole; the corners lie on the pixel vertices and the steps of
+    /// the diagonals are trimmed by up to 1 pixel.
     /// </summary>
     public static class Trace
     {
-        // Caminhos do último traçado (pontos em pixels) e o tamanho do bitmap
+        // Paths of the last trace (points in pixels) and the size of the bitmap.
         private static List<PointF[]> _Paths = new List<PointF[]>();
         private static int _Width, _Height;
 
@@ -27,7 +27,7 @@ namespace DueLaser
             _Height = 0;
         }
 
-        // Traça as formas pretas (cinza abaixo de 128) e acrescenta cada caminho, um PointF[], a listOfPathes
+        // Traces the black shapes (grey below 128) and adds each path, a PointF[], to listOfPathes.
         public static void DueLaser_Trace(Bitmap bitmap, ArrayList listOfPathes)
         {
             int w = bitmap.Width, h = bitmap.Height;
@@ -44,8 +44,8 @@ namespace DueLaser
             _Width = w;
             _Height = h;
 
-            // Bordas entre pixel preto e branco, orientadas com o preto à direita, guardadas no
-            // vértice de onde saem: bit 0 = +x, 1 = +y, 2 = -x, 3 = -y
+            // Edges between a black and a white pixel, oriented with the black on the right, stored
+            // at the vertex they leave from: bit 0 = +x, 1 = +y, 2 = -x, 3 = -y.
             int[] dx = { 1, 0, -1, 0 }, dy = { 0, 1, 0, -1 };
             int vw = w + 1;
             byte[] edges = new byte[vw * (h + 1)];
@@ -67,8 +67,8 @@ namespace DueLaser
                 int v = start, dir = -1;
                 do
                 {
-                    // Vira à direita, segue reto ou vira à esquerda: formas que só se tocam na
-                    // diagonal ficam separadas
+                    // Turns right, goes straight or turns left: shapes that touch only at a
+                    // diagonal stay apart.
                     int next = -1;
                     foreach (int turn in new[] { 1, 0, 3, 2 })
                     {
@@ -87,8 +87,8 @@ namespace DueLaser
             }
         }
 
-        // SVG com um caminho por contorno numa camada chamada name; strokeWidth em pixels e
-        // scalePercent aplicado às coordenadas e ao tamanho do documento (px a 96 dpi)
+        // SVG with one path per contour in a layer named name; strokeWidth in pixels, and
+        // scalePercent applied to the coordinates and to the size of the document (px at 96 dpi).
         public static string getSVG(string name, int strokeWidth, int scalePercent)
         {
             float s = scalePercent / 100f;
@@ -110,7 +110,7 @@ namespace DueLaser
             return sb.ToString();
         }
 
-        // Douglas-Peucker com tolerância de 1 pixel sobre o contorno fechado
+        // Douglas-Peucker with a tolerance of 1 pixel over the closed contour.
         private static PointF[] Simplify(List<PointF> corners)
         {
             var keep = new bool[corners.Count + 1];

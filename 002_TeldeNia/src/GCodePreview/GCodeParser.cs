@@ -6,15 +6,16 @@ using GCodePreview.PreviewLines;
 namespace TeldeNia.GCodePreview
 {
     /// <summary>
-    /// Transforma o G-code nos pontos que o workspace desenha.
+    /// Turns the G-code into the points that the workspace draws.
     /// </summary>
     public class GCodeParser
     {
         /// <summary>
-        /// One point per line that moves X or the vertical axis (Z in place of Y with the rotary axis).
-        /// G, S and the laser state (M3/M4 on, M5 off) carry over from line to line, as in the files'
-        /// tokenizer (Utils/Gcode.cs); bare lines such as "X1.234 S555" keep the last G. The colour is the
-        /// mode of the last "Modo: ..." comment (red before any), "grey" for G0 or with the laser off or at S0.
+        /// One point per line that moves X or the vertical axis (Z in place of Y with the rotary
+        /// axis). G, S and the laser state (M3/M4 on, M5 off) carry over from line to line, as in
+        /// the files' tokenizer (Utils/Gcode.cs); bare lines such as "X1.234 S555" keep the last G.
+        /// The colour is the mode of the last "Modo: ..." comment (red before any), "grey" for G0
+        /// or with the laser off or at S0.
         /// </summary>
         public List<PreviewLine> Parse(string gcode)
         {

@@ -1,8 +1,8 @@
 namespace GCodePreview.PreviewLines
 {
     /// <summary>
-    /// Fim de um movimento do G-code: posição em mm (posY com o sinal trocado), potência e a cor da camada
-    /// ("red" corte, "purple" contorno, "blue" preenchimento, "grey" laser desligado).
+    /// End of a G-code move: the position in mm (posY with its sign flipped), the power and the
+    /// layer's colour ("red" cut, "purple" contour, "blue" fill, "grey" laser off).
     /// </summary>
     public class PreviewLine
     {

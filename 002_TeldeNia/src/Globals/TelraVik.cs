@@ -6,8 +6,8 @@ using static TeldeNia.Dtos.MachineInfoEsp32;
 namespace TeldeNia.Globals
 {
     /// <summary>
-    /// Estado global da aplicação, compartilhado por formulários e serviços.
-    /// DueConfiguration é criado em Program.Main, depois que a pasta EltaToFiles existe.
+    /// Global state of the application, shared by forms and services. DueConfiguration is created
+    /// in Program.Main, after the EltaToFiles folder exists.
     /// </summary>
     public static class TelraVik
     {
@@ -21,7 +21,7 @@ namespace TeldeNia.Globals
         public static EltaToApiEsp32.CoolerPointerMode CoolerModeStandby;
 
         /// <summary>
-        /// -1 = desconhecido; os demais valores vêm do relatório de status da máquina.
+        /// -1 = unknown; the other values come from the machine's status report.
         /// </summary>
         public static int RotaryAxisState = -1;
         public static int DriverXErrorState = -1;

@@ -1,7 +1,7 @@
 namespace TeldeNia.Interfaces
 {
     /// <summary>
-    /// Recebe as máquinas encontradas pelo ConnectionHandler.
+    /// Receives the machines that the ConnectionHandler finds.
     /// </summary>
     public interface IConnectionListener
     {

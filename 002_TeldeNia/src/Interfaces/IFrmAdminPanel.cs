@@ -1,7 +1,7 @@
 namespace TeldeNia.Interfaces
 {
     /// <summary>
-    /// Janela administrativa que frmAddUser, frmEditUser e frmEditProject atualizam depois de salvar.
+    /// Admin window that frmAddUser, frmEditUser and frmEditProject refresh after saving.
     /// </summary>
     public interface IFrmAdminPanel
     {

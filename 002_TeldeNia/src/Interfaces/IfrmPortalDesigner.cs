@@ -3,7 +3,8 @@ using TeldeNia.Dtos;
 namespace TeldeNia.Interfaces
 {
     /// <summary>
-    /// Portal do designer: os controles de projeto avisam quando editar e quando um projeto foi salvo.
+    /// The designer's portal: the project controls tell it when to edit and when a project was
+    /// saved.
     /// </summary>
     public interface IfrmPortalDesigner
     {

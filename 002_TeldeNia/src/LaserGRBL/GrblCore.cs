@@ -11,12 +11,13 @@ using TeldeNia.Services;
 namespace TeldeNia.LaserGRBL
 {
     /// <summary>
-    /// Núcleo GRBL pela porta serial (USB).
-    /// A reader thread of its own takes every line the machine sends: "ok"/"error:N" answer the oldest line still
-    /// waiting, a status report ("&lt;...&gt;") gives MachineStatus, WorkPosition, WorkingOffset and the sensors, and every
-    /// line goes to SerialMsgInterpreter, which tells when the machine has answered (FlowUsbConnection.UsbFound). The
-    /// same thread asks for a status report ('?') every 250 ms. Lines go out while they fit in the machine's 127-byte
-    /// receive buffer (each "ok" frees its line), queued commands before the lines of the open file.
+    /// GRBL core over the serial port (USB). A reader thread of its own takes every line the
+    /// machine sends: "ok"/"error:N" answer the oldest line still waiting, a status report
+    /// ("&lt;...&gt;") gives MachineStatus, WorkPosition, WorkingOffset and the sensors, and every
+    /// line goes to SerialMsgInterpreter, which tells when the machine has answered
+    /// (FlowUsbConnection.UsbFound). The same thread asks for a status report ('?') every 250 ms.
+    /// Lines go out while they fit in the machine's 127-byte receive buffer (each "ok" frees its
+    /// line), queued commands before the lines of the open file.
     /// </summary>
     public class GrblCore
     {
@@ -48,8 +49,10 @@ namespace TeldeNia.LaserGRBL
 
         public MacStatus MachineStatus { get; private set; } = MacStatus.NotConnected;
 
-        /// <summary>Commands sent (as "&gt; cmd") and the machine's answers, for the terminal's log; status reports and the
-        /// "ok" of the file's lines are left out.</summary>
+        /// <summary>
+        /// Commands sent (as "&gt; cmd") and the machine's answers, for the terminal's log; status
+        /// reports and the "ok" of the file's lines are left out.
+        /// </summary>
         public event Action<string> LineLogged;
 
         private readonly object _lock = new object();
@@ -67,7 +70,9 @@ namespace TeldeNia.LaserGRBL
         {
         }
 
-        /// <summary>True while the open file is being sent, until the machine has answered its last line.</summary>
+        /// <summary>
+        /// True while the open file is being sent, until the machine has answered its last line.
+        /// </summary>
         public bool Running { get; private set; }
 
         /// <summary>Part of the file's lines the machine has answered, 0 to 100.</summary>
@@ -85,8 +90,9 @@ namespace TeldeNia.LaserGRBL
         }
 
         /// <summary>
-        /// Opens the port (8N1) and starts reading; false when it cannot be opened. Nothing has answered on this port
-        /// yet, so FlowUsbConnection.UsbFound is cleared until the machine does.
+        /// Opens the port (8N1) and starts reading; false when it cannot be opened. Nothing has
+        /// answered on this port yet, so FlowUsbConnection.UsbFound is cleared until the machine
+        /// does.
         /// </summary>
         public bool OpenComDue()
         {
@@ -127,12 +133,13 @@ namespace TeldeNia.LaserGRBL
                 _reader = null;
                 ClearQueues();
                 MachineStatus = MacStatus.NotConnected;
-                // With no link left, the windows show the machine as closed, as the Wi-Fi link does when it ends.
+                // With no link left, the windows show the machine as closed, as the Wi-Fi link does
+                // when it ends.
                 if (!EltaToApiEsp32.Connected)
                     Program.FlowState = "Fechado";
             }
-            // The reader leaves its read (within the 100 ms timeout) before the port is closed, so that no read is
-            // left on a descriptor that the next port opened may get.
+            // The reader leaves its read (within the 100 ms timeout) before the port is closed, so
+            // that no read is left on a descriptor that the next port opened may get.
             if (reader != null && reader != Thread.CurrentThread)
                 reader.Join();
             if (com != null)
@@ -144,7 +151,10 @@ namespace TeldeNia.LaserGRBL
             EnqueueCommand(new GrblCommand("$X"));
         }
 
-        /// <summary>Soft reset (0x18): the machine drops its job and what it was given, and so does the core.</summary>
+        /// <summary>
+        /// Soft reset (0x18): the machine drops its job and what it was given, and so does the
+        /// core.
+        /// </summary>
         public void GrblReset()
         {
             lock (_lock)
@@ -154,7 +164,10 @@ namespace TeldeNia.LaserGRBL
             }
         }
 
-        /// <summary>A realtime byte (?, !, ~, 0x18, 0xA2): the machine acts on it at once, outside the lines.</summary>
+        /// <summary>
+        /// A realtime byte (?, !, ~, 0x18, 0xA2): the machine acts on it at once, outside the
+        /// lines.
+        /// </summary>
         public void SendImmediate(byte b)
         {
             lock (_lock)
@@ -175,7 +188,10 @@ namespace TeldeNia.LaserGRBL
             }
         }
 
-        /// <summary>Loads the G-code file's lines (blank lines left out), after those already loaded when append is set.</summary>
+        /// <summary>
+        /// Loads the G-code file's lines (blank lines left out), after those already loaded when
+        /// append is set.
+        /// </summary>
         public void OpenFile(Form parent, string path, bool append = false)
         {
             var lines = File.ReadAllLines(path).Select(l => l.Trim()).Where(l => l != "");
@@ -210,7 +226,10 @@ namespace TeldeNia.LaserGRBL
             Running = false;
         }
 
-        /// <summary>Sends queued commands, then the file's lines, while they fit in the machine's receive buffer.</summary>
+        /// <summary>
+        /// Sends queued commands, then the file's lines, while they fit in the machine's receive
+        /// buffer.
+        /// </summary>
         private void SendNext()
         {
             while (true)
@@ -233,7 +252,8 @@ namespace TeldeNia.LaserGRBL
         private void ReadLoop(object state)
         {
             var com = (UsbSerial)state;
-            // The machine writes numbers with a decimal point, and the decoders parse with the thread's culture.
+            // The machine writes numbers with a decimal point, and the decoders parse with the
+            // thread's culture.
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             DateTime poll = DateTime.MinValue;
             while (com == _com)
@@ -298,8 +318,11 @@ namespace TeldeNia.LaserGRBL
                 FlowUsbConnection.UsbFound = true;
         }
 
-        /// <summary>"&lt;Idle|MPos:1.000,-1.000,0.000|FS:0,0|WCO:0.000,0.000,0.000|Sen:25.0,1,100.0|In:0,0,0&gt;"; a "Sen:n"
-        /// state (a sensor holds the machine: too hot, no water, too little flow) reads as Cooling.</summary>
+        /// <summary>
+        /// A report such as "&lt;Idle|MPos:1.000,-1.000,0.000|FS:0,0|WCO:0.000,0.000,0.000|
+        /// Sen:25.0,1,100.0|In:0,0,0&gt;" (one line, wrapped here); a "Sen:n" state (a sensor
+        /// holds the machine: too hot, no water, too little flow) reads as Cooling.
+        /// </summary>
         private void ReadStatus(string line)
         {
             string[] parts = line.Trim('<', '>').Split('|');

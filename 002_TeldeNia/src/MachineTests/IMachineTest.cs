@@ -1,7 +1,7 @@
 namespace TeldeNia.MachineTests
 {
     /// <summary>
-    /// Um teste da página de testes de máquinas.
+    /// One test of the machine tests page.
     /// </summary>
     public interface IMachineTest
     {

@@ -4,12 +4,13 @@ using TeldeNia.Globals;
 namespace TeldeNia.SVGConverter
 {
     /// <summary>
-    /// Partes comuns a todo G-code gerado: o modo de cada camada, cabeçalho/rodapé e o arquivo em %TEMP%\EltaToFiles.
+    /// Parts common to every G-code generated: the mode of each layer, the header/footer and the
+    /// file in %TEMP%\EltaToFiles.
     /// </summary>
     public static class GCodeCommon
     {
         /// <summary>
-        /// Os nomes são os mesmos do comentário "Modo: ..." de cada camada.
+        /// The names are the same as in the "Modo: ..." comment of each layer.
         /// </summary>
         public enum GcodeMode
         {
@@ -25,7 +26,7 @@ namespace TeldeNia.SVGConverter
         }
 
         /// <summary>
-        /// Grava %TEMP%\EltaToFiles\&lt;name&gt;.g e diz se conseguiu.
+        /// Writes %TEMP%\EltaToFiles\&lt;name&gt;.g and tells whether it succeeded.
         /// </summary>
         public static bool SaveFileInTemp(string name, string gcode)
         {

@@ -1,7 +1,7 @@
 namespace TeldeNia.SVGConverter
 {
     /// <summary>
-    /// Os tipos de gravação de DueConfiguration.Values.EngravingType.
+    /// The engraving types of DueConfiguration.Values.EngravingType.
     /// </summary>
     public enum RasterMode
     {

@@ -8,7 +8,7 @@ using TeldeNia.Globals;
 namespace TeldeNia.SVGConverter
 {
     /// <summary>
-    /// Lê o tamanho do desenho SVG (width/height ou viewBox) em pixels a 96 dpi.
+    /// Reads the size of the SVG drawing (width/height or viewBox) in pixels at 96 dpi.
     /// </summary>
     public class SvgParser
     {
@@ -36,7 +36,8 @@ namespace TeldeNia.SVGConverter
         }
 
         /// <summary>
-        /// Converte "210mm", "8.5in", "300" (px) etc. para px; sem unidade usa o valor do viewBox.
+        /// Converts "210mm", "8.5in", "300" (px) etc. to px; without a unit it uses the viewBox
+        /// value.
         /// </summary>
         internal static float ToPx(string length, string viewBoxValue)
         {

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 namespace TeldeNia.Services
 {
     /// <summary>
-    /// Consulta o nome de um banco pelo código.
+    /// Looks up the name of a bank by its code.
     /// </summary>
     public static class BrasilApi
     {
@@ -17,7 +17,7 @@ namespace TeldeNia.Services
         }
 
         /// <summary>
-        /// GET {BankApiUrl}{código}. Um código desconhecido ou qualquer falha devolve "".
+        /// GET {BankApiUrl}{code}. An unknown code or any failure returns "".
         /// </summary>
         public static async Task<string> getBankName(int bankCode)
         {

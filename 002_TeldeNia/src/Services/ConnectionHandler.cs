@@ -10,8 +10,8 @@ using TeldeNia.Utils;
 namespace TeldeNia.Services
 {
     /// <summary>
-    /// Procura máquinas na rede e na USB e avisa o listener de cada uma encontrada.
-    /// Cada busca roda em sua própria tarefa, repete a cada SearchInterval e para em CancelTokens.
+    /// Searches for machines on the network and on USB and tells the listener about each one found.
+    /// Each search runs in its own task, repeats every SearchInterval and stops on CancelTokens.
     /// </summary>
     public class ConnectionHandler
     {
@@ -27,7 +27,7 @@ namespace TeldeNia.Services
         }
 
         /// <summary>
-        /// A máquina no cabo USB é avisada pelo ip que ela informa no MachineInfo.
+        /// The machine on the USB cable is reported by the IP address it gives in MachineInfo.
         /// </summary>
         public void SearchDevicesUsb()
         {
@@ -41,7 +41,8 @@ namespace TeldeNia.Services
         }
 
         /// <summary>
-        /// Pelo cabo ou pela rede da própria máquina (AP), a controladora responde no endereço padrão.
+        /// Over the cable or over the machine's own network (AP), the controller answers at the
+        /// default address.
         /// </summary>
         public void SearchDevicesCableAP()
         {
@@ -49,7 +50,7 @@ namespace TeldeNia.Services
         }
 
         /// <summary>
-        /// Procura nos endereços de rede deste computador.
+        /// Searches the network addresses of this computer.
         /// </summary>
         public void SearchDevicesRecursevly()
         {
@@ -67,7 +68,8 @@ namespace TeldeNia.Services
         }
 
         /// <summary>
-        /// Only while no Wi-Fi machine is connected: TestConnection also sets the Wi-Fi machine type.
+        /// Only while no Wi-Fi machine is connected: TestConnection also sets the Wi-Fi machine
+        /// type.
         /// </summary>
         private async Task Probe(string ip)
         {

@@ -1,7 +1,7 @@
 namespace TeldeNia.Services
 {
     /// <summary>
-    /// Homografia da mesa (calibração de perspectiva da câmera); frmConfig a importa.
+    /// Homography of the table (the camera's perspective calibration); frmConfig imports it.
     /// </summary>
     public static class Homografia
     {

@@ -8,17 +8,18 @@ using static TeldeNia.Dtos.ConnectionEsp32;
 namespace TeldeNia.Services
 {
     /// <summary>
-    /// Decodifica as respostas da máquina pela USB, como o FlowWebSocket faz pelo Wi-Fi.
+    /// Decodes the machine's replies over USB, as FlowWebSocket does over Wi-Fi.
     /// </summary>
     public static class SerialMsgInterpreter
     {
         /// <summary>
-        /// Decodes one line the machine sent over USB. A status report goes to the same decoder as over Wi-Fi, on the UI
-        /// thread so that the serial reader never waits for it; while a file is streamed, its progress is the part of
-        /// the file answered. The first other line after SendCommand cleared FlowUsbConnection.LastReceivedMessage is
-        /// the command's reply (its first line, or "ok"), unless it is the banner or a message the machine sends on its
-        /// own. True when the line shows that the machine answers on the port: its banner, a status report, "ok" or
-        /// "error:N".
+        /// Decodes one line the machine sent over USB. A status report goes to the same decoder as
+        /// over Wi-Fi, on the UI thread so that the serial reader never waits for it; while a file
+        /// is streamed, its progress is the part of the file answered. The first other line after
+        /// SendCommand cleared FlowUsbConnection.LastReceivedMessage is the command's reply (its
+        /// first line, or "ok"), unless it is the banner or a message the machine sends on its own.
+        /// True when the line shows that the machine answers on the port: its banner, a status
+        /// report, "ok" or "error:N".
         /// </summary>
         public static bool InterpretMsg(string msg)
         {
@@ -62,8 +63,8 @@ namespace TeldeNia.Services
         }
 
         /// <summary>
-        /// The job does not fit the machine's travel: the state shows it and the user is told, without waiting for the
-        /// message box to be closed.
+        /// The job does not fit the machine's travel: the state shows it and the user is told,
+        /// without waiting for the message box to be closed.
         /// </summary>
         public static void HandleSoftLimitError()
         {
@@ -80,8 +81,8 @@ namespace TeldeNia.Services
         }
 
         /// <summary>
-        /// The [ESP571] reply, {"machine_info":[{...}]}, becomes TelraVik.MachineInfo. Any other text (no reply, "ok")
-        /// leaves it as it was.
+        /// The [ESP571] reply, {"machine_info":[{...}]}, becomes TelraVik.MachineInfo. Any other
+        /// text (no reply, "ok") leaves it as it was.
         /// </summary>
         public static void DecodeMachineInfoMessage(string msg)
         {
@@ -97,8 +98,8 @@ namespace TeldeNia.Services
         }
 
         /// <summary>
-        /// The firmware id gives the machine's model, as [ESP800] does over Wi-Fi; DecodeVersionMsg keeps it as the
-        /// Wi-Fi machine, so here it is moved to the USB one.
+        /// The firmware id gives the machine's model, as [ESP800] does over Wi-Fi; DecodeVersionMsg
+        /// keeps it as the Wi-Fi machine, so here it is moved to the USB one.
         /// </summary>
         private static void DecodeUsbMachine(string version)
         {

@@ -11,11 +11,12 @@ using TeldeNia.SVGConverter;
 namespace TeldeNia.SvgConverter
 {
     /// <summary>
-    /// Converte o SVG do Studio no corpo do G-code, camada por camada.
-    /// Cada camada do Inkscape (g com inkscape:groupmode="layer") traz no nome (inkscape:label) o modo
-    /// (Corte, Contorno ou Preenchimento), a potência "P&lt;%&gt;" e a velocidade "V&lt;%&gt;", ex.: "Corte P80 V30".
-    /// Sem modo a camada é Corte; sem P ou V vale 100%. O que está fora de camadas forma uma camada com o
-    /// nome do arquivo. Camadas e formas ocultas (display:none) ficam de fora.
+    /// Converts the Studio's SVG into the body of the G-code, layer by layer. Each Inkscape layer
+    /// (a g with inkscape:groupmode="layer") carries in its name (inkscape:label) the mode (Corte,
+    /// Contorno or Preenchimento), the power "P&lt;%&gt;" and the speed "V&lt;%&gt;", e.g.
+    /// "Corte P80 V30". A layer without a mode is Corte; without P or V the value is 100%. Whatever
+    /// lies outside layers forms a layer named after the file. Hidden layers and shapes
+    /// (display:none) are left out.
     /// </summary>
     public class GCodeFromSVG
     {
@@ -129,7 +130,8 @@ namespace TeldeNia.SvgConverter
         }
 
         /// <summary>
-        /// G-code Y is the negated drawing y (as DalreRen and RasterConverter write it); Z when the rotary axis is on.
+        /// G-code Y is the negated drawing y (as DalreRen and RasterConverter write it); Z when the
+        /// rotary axis is on.
         /// S = P·8.9+110 (P·118.9 below 1 %), F = V·50+50.
         /// </summary>
         private static string Moves(List<List<double[]>> polylines, float power, int speed)
@@ -143,7 +145,8 @@ namespace TeldeNia.SvgConverter
                 for (int j = 0; j < polyline.Count; j++)
                 {
                     string xy = "X" + polyline[j][0].ToString("0.###", Inv) + " " + yOrZ + (-polyline[j][1]).ToString("0.###", Inv);
-                    // The start is written twice, the second time lit, so the preview and the frame count it.
+                    // The start is written twice, the second time lit, so the preview and the frame
+                    // count it.
                     if (j == 0)
                         sb.Append($"G0 {xy}\nG1 {xy} S{s} F{f}\n");
                     else
@@ -167,7 +170,8 @@ namespace TeldeNia.SvgConverter
         }
 
         /// <summary>
-        /// User units to mm: width/height over the viewBox; without a viewBox a user unit is a px (96 dpi).
+        /// User units to mm: width/height over the viewBox; without a viewBox a user unit is a px
+        /// (96 dpi).
         /// </summary>
         private static double[] RootMatrix(XElement root)
         {

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 namespace TeldeNia.SvgConverter
 {
     /// <summary>
-    /// Configurações do conversor de SVG guardadas por chave durante a execução (ex.: "Core.LastOpenFile").
+    /// Settings of the SVG converter, kept by key while the program runs (e.g.
+    /// "Core.LastOpenFile").
     /// </summary>
     public static class SvgSettings
     {

@@ -5,7 +5,8 @@ using TeldeNia.LaserGRBL;
 namespace TeldeNia.UserControls
 {
     /// <summary>
-    /// Registro do terminal: o que vai e vem da máquina, pela USB (GrblCore) ou pelo WebSocket.
+    /// The terminal's log: what goes to and comes from the machine, over USB (GrblCore) or over the
+    /// WebSocket.
     /// </summary>
     public class CommandLog : XtraUserControl
     {
@@ -19,8 +20,8 @@ namespace TeldeNia.UserControls
         }
 
         /// <summary>
-        /// Shows the USB core's lines from now on. The USB scan calls this from its own thread on every try, with the
-        /// same core, so the core's event is taken only once.
+        /// Shows the USB core's lines from now on. The USB scan calls this from its own thread on
+        /// every try, with the same core, so the core's event is taken only once.
         /// </summary>
         public void SetCom(GrblCore core)
         {
@@ -44,8 +45,8 @@ namespace TeldeNia.UserControls
         }
 
         /// <summary>
-        /// Raised on the core's reader thread: the line is added on the UI thread, through the window when this tab has
-        /// not been shown yet.
+        /// Raised on the core's reader thread: the line is added on the UI thread, through the
+        /// window when this tab has not been shown yet.
         /// </summary>
         private void AddComLine(string line)
         {

@@ -8,7 +8,7 @@ using TeldeNia.Utils;
 namespace TeldeNia.UserControls
 {
     /// <summary>
-    /// Um projeto do portal visto pelo cortador: compra e download.
+    /// A portal project as the cutter sees it: purchase and download.
     /// </summary>
     public partial class CutterProjectInfoUserControl : XtraUserControl
     {
@@ -21,7 +21,7 @@ namespace TeldeNia.UserControls
             this.projectId = projectId;
             labelPrice.ForeColor = Program.PortalPrimaryColor;
             labelPremium.ForeColor = Program.PortalPrimaryColor;
-            // Não é aguardado: os campos são preenchidos quando o portal responder.
+            // Not awaited: the fields are filled in when the portal answers.
             FetchProjectInfo();
         }
 
@@ -39,7 +39,7 @@ namespace TeldeNia.UserControls
             labelCategories.Text = "Categorias: " + string.Join(", ", project.categories);
             labelMaterials.Text = "Recomendado para: " + string.Join(", ", project.materials);
 
-            // O portal só manda o arquivo a quem comprou o projeto.
+            // The portal sends the file only to whoever bought the project.
             buttonBuy.Visible = !project.bought;
             buttonDownload.Visible = project.bought && project.projectFile != null;
 
@@ -76,7 +76,7 @@ namespace TeldeNia.UserControls
             else
             {
                 XtraMessageBox.Show("Projeto comprado com sucesso", "Comprado com sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                // Busca de novo para receber o arquivo do projeto comprado.
+                // Fetches it again to receive the file of the bought project.
                 FetchProjectInfo();
             }
         }

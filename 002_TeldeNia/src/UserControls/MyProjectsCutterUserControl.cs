@@ -4,7 +4,7 @@ using TeldeNia.Services;
 namespace TeldeNia.UserControls
 {
     /// <summary>
-    /// Projetos comprados pelo cortador.
+    /// Projects bought by the cutter.
     /// </summary>
     public class MyProjectsCutterUserControl : ProjectsListUserControl
     {

@@ -4,7 +4,7 @@ using TeldeNia.Services;
 namespace TeldeNia.UserControls
 {
     /// <summary>
-    /// Projetos do designer.
+    /// The designer's projects.
     /// </summary>
     public class MyProjectsDesignerUserControl : ProjectsListUserControl
     {

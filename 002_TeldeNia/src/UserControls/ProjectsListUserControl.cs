@@ -8,7 +8,8 @@ using TeldeNia.Services;
 namespace TeldeNia.UserControls
 {
     /// <summary>
-    /// Lista os projetos do portal; as listas do cortador e do designer mudam só o título, o aviso de lista vazia e a consulta.
+    /// Lists the portal's projects; the cutter's and the designer's lists differ only in the title,
+    /// the empty-list notice and the query.
     /// </summary>
     public partial class ProjectsListUserControl : XtraUserControl
     {
@@ -25,7 +26,7 @@ namespace TeldeNia.UserControls
             labelTitle.Text = title;
             labelEmpty.Text = emptyText;
             this.onClickProjectInfo = onClickProjectInfo;
-            // Não é aguardado: a lista aparece quando o portal responder.
+            // Not awaited: the list appears when the portal answers.
             FetchProjects(getProjects);
         }
 

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 namespace TeldeNia.UserControls
 {
     /// <summary>
-    /// Etiqueta removível de categoria ou material.
+    /// Removable tag of a category or a material.
     /// </summary>
     public partial class TagUserControl : XtraUserControl
     {
@@ -15,14 +15,14 @@ namespace TeldeNia.UserControls
             InitializeComponent();
             this.onRemove = onRemove;
             labelText.Text = text;
-            // O botão fica logo depois do texto, e a etiqueta tem a largura dos dois.
+            // The button sits right after the text, and the tag is as wide as the two.
             buttonRemove.Left = labelText.Right + 4;
             Width = buttonRemove.Right + 3;
         }
 
         private void buttonRemove_Click(object sender, EventArgs e)
         {
-            // Quem criou a etiqueta tira o item da sua lista; a etiqueta sai do painel.
+            // Whoever created the tag takes the item out of their list; the tag leaves the panel.
             onRemove();
             Dispose();
         }

@@ -8,7 +8,7 @@ using TeldeNia.Services;
 namespace TeldeNia.UserControls
 {
     /// <summary>
-    /// Carteira do cortador: saldo, transações e depósito.
+    /// The cutter's wallet: balance, transactions and deposit.
     /// </summary>
     public partial class WalletUserControl : XtraUserControl
     {
@@ -16,7 +16,7 @@ namespace TeldeNia.UserControls
         {
             InitializeComponent();
             labelBalance.ForeColor = Program.PortalPrimaryColor;
-            // Não é aguardado: o saldo aparece quando o portal responder.
+            // Not awaited: the balance appears when the portal answers.
             FetchWallet();
         }
 
@@ -37,8 +37,8 @@ namespace TeldeNia.UserControls
 
         private async void buttonDeposit_Click(object sender, EventArgs e)
         {
-            // O depósito é pago no navegador, pelo link que o portal gera; o saldo só muda
-            // quando o portal confirmar o pagamento.
+            // The deposit is paid in the browser, through the link the portal generates; the
+            // balance changes only when the portal confirms the payment.
             string link = await PortalApi.GetPaymentLink(textEditAmount.Text);
 
             if (string.IsNullOrEmpty(link))

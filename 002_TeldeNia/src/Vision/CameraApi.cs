@@ -7,18 +7,18 @@ using System.Threading.Tasks;
 namespace TeldeNia.Vision
 {
     /// <summary>
-    /// A câmera USB da área de trabalho.
+    /// The USB camera of the work area.
     /// </summary>
     public static class CameraApi
     {
         public static bool CameraFound = false;
-        // Foto como veio da câmera e a foto já tratada.
+        // The photo as it came from the camera, and the photo already processed.
         public static string CamPhotoFullPath = Path.Combine(Path.GetTempPath() + "EltaToFiles", "CamPhoto.jpg");
         public static string CameraPhotoPath = Path.Combine(Path.GetTempPath() + "EltaToFiles", "CameraPhoto.jpg");
 
         private static bool _Searching = false;
 
-        // Procura a câmera em segundo plano, de segundo em segundo, até encontrá-la
+        // Searches for the camera in the background, once a second, until it finds it.
         public static void SearchForCamera()
         {
             if (_Searching) return;
@@ -37,19 +37,20 @@ namespace TeldeNia.Vision
             });
         }
 
-        // Foto em baixa resolução
+        // Low-resolution photo.
         public static void GetPhotoLow()
         {
             GetPhoto(640, 480);
         }
 
-        // Foto em alta resolução
+        // High-resolution photo.
         public static void GetPhotoHigh()
         {
             GetPhoto(1920, 1080);
         }
 
-        // Grava um quadro da câmera em CamPhotoFullPath; sem câmera o arquivo não existe depois
+        // Saves a frame of the camera to CamPhotoFullPath; without a camera the file does not exist
+        // afterwards.
         private static void GetPhoto(int width, int height)
         {
             if (File.Exists(CamPhotoFullPath))

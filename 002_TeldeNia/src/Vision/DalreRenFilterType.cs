@@ -1,7 +1,8 @@
 namespace TeldeNia.Vision
 {
     /// <summary>
-    /// Filtros de DalreRenV2.ApplyFilter; gravado como número em FilterTemplates.json, então a ordem importa.
+    /// Filters of DalreRenV2.ApplyFilter; stored as a number in FilterTemplates.json, so the order
+    /// matters.
     /// </summary>
     public enum DalreRenFilterType
     {

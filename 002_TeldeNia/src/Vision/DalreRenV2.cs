@@ -574,7 +574,7 @@ namespace TeldeNia.Vision
                 // Saved to CameraPhotoPath, the file GetLocalLastImage reloads later.
                 img.Save(CameraApi.CameraPhotoPath);
                 Program.PhotoDownloaded = true;
-                // A foto cobre a mesa de 550 por 250 mm, como em CalibrateImage e no traçado.
+                // The photo covers the 550 by 250 mm table, as in CalibrateImage and in the trace.
                 Program.BackgroundDimensions = new DalreRenBackgroundDimensions(550, 250);
                 return img;
             }

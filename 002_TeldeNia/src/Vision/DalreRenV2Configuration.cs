@@ -10,13 +10,13 @@ namespace TeldeNia.Vision
         public int Threshold { get; set; }
         public int Erode { get; set; }
         public int Dilate { get; set; }
-        // Largura mínima e máxima (mm) dos contornos aceitos; 0 desliga o filtro.
+        // Minimum and maximum width (mm) of the accepted contours; 0 turns the filter off.
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
     }
 
     /// <summary>
-    /// Valores dos filtros da Smart Câmera, guardados em %TEMP%\EltaToFiles como DalreRenV2Calibration.
+    /// Values of the Smart Camera filters, stored in %TEMP%\EltaToFiles as DalreRenV2Calibration.
     /// </summary>
     public class DalreRenV2Configuration
     {
@@ -24,7 +24,7 @@ namespace TeldeNia.Vision
 
         public DalreRenV2ConfigurationValues Values { get; set; }
 
-        //Construtor da Classe
+        // Constructor of the class
         public DalreRenV2Configuration()
         {
             if (HasFileConfig())
@@ -38,19 +38,19 @@ namespace TeldeNia.Vision
             }
         }
 
-        //Salvar o arquivo de configuração
+        // Saves the configuration file
         public void Save()
         {
             File.WriteAllText(_FilePath, JsonConvert.SerializeObject(this.Values));
         }
 
-        //Carrega arquivo de configuração
+        // Loads the configuration file
         public void Load()
         {
             Values = JsonConvert.DeserializeObject<DalreRenV2ConfigurationValues>(File.ReadAllText(_FilePath));
         }
 
-        //Limpa os dados do arquivo de configuração
+        // Clears the data of the configuration file
         public void Clear()
         {
             if (File.Exists(_FilePath))
@@ -61,13 +61,13 @@ namespace TeldeNia.Vision
             this.Save();
         }
 
-        // Localiza se existe o arquivo de configuração
+        // Finds out whether the configuration file exists
         public bool HasFileConfig()
         {
             return File.Exists(_FilePath);
         }
 
-        // Configura valores default caso arquivo não exista
+        // Sets default values when the file does not exist
         private void DefaultValues()
         {
             Values = new DalreRenV2ConfigurationValues
