@@ -48,7 +48,7 @@ namespace Tests
         }
 
         /// <summary>Connects over Wi-Fi and waits for the machine's state and travel ($130/$131) to arrive.</summary>
-        static void Connect()
+        internal static void Connect()
         {
             Stands.Machine();
             Windows();
@@ -59,11 +59,11 @@ namespace Tests
             Thread.Sleep(1500);
             Program.FlowState = "";
             EltaToApiEsp32.SetConnected(MachineIp);
-            Until(() => Program.FlowState == "Operacional" && EltaToApiEsp32.Frame(new[] { 0f, 0f, 399f, 10f }, true) == null);
+            Until(() => Program.FlowState == "Operacional" && EltaToApiEsp32.Frame(new[] { 0f, 0f, 599f, 10f }, true) == null);
         }
 
         /// <summary>Full speed again, disconnected, and a job still on the machine reset.</summary>
-        static void Release()
+        internal static void Release()
         {
             MachineState("speed=1");
             EltaToApiEsp32.SetDisconnected();
@@ -117,8 +117,8 @@ namespace Tests
                 MachineState("mpos=100,-100,0");
                 EltaToApiEsp32.SetaInicio();
                 var before = WPos();
-                // 2 mm inside the 400 x 300 travel of a Flow 2.0: nothing sent, and the workspace shows its message
-                Assert.Null(EltaToApiEsp32.Frame(new[] { 10f, 10f, 399f, 50f }));
+                // 2 mm inside the 600 x 300 travel of a Flow 2.0: nothing sent, and the workspace shows its message
+                Assert.Null(EltaToApiEsp32.Frame(new[] { 10f, 10f, 599f, 50f }));
                 Assert.Null(EltaToApiEsp32.Frame(new[] { 10f, 10f, 50f, 299f }));
                 Thread.Sleep(500);
                 Assert.Equal(before, WPos());

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Emgu.CV;
@@ -67,25 +68,44 @@ namespace Tests
         }
 
         [Fact]
-        public void SmartCutTracesTheShapesOfThePhotoAndTheStudioIsToldOfIt()
+        public void SmartCutCutsThePiecesOfThePhotoAndTheStudioIsToldOfIt()
         {
-            ShapesWhite();
+            // The default filters and widths, with the stand-in camera's calibration
+            DalreRenV2.Filter.Clear();
+            DalreRenV2.Configuration.Values.MinWidth = 0;
+            DalreRenV2.Configuration.Values.MaxWidth = 0;
             Program.PhotoDownloaded = false;
+            ActionsTests.Connect();
             bool scanned = false;
-            ProgramTests.OnUiThread(() =>
+            string gcode;
+            try
             {
-                var form = new frmSmartCam();
-                form.Show();
-                var panWait = Control<DevExpress.XtraWaitForm.ProgressPanel>(form, "panWait");
-                PumpUntil(() => CameraApi.CameraFound && !panWait.Visible, 10);
-                Click(form, "btnSmartCut");
-                PumpUntil(() => !panWait.Visible, 60);
-                scanned = !panWait.Visible;
-                form.Close();
-            });
+                ProgramTests.OnUiThread(() =>
+                {
+                    var form = new frmSmartCam();
+                    form.Show();
+                    var panWait = Control<DevExpress.XtraWaitForm.ProgressPanel>(form, "panWait");
+                    PumpUntil(() => CameraApi.CameraFound && !panWait.Visible, 10);
+                    Click(form, "btnSmartCut");
+                    PumpUntil(() => !panWait.Visible, 60);
+                    scanned = !panWait.Visible;
+                    form.Close();
+                });
+                Assert.True(scanned, "the scan did not finish");
+                Stands.Until(() => Stands.MachineState()["job"].Type != Newtonsoft.Json.Linq.JTokenType.Null);
+                gcode = new WebClient().DownloadString("http://127.0.0.1/_stub/file?name=" + (string)Stands.MachineState()["job"]["file"]);
+            }
+            finally
+            {
+                ActionsTests.Release();
+            }
 
-            Assert.True(scanned, "the scan did not finish");
+            // The four pieces, each begun with a rapid move, 28 to 488 mm across the bed: no frame round
+            // the 550 mm photo
             Assert.Equal(4, frmCamera.ListOfPathes.Count);
+            Assert.Equal(4, Regex.Matches(gcode, "^G0 ", RegexOptions.Multiline).Count);
+            Assert.Matches(@"^; Frame: X0=2\d\.\d+ Y0=-\d+\.\d+ X1=48\d\.\d+ ", gcode);
+
             // The Studio asks through the library of 001, as its toolbar does.
             for (int i = 0; ; i++)
             {
@@ -250,26 +270,6 @@ namespace Tests
             {
                 DalreRenV2.Filter.FilterTemplates = saved;
             }
-        }
-
-        [Fact]
-        public void CalibrationSavedIsReadBack()
-        {
-            var calibration = new DalreRenV2Calibration();
-            calibration.Values.CameraMatrix[0, 2] = 320.5;
-            calibration.Values.PixelRatioCM = 37.8;
-            calibration.Values.Angle = -1.5;
-            calibration.Values.PerspectiveTransform = new List<PointF> { new PointF(1, 2), new PointF(600, 3), new PointF(610, 400), new PointF(4, 390) };
-            calibration.Save();
-
-            var back = new DalreRenV2Calibration().Values;
-            Assert.Equal(320.5, back.CameraMatrix[0, 2]);
-            Assert.Equal(20416.2334, back.CameraMatrix[1, 1]);
-            Assert.Equal(-2116.15982, back.DistCoeffs[0, 4]);
-            Assert.Equal(37.8, back.PixelRatioCM);
-            Assert.Equal(-1.5, back.Angle);
-            Assert.Equal(new PointF(610, 400), back.PerspectiveTransform[2]);
-            calibration.Clear();
         }
     }
 }

@@ -1,8 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
-using MySqlConnector;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using TeldeNia;
 using TeldeNia.DataSets;
 using TeldeNia.DataSets.PortalSelmeVioDataSetTableAdapters;
 using Xunit;
@@ -52,12 +57,61 @@ namespace Tests
         }
 
         [Fact]
-        public void SavingARowWithAnEmptyRequiredFieldIsRefusedAndKeepsTheRowPending()
+        public void BancosRefusesANewRowWithAnEmptyNameAndKeepsItForCorrecting()
         {
-            var dataSet = new PortalSelmeVioDataSet();
-            var row = dataSet.Bancos.Rows.Add(null, "903", null);
-            Assert.Throws<MySqlException>(() => new BancosTableAdapter().Update(dataSet.Bancos));
-            Assert.Equal(System.Data.DataRowState.Added, row.RowState);
+            var boxes = new List<string>();
+            ProgramTests.OnUiThread(() =>
+            {
+                var form = new frmBancos();
+                form.Show();
+                Application.DoEvents();
+                var grid = (GridControl)form.Controls.Find("gridBancos", true).Single();
+                var table = ((PortalSelmeVioDataSet)typeof(frmBancos).GetField("portalSelmeVioDataSet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Bancos;
+                int rows = table.Rows.Count;
+                Action<int, string> type = (column, text) =>
+                {
+                    grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells[column];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = text;
+                    grid.EndEdit();
+                };
+                // The user's OK on each message box.
+                var answering = new Thread(() =>
+                {
+                    while (!form.IsDisposed)
+                    {
+                        Thread.Sleep(100);
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                            {
+                                boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                                box.DialogResult = DialogResult.OK;
+                            }
+                        }));
+                    }
+                }) { IsBackground = true };
+                answering.Start();
+
+                // The Insert key appends a row; a code without a name, then Insert again
+                Action insert = () => typeof(GridControl).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new Message(), Keys.Insert });
+                grid.Focus();
+                insert();
+                type(1, "903");
+                insert();
+                Assert.Equal(new[] { "Column 'NomeBanco' does not allow nulls." }, boxes);
+                Assert.Equal(rows, table.Rows.Count);
+                Assert.Equal(rows + 1, grid.RowCount);
+
+                // corrected, the row goes to the table when it is left
+                type(2, "Banco Teste");
+                insert();
+                Assert.Equal(rows + 1, table.Rows.Count);
+                Assert.Equal("903", table.Rows[rows]["CodigoBanco"]);
+                Assert.Single(boxes);
+                form.Close();
+            });
         }
     }
 }

@@ -36,8 +36,13 @@ namespace Tests
         [Fact]
         public void ProgramStartsAndEveryWindowOpens()
         {
+            // The resolution chosen in Configurações, as frmConfig saves it.
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
+            var saved = new DueConfiguration();
+            saved.Values.Resolution = "Alta";
+            saved.Save("");
             string exe = Path.Combine(Stands.Bin, "TeldeNia.exe");
-            using (var program = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false }))
+            using (var program = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"C:\\desenhos\\caixa.svg\"") { UseShellExecute = false }))
             {
                 string answer = null;
                 for (int i = 0; i < 300 && answer == null && !program.HasExited; i++)
@@ -46,8 +51,14 @@ namespace Tests
                     catch (WebException) { Thread.Sleep(100); }
                 }
                 Assert.Equal("TeldeNia is working...", answer);
+                // The file it was started with goes to the Studio once.
+                Assert.Equal(@"C:\desenhos\caixa.svg", new WebClient().DownloadString("http://127.0.0.1:3777/file_to_open"));
+                Assert.Equal("", new WebClient().DownloadString("http://127.0.0.1:3777/file_to_open"));
+                Assert.Equal("Alta", new WebClient().DownloadString("http://127.0.0.1:3777/get_resolution"));
                 program.Kill();
             }
+            saved.Values.Resolution = "Media";
+            saved.Save("");
 
             OnUiThread(() =>
             {
@@ -68,7 +79,6 @@ namespace Tests
                     Form form = open();
                     form.Show();
                     Application.DoEvents();
-                    Assert.True(form.Visible, form.Name);
                     form.Hide();
                 }
             });

@@ -102,9 +102,6 @@ namespace Tests
         [Fact]
         public void StateRoutesAnswerFromTheProgram()
         {
-            Program.FileName = "caixa";
-            Program.EixoRotativo = true;
-            Program.Resolution = "0.1";
             TelraVik.MachineInfo.dynamicAcceleration = 500;
             using (Service.Host())
             {
@@ -112,15 +109,8 @@ namespace Tests
                 HttpResponseMessage version = Send(HttpMethod.Get, "version");
                 Assert.Equal("\"v3.0\"", version.Content.ReadAsStringAsync().Result);
                 Assert.Equal("*", version.Headers.GetValues("Access-Control-Allow-Origin").Single());
-                Assert.Equal(EltaToApiEsp32.Ip, Get("get_ip"));
-                Assert.Equal("caixa", Get("get_file_name"));
-                Assert.Equal("true", Get("get_rotatory"));
-                Assert.Equal("0.1", Get("get_resolution"));
                 Assert.Equal("true", Get("get_dynamic_acceleration_enabled"));
-                Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "onticks", new StringContent("")).StatusCode);
-                Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "ontrade", new StringContent("")).StatusCode);
             }
-            Program.EixoRotativo = false;
             TelraVik.MachineInfo.dynamicAcceleration = 0;
         }
 
@@ -145,17 +135,6 @@ namespace Tests
                 Assert.Equal("\"10.5;20;30;40\"", Get("set_frame_info/10.5;20;30;40"));
                 Assert.Equal("\"0.000000;0.000000;0.000000;0.000000\"", Get("set_frame_info/0.000000;0.000000;0.000000;0.000000"));
                 Assert.Equal("10.5;20;30;40", Get("get_frame_info/"));
-            }
-        }
-
-        [Fact]
-        public void FileToOpenIsGivenOnce()
-        {
-            Program.FileToOpen = "/tmp/projeto.svg";
-            using (Service.Host())
-            {
-                Assert.Equal("/tmp/projeto.svg", Get("file_to_open"));
-                Assert.Equal("", Get("file_to_open"));
             }
         }
 

@@ -127,7 +127,7 @@ namespace Tests
             try
             {
                 // after connecting, [ESP571] gives the machine and its travel, which the position check reads
-                Until(() => TelraVik.MachineInfo.maxTravelX == 400 && EltaToApiEsp32.CurrentMachine() == EltaToApiEsp32.DueMachine.flow_2_0);
+                Until(() => TelraVik.MachineInfo.maxTravelX == 600 && EltaToApiEsp32.CurrentMachine() == EltaToApiEsp32.DueMachine.flow_2_0);
                 var moves = Enumerable.Range(0, 40).Select(i => "G1 X" + (10 + i) + " Y-" + (10 + i % 2 * 10) + " F3000");
                 var wco = MachineState()["wco"].Select(v => (float)v).ToArray();
                 string path = GcodeFile(new[] { "; Frame Total: X0=10 Y0=-10 X1=49 Y1=-20", "G90" }.Concat(moves).ToArray());
@@ -154,7 +154,7 @@ namespace Tests
             Connect();
             try
             {
-                Until(() => TelraVik.MachineInfo.maxTravelX == 400);
+                Until(() => TelraVik.MachineInfo.maxTravelX == 600);
                 string path = GcodeFile("; Frame Total: X0=5 Y0=-5 X1=200 Y1=-5", "G90", "G0 X5 Y-5", "G1 X200 F600", "G1 X5 F600");
                 TeldeNia.Utils.File.UploadAndRunFileUsbOrWebAsync(path, true);
                 Until(() => (string)MachineState()["state"] == "Run");

@@ -75,11 +75,11 @@ namespace Tests
                         && Math.Abs(Program.FlowPosition.x - wpos[0]) < 0.01 && Math.Abs(Program.FlowPosition.y - wpos[1]) < 0.01
                         && Program.FlowSensors.therm == 31.5f && Program.FlowSensors.level == 1 && TelraVik.RotaryAxisState == 1;
                 });
-                // $$ on the WebSocket: $130/$131 bound the frame (Flow 2.0 keeps 2 mm inside 400 x 300)
-                Until(() => EltaToApiEsp32.Frame(new[] { 0f, 0f, 399f, 10f }, true) == null);
+                // $$ on the WebSocket: $130/$131 bound the frame (Flow 2.0 keeps 2 mm inside 600 x 300)
+                Until(() => EltaToApiEsp32.Frame(new[] { 0f, 0f, 599f, 10f }, true) == null);
                 Assert.NotNull(EltaToApiEsp32.Frame(new[] { 0f, 0f, 100f, 100f }, true));
                 // [ESP571]: the machine info
-                Until(() => TelraVik.MachineInfo.maxTravelX == 400 && TelraVik.MachineInfo.frontDoorEnabled && TelraVik.MachineInfo.ip == MachineIp);
+                Until(() => TelraVik.MachineInfo.maxTravelX == 600 && TelraVik.MachineInfo.frontDoorEnabled && TelraVik.MachineInfo.ip == MachineIp);
             }
             finally
             {
@@ -109,6 +109,39 @@ namespace Tests
             finally
             {
                 MachineState("lid=closed");
+                EltaToApiEsp32.SetDisconnected();
+            }
+        }
+
+        /// <summary>Closes the open windows of a kind, as the user's close button (they only hide).</summary>
+        static void Close<T>() where T : Form
+        {
+            _toolbar.Invoke((Action)(() => { foreach (T form in Application.OpenForms.OfType<T>().ToList()) form.Close(); }));
+        }
+
+        [Fact]
+        public void EveryRotaryAxisDisconnectTurnsTheAxisOff()
+        {
+            Stands.Machine();
+            Windows();
+            try
+            {
+                EltaToApiEsp32.SetConnected(MachineIp);
+                for (int i = 0; i < 2; i++)
+                {
+                    MachineState("rotary=1");
+                    Until(() => Application.OpenForms.OfType<frmRotaryAxisConnected>().Any(f => f.Visible));
+                    Close<frmRotaryAxisConnected>();
+                    Close<frmRotaryAxisDisconnected>();
+                    // "Ativar eixo" confirmed in the connected window
+                    Program.EixoRotativo = true;
+                    MachineState("rotary=0");
+                    Until(() => Application.OpenForms.OfType<frmRotaryAxisDisconnected>().Any(f => f.Visible) && !Program.EixoRotativo);
+                }
+            }
+            finally
+            {
+                MachineState("rotary=0");
                 EltaToApiEsp32.SetDisconnected();
             }
         }

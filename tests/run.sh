@@ -9,6 +9,9 @@ packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages:
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 # The tests keep their files (%TEMP%\EltaToFiles, connections.xml ...) apart from the user's.
 export TMPDIR="$(mktemp -d)"
+# The stand-in camera's calibration, as the start command places it.
+mkdir -p "$TMPDIR/EltaToFiles"
+cp stubs/Emgu.CV/camera/CameraCalibration.json "$TMPDIR/EltaToFiles/"
 mkdir -p tests/TestResults
 rm -f tests/TestResults/*.xml
 # Each test class runs in a Mono process of its own (WinForms keeps per-process state), each bounded in time.

@@ -22,7 +22,7 @@ using static TeldeNia.Dtos.EltaTo;
 namespace TeldeNia
 {
     /// <summary>
-    /// Ponto de entrada e estado compartilhado da aplicação.
+    /// The program's entry point and its shared state.
     /// </summary>
     public static class Program
     {
@@ -31,7 +31,8 @@ namespace TeldeNia
         public static string SvgPath = "";
         public static string TempSvgPath = Path.Combine(Path.GetTempPath(), "EltaToFiles", "temp.svg");
         public static bool EixoRotativo = false;
-        public static string Resolution = "";
+        // The fill resolution saved in Configurações (RasterConverter and frmWorkspace read it).
+        public static string Resolution => TelraVik.DueConfiguration.Values.Resolution;
         public static string FileToOpen = "";
         public static bool EnableM20M21 = false;
         public static string FrameInfo = "";
@@ -60,7 +61,7 @@ namespace TeldeNia
         #endregion
 
         /// <summary>
-        /// Janela do Studio, quando ele está aberto; pode ser null.
+        /// The Studio's window while it is open; may be null.
         /// </summary>
         public static SystemWindow sys_window;
 
@@ -75,7 +76,7 @@ namespace TeldeNia
         #endregion
 
         /// <summary>
-        /// Sensores lidos do relatório de status da máquina.
+        /// The sensors read from the machine's status report.
         /// </summary>
         public class FlowSensorsValues
         {
@@ -85,7 +86,7 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// Valor que avisa quem assina ValueChanged quando é trocado.
+        /// A value that tells the subscribers of ValueChanged when it is replaced.
         /// </summary>
         public class ObservableValue<T>
         {
@@ -104,8 +105,11 @@ namespace TeldeNia
         }
 
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
+            // The file the program is started with; /file_to_open hands it to the Studio once.
+            if (args.Length > 0)
+                FileToOpen = args[0];
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             UserLookAndFeel.Default.SetSkinStyle("DevExpress Dark Style");
@@ -114,7 +118,7 @@ namespace TeldeNia
             FilterPanelLocalizer.Active = new Localization.PtBr_FilterPanelLocalizer();
             FilterUIElementLocalizer.Active = new Localization.PtBr_FilterUIElementLocalizer();
 
-            // DueConfiguration salva em %TEMP%\EltaToFiles, que precisa existir antes.
+            // DueConfiguration saves to %TEMP%\EltaToFiles, which must exist first.
             Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "EltaToFiles"));
             TelraVik.DueConfiguration = new DueConfiguration();
 
@@ -125,15 +129,15 @@ namespace TeldeNia
             fGCodeProgress = new frmGCodeProgress();
             fPreviewGcode = new frmPreviewGcode();
             fDownloadProjectProgress = new frmDownloadProjectProgress();
-            // Os serviços chamam Invoke a partir de outras threads: os handles precisam existir.
+            // The services call Invoke from other threads: the handles must exist.
             foreach (Form form in new Form[] { fMain, fConfig, fSvgConverterProgress, fGCodeProgress, fPreviewGcode, fDownloadProjectProgress })
             {
                 var handle = form.Handle;
             }
             fMain.Connections.StartSearchThreads();
 
-            // USB: o núcleo GRBL da FlowUsbConnection; a busca pela porta e o laço da conexão rodam
-            // num timer, um passo por vez (a busca pode levar segundos por porta).
+            // USB: FlowUsbConnection's GRBL core; the port search and the connection loop run on a
+            // timer, one step at a time (the search can take seconds per port).
             Services.FlowUsbConnection.Core = new LaserGRBL.GrblCore(fMain);
             Services.FlowUsbConnection.currentWrapper = ComWrapper.WrapperType.UsbSerial;
             usbTimer = new System.Threading.Timer(UsbTimer_Tick, null, 2000, 2000);
@@ -152,8 +156,8 @@ namespace TeldeNia
         private static bool usbLoopStarted;
 
         /// <summary>
-        /// Procura a máquina pela USB e, a cada nova conexão, inicia o ConnectionLoop (que termina
-        /// quando UsbFound volta a false).
+        /// Looks for the machine on USB and, on each new connection, starts the ConnectionLoop
+        /// (which ends when UsbFound goes back to false).
         /// </summary>
         private static void UsbTimer_Tick(object state)
         {
@@ -173,7 +177,7 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// A janela principal do Studio (Inkscape), se ele estiver rodando.
+        /// The Studio's (Inkscape's) main window, if it is running.
         /// </summary>
         private static SystemWindow FindStudioWindow()
         {

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using MySqlConnector;
 using System;
 using System.Windows.Forms;
 
@@ -22,15 +21,8 @@ namespace TeldeNia
             if (XtraMessageBox.Show("Deseja realmente alterar as informações?", "Confirmação", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 // Sends the table's added, changed and deleted rows; answering No leaves those
-                // edits pending in the DataSet, and so does a save the database refuses.
-                try
-                {
-                    bancosTableAdapter.Update(portalSelmeVioDataSet.Bancos);
-                }
-                catch (MySqlException ex)
-                {
-                    XtraMessageBox.Show(ex.Message, "Erro ao salvar");
-                }
+                // edits pending in the DataSet.
+                bancosTableAdapter.Update(portalSelmeVioDataSet.Bancos);
             }
         }
     }

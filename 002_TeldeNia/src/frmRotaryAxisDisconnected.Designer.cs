@@ -59,7 +59,7 @@ namespace TeldeNia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Eixo rotativo desconectado";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmRotaryAxisDisconnected_FormClosing);
-            this.Load += new System.EventHandler(this.frmRotaryAxisDisconnected_Load);
+            this.VisibleChanged += new System.EventHandler(this.frmRotaryAxisDisconnected_VisibleChanged);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

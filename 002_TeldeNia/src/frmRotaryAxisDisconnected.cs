@@ -18,14 +18,15 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// Load fires only on first display; because closing just hides the form, later shows leave
-        /// EixoRotativo unchanged.
+        /// Runs on every show, not only the first: closing just hides the form, and each later
+        /// disconnect shows the same instance again.
         /// </summary>
-        private void frmRotaryAxisDisconnected_Load(object sender, EventArgs e)
+        private void frmRotaryAxisDisconnected_VisibleChanged(object sender, EventArgs e)
         {
             try
             {
-                Program.EixoRotativo = false;
+                if (Visible)
+                    Program.EixoRotativo = false;
             }
             catch (Exception)
             {

@@ -376,10 +376,12 @@ namespace DevExpress.XtraEditors
             else if (DropDownStyle != ComboBoxStyle.DropDownList) Text = Convert.ToString(editValue, CultureInfo.CurrentCulture);
         }
 
-        protected override void OnSelectedIndexChanged(EventArgs e)
+        // Mono raises SelectedValueChanged before SelectedIndexChanged: the new item is the value
+        // from the first of the two on.
+        protected override void OnSelectedValueChanged(EventArgs e)
         {
             if (SelectedIndex >= 0) editValue = base.SelectedItem;
-            base.OnSelectedIndexChanged(e);
+            base.OnSelectedValueChanged(e);
         }
 
         void ApplyProperties()

@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid
     public class GridControl : DataGridView
     {
         BaseView mainView;
-        bool useEmbeddedNavigator;
+        bool useEmbeddedNavigator, relaying;
 
         public GridControl()
         {
@@ -123,8 +123,57 @@ namespace DevExpress.XtraGrid
             var view = (DataSource as BindingSource)?.List as DataView ?? (DataSource as DataTable)?.DefaultView ?? DataSource as DataView;
             if (keyData != Keys.Insert || !AllowUserToDeleteRows || view == null)
                 return base.ProcessCmdKey(ref msg, keyData);
-            view.Table.Rows.Add(view.Table.NewRow());
-            CurrentCell = Rows[RowCount - 1].Cells[0];
+            // A pending new row, as the navigator's: the table takes it (and checks it) when it is left.
+            if (Commit())
+            {
+                Manager.AddNew();
+                CurrentCell = Rows[RowCount - 1].Cells[0];
+            }
+            return true;
+        }
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (CurrentCell != null && rowIndex != CurrentCell.RowIndex && Manager?.Position == CurrentCell.RowIndex && !Commit())
+                return false;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (!Commit())
+                e.Cancel = true;
+        }
+
+        CurrencyManager Manager
+        {
+            get { return DataSource == null || BindingContext == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember]; }
+        }
+
+        // As in DevExpress, a row goes to the table when it is left (for another row or another control), and
+        // one the table refuses shows the table's message and stays for correcting.
+        bool Commit()
+        {
+            var manager = Manager;
+            if (manager == null || relaying) return true;
+            try
+            {
+                EndEdit();
+                manager.EndCurrentEdit();
+            }
+            catch (DataException ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+                return false;
+            }
+            // Mono's grid shows a committed new row twice (the list announces it once more): it is laid out anew.
+            if (RowCount > manager.Count)
+            {
+                relaying = true;
+                try { manager.Refresh(); }
+                finally { relaying = false; }
+            }
             return true;
         }
 

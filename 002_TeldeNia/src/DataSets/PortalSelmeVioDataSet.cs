@@ -6,7 +6,7 @@ using MySqlConnector;
 namespace TeldeNia.DataSets
 {
     /// <summary>
-    /// DataSet tipado do banco PortalSelmeVio: as tabelas Bancos e Users.
+    /// The typed DataSet of the PortalSelmeVio database: the Bancos and Users tables.
     /// </summary>
     public class PortalSelmeVioDataSet : DataSet
     {
@@ -21,10 +21,9 @@ namespace TeldeNia.DataSets
             idBanco.AutoIncrement = true;
             idBanco.AutoIncrementSeed = -1;
             idBanco.AutoIncrementStep = -1;
-            // Os campos obrigatórios são cobrados pelo banco (NOT NULL) ao salvar: a grade aceita a linha
-            // e Salvar mostra a recusa, em vez de a confirmação da linha na grade lançar a exceção.
-            Bancos.Columns.Add("CodigoBanco", typeof(string));
-            Bancos.Columns.Add("NomeBanco", typeof(string));
+            // NOT NULL in the schema, so the table refuses a row without them.
+            Bancos.Columns.Add("CodigoBanco", typeof(string)).AllowDBNull = false;
+            Bancos.Columns.Add("NomeBanco", typeof(string)).AllowDBNull = false;
             Bancos.PrimaryKey = new[] { idBanco };
             Users = Tables.Add("Users");
             Users.Columns.Add("IdUser", typeof(int));
@@ -35,8 +34,9 @@ namespace TeldeNia.DataSets
 namespace TeldeNia.DataSets.PortalSelmeVioDataSetTableAdapters
 {
     /// <summary>
-    /// Lê e grava uma tabela do PortalSelmeVioDataSet na tabela de mesmo nome do banco
-    /// (Settings.PortalSelmeVioConnectionString), pelas colunas da DataTable; a chave é auto-incremento.
+    /// Reads and writes a table of PortalSelmeVioDataSet in the database table of the same name
+    /// (Settings.PortalSelmeVioConnectionString), by the DataTable's columns; the key is
+    /// auto-increment.
     /// </summary>
     public abstract class MySqlTableAdapter
     {
@@ -58,7 +58,10 @@ namespace TeldeNia.DataSets.PortalSelmeVioDataSetTableAdapters
                 return adapter.Fill(dataTable);
         }
 
-        /// <summary>Grava as linhas incluídas, alteradas e excluídas; a inclusão traz a nova chave para a linha.</summary>
+        /// <summary>
+        /// Writes the added, changed and deleted rows; an insert brings the new key back to its
+        /// row.
+        /// </summary>
         public int Update(DataTable dataTable)
         {
             using (var adapter = Adapter(dataTable))
