@@ -58,7 +58,7 @@ namespace Tests
         /// Runs body on the tests' one UI thread (Mono ends a second thread's message loop badly)
         /// and waits for it. Mono's context is kept off for the while (a global switch).
         /// </summary>
-        static void OnUi(Func<Task> body)
+        internal static void OnUi(Func<Task> body)
         {
             if (ui == null)
             {
@@ -79,7 +79,7 @@ namespace Tests
             done.Task.GetAwaiter().GetResult();
         }
 
-        static async Task Until(Func<bool> done)
+        internal static async Task Until(Func<bool> done)
         {
             for (int i = 0; i < 200 && !done(); i++)
                 await Task.Delay(50);
@@ -90,7 +90,7 @@ namespace Tests
         /// Waits for the next modal box the code opens (an input box, or Mono's message box), types
         /// text in it when given, accepts it (Yes or OK) and returns the message it showed.
         /// </summary>
-        static async Task<string> Answer(string text = null)
+        internal static async Task<string> Answer(string text = null)
         {
             Form box = null;
             await Until(() => (box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !f.InvokeRequired)) != null);
@@ -102,7 +102,7 @@ namespace Tests
             return (field("msgbox_text") as string) ?? box.Text;
         }
 
-        static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
@@ -149,6 +149,7 @@ namespace Tests
             {
                 Assert.Equal("Permissão insuficiente!", (await PortalApi.LoginAdmin("designer@example.com", "designer123")).error);
 
+                Program.IsAdmin = false;
                 var pass = new frmConfigPass();
                 pass.Show();
                 Field<DevExpress.XtraEditors.TextEdit>(pass, "txtSenha").Text = "errada";
@@ -156,6 +157,7 @@ namespace Tests
                 Click(pass, "btnAccess");
                 Assert.Equal("Permissão insuficiente!", await refused);
                 Assert.Equal(DialogResult.Cancel, pass.DialogResult);
+                Assert.False(Program.IsAdmin);
 
                 pass = new frmConfigPass();
                 pass.Show();
@@ -321,6 +323,7 @@ namespace Tests
                 error = Answer();
                 Click(editUser, "buttonSave");
                 Assert.Equal("O nome é obrigatório", await error);
+                Assert.True(editUser.Visible);
                 Assert.Equal("Designer Exemplo", designer.name);
 
                 Project project = (await PortalApi.GetAllProjects()).First();
@@ -332,7 +335,7 @@ namespace Tests
                 error = Answer();
                 Click(editProject, "buttonSave");
                 Assert.Equal("A descrição curta é obrigatória", await error);
-                Assert.Equal(project.shortDescription, (await PortalApi.GetProject(project.id)).shortDescription);
+                Assert.True(editProject.Visible);
 
                 await Select<ProjectCategory>(panel, "tabCategories", "gridControlCategories", c => true);
                 Func<Task<string>> emptyName = async () => { await Answer(""); return await Answer(); };

@@ -189,7 +189,6 @@ namespace Tests
             Assert.Equal(100, saved[1].Value1);
             Assert.Equal(300, new DalreRenV2Configuration().Values.MaxWidth);
             DalreRenV2.Filter.Clear();
-            DalreRenV2.Configuration.Clear();
         }
 
         [Fact]

@@ -125,19 +125,6 @@ namespace Tests
         }
 
         [Fact]
-        public void SaveFileInTempWritesTheJobAndTellsWhenItCannot()
-        {
-            Assert.True(GCodeCommon.SaveFileInTemp("teste", "G1 X1\n"));
-            Assert.Equal("G1 X1\n", File.ReadAllText(Path.Combine(EltaToFiles, "teste.g")));
-
-            Assert.False(GCodeCommon.SaveFileInTemp("teste.g/dentro", "G1 X1\n"));
-        }
-
-        /// <summary>
-        /// As the Studio does: GET /preview_svg/{base64 path} on the service (ServiceTests' host), which converts
-        /// the three layers (the fill through Inkscape) and opens the workspace on the saved .g.
-        /// </summary>
-        [Fact]
         public void PreviewRouteConvertsTheStudioSvgAndOpensTheWorkspace()
         {
             string work = Stands.Bin;

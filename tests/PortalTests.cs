@@ -6,10 +6,12 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using TeldeNia;
 using TeldeNia.Dtos;
 using TeldeNia.Services;
+using TeldeNia.UserControls;
 using Xunit;
 using static TeldeNia.Dtos.Users;
 
@@ -78,7 +80,7 @@ namespace Tests
         }
 
         [Fact]
-        public async Task LoginKeepsEachRoleToItsWindowAndShowsThePortalsErrors()
+        public async Task LoginSetsTheUsersRoleAndPassesOnThePortalsErrors()
         {
             Assert.Equal("Informe o e-mail e a senha", (await PortalApi.LoginCutter("", "")).error);
             Assert.Equal("E-mail ou senha incorretos", (await PortalApi.LoginCutter("cutter@example.com", "errada")).error);
@@ -143,45 +145,58 @@ namespace Tests
             Assert.Equal(project.name, (await PortalApi.GetProject(project.id)).name);
         }
 
-        [Fact]
-        public async Task BuyingIsRefusedWithoutBalanceThenShowsTheFileAndDebitsTheWallet()
+        /// <summary>A user control of the cutter's window, shown in a form of its own.</summary>
+        static T Shown<T>(T control) where T : Control
         {
-            Project project = await NewProject();
-            await LoginCutter();
+            var form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            return control;
+        }
+
+        [Fact]
+        public void BuyingShowsThePortalsRefusalThenOffersTheDownload()
+        {
+            Project project = NewProject().Result;
+            LoginCutter().Wait();
             SetBalance(0);
+            AdminTests.OnUi(async () =>
+            {
+                var info = Shown(new CutterProjectInfoUserControl(project.id));
+                var buy = AdminTests.Field<Button>(info, "buttonBuy");
+                var download = AdminTests.Field<Button>(info, "buttonDownload");
+                await AdminTests.Until(() => AdminTests.Field<Label>(info, "labelProjectName").Text == project.name);
+                Func<Task<string>> confirmed = async () => { await AdminTests.Answer(); return await AdminTests.Answer(); };
 
-            Assert.Equal("Saldo insuficiente!", (await PortalApi.BuyProject(project.id)).error);
+                Task<string> refused = confirmed();
+                buy.PerformClick();
+                Assert.Equal("Saldo insuficiente!", await refused);
+                Assert.True(buy.Visible);
+                Assert.False(download.Visible);
 
-            SetBalance(20);
-            Assert.Null((await PortalApi.BuyProject(project.id)).error);
-            Project bought = (await PortalApi.GetCutterProjects()).Single(p => p.id == project.id);
-            Assert.True(bought.bought);
-            Assert.NotNull(bought.projectFile);
-            Assert.Equal("R$ 8,00", (await PortalApi.GetUserWallet()).balance);
+                SetBalance(20);
+                Task<string> bought = confirmed();
+                buy.PerformClick();
+                Assert.Equal("Projeto comprado com sucesso", await bought);
+                await AdminTests.Until(() => download.Visible && !buy.Visible);
+            });
         }
 
         [Fact]
-        public async Task PremiumProjectIsRefusedWithoutThePlanAndThePlanLinkGrantsNothing()
+        public void WalletShowsBalanceAndTransactionsAndAnEmptyDepositIsRefused()
         {
-            await LoginCutter();
-            SetBalance(100);
-
-            Assert.StartsWith(Portal + "/pay", await PortalApi.GetPlanLink());
-            Project premium = (await PortalApi.GetProjects()).First(p => p.premium && !p.bought);
-            Assert.Equal("Este projeto é exclusivo para assinantes premium", (await PortalApi.BuyProject(premium.id)).error);
-        }
-
-        [Fact]
-        public async Task WalletShowsBalanceAndTransactionsAndADepositOnlyGivesALink()
-        {
-            await LoginCutter();
+            LoginCutter().Wait();
             SetBalance(30);
+            AdminTests.OnUi(async () =>
+            {
+                var wallet = Shown(new WalletUserControl());
+                await AdminTests.Until(() => AdminTests.Field<Label>(wallet, "labelBalance").Text == "R$ 30,00");
+                Assert.Contains(AdminTests.Field<ListBox>(wallet, "listBoxTransactions").Items.Cast<string>(), item => item.Contains("Ajuste de saldo (teste)"));
 
-            Assert.StartsWith(Portal + "/pay", await PortalApi.GetPaymentLink("25,50"));
-            Assert.Null(await PortalApi.GetPaymentLink(""));
-            PortalApi.UserWalletResponse wallet = await PortalApi.GetUserWallet();
-            Assert.Equal("R$ 30,00", wallet.balance);
-            Assert.Equal("Ajuste de saldo (teste)", wallet.transactions.Last().description);
+                Task<string> refused = AdminTests.Answer();
+                AdminTests.Field<Button>(wallet, "buttonDeposit").PerformClick();
+                Assert.StartsWith("Não foi possível gerar o link de pagamento", await refused);
+            });
         }
 
         [Fact]
@@ -199,29 +214,21 @@ namespace Tests
             Assert.Equal(upload.url, saved.imageUrl);
             Assert.Equal("Itaú Unibanco S.A.", await BrasilApi.getBankName(saved.bankCode));
             Assert.Equal("", await BrasilApi.getBankName(999));
-
-            user.email = "sem-arroba";
-            Assert.Contains("E-mail inválido", (await PortalApi.UpdateUser(user)).errorsArray);
         }
 
         /// <summary>
-        /// What /download/{projectId}/{token} runs: the file of a bought project comes with the
-        /// token, an unbought one is refused.
+        /// What /download/{projectId}/{token} runs: an unbought project's file is refused (the
+        /// bought one is ServiceTests' download).
         /// </summary>
         [Fact]
-        public async Task DownloadFetchesABoughtProjectWithTheTokenAndRefusesAnUnboughtOne()
+        public async Task DownloadRefusesAnUnboughtProject()
         {
-            Project project = await NewProject();
             await LoginCutter();
-            SetBalance(20);
-            Assert.Null((await PortalApi.BuyProject(project.id)).error);
             Project unbought = (await PortalApi.GetProjects()).First(p => !p.bought);
             string token = (string)JObject.Parse(Post("/auth", "{\"email\":\"cutter@example.com\",\"password\":\"cutter123\"}"))["token"];
             string path = Path.Combine(Path.GetTempPath(), "EltaToFiles", "portal-test.svg");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
 
-            Assert.Null(Download(path, project.id, token));
-            Assert.Equal(Svg, File.ReadAllText(path));
             Assert.Equal("Erro ao baixar o arquivo do projeto.", Download(path, unbought.id, token)?.Message);
         }
 

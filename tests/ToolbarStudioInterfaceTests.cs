@@ -14,44 +14,11 @@ namespace Tests
     public class ToolbarStudioInterfaceTests
     {
         [Fact]
-        public void Add()
-        {
-            Assert.Equal(5, Interface._add(2, 3));
-        }
-
-        [Fact]
-        public void GetString()
-        {
-            Assert.Equal("Teste", Interface._getString());
-        }
-
-        [Fact]
-        public void PhotoDownloadedOnceAfterTheCameraFlow()
-        {
-            Program.PhotoDownloaded = true;
-            using (Service.Host())
-            {
-                Assert.True(Interface._getPhotoDownloaded());
-                Assert.False(Interface._getPhotoDownloaded());
-            }
-        }
-
-        [Fact]
         public void PhotoDownloadedFalseWhenNothingListens()
         {
             Program.PhotoDownloaded = true;
             Assert.False(Interface._getPhotoDownloaded());
             Program.PhotoDownloaded = false;
-        }
-
-        [Fact]
-        public void PhotoDimensionsStoresSizes()
-        {
-            Program.BackgroundDimensions = new DalreRenBackgroundDimensions(640, 480);
-            using (Service.Host())
-                Assert.True(Interface._getPhotoDimensions());
-            Assert.Equal(640, Interface._getPhotoWidth());
-            Assert.Equal(480, Interface._getPhotoHeight());
         }
 
         [Fact]

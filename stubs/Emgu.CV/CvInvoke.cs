@@ -1,5 +1,5 @@
-// Stand-in for Emgu.CV: CvInvoke's image functions, computed in managed code (reading, colour
-// conversion, resize, rotate, brightness, thresholds, blurs, morphology kernels, arithmetic).
+// Stand-in for Emgu.CV: CvInvoke's image functions, computed in managed code (reading, resize,
+// rotate, brightness, thresholds, blurs, morphology kernels, arithmetic).
 using System;
 using System.Drawing;
 using Emgu.CV.CvEnum;
@@ -12,27 +12,6 @@ namespace Emgu.CV
         {
             Mat m = Px.Load(fileName);
             return loadType == ImreadModes.Grayscale ? Px.Channels(m, 1) : m;
-        }
-
-        public static bool Imwrite(string fileName, IInputArray image)
-        {
-            Px.Save(Px.M(image), fileName);
-            return true;
-        }
-
-        public static void CvtColor(IInputArray src, IOutputArray dst, ColorConversion code)
-        {
-            Mat s = Px.M(src), d;
-            if (code == ColorConversion.Bgr2Gray) d = Px.Channels(s, 1);
-            else if (code == ColorConversion.Gray2Bgr) d = Px.Channels(s, 3).Clone();
-            else
-            {
-                // Rgb2Gray and Bgr2Rgb: the first and third channels swap.
-                d = s.Clone();
-                for (int i = 0; i + 2 < d.Length; i += d.Ch) { byte t = d.B[i]; d.B[i] = d.B[i + 2]; d.B[i + 2] = t; }
-                if (code == ColorConversion.Rgb2Gray) d = Px.Channels(d, 1);
-            }
-            Px.Set(dst, d);
         }
 
         public static void Resize(IInputArray src, IOutputArray dst, Size dsize, double fx = 0, double fy = 0, Inter interpolation = Inter.Linear)
@@ -142,11 +121,6 @@ namespace Emgu.CV
         public static void Blur(IInputArray src, IOutputArray dst, Size ksize, Point anchor, BorderType borderType = BorderType.Default)
         {
             Px.Set(dst, Px.BoxBlur(Px.M(src), ksize.Width, ksize.Height));
-        }
-
-        public static void GaussianBlur(IInputArray src, IOutputArray dst, Size ksize, double sigmaX, double sigmaY = 0, BorderType borderType = BorderType.Default)
-        {
-            Px.Set(dst, Px.Separable(Px.M(src), Px.Gaussian(ksize.Width, sigmaX), Px.Gaussian(ksize.Height, sigmaY > 0 ? sigmaY : sigmaX)));
         }
 
         public static Mat GetStructuringElement(ElementShape shape, Size ksize, Point anchor)

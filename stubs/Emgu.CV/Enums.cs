@@ -16,6 +16,5 @@ namespace Emgu.CV.CvEnum
     public enum ChainApproxMethod { ChainApproxNone = 1, ChainApproxSimple = 2 }
     public enum LineType { Filled = -1, FourConnected = 4, EightConnected = 8, AntiAlias = 16 }
     public enum FontFace { HersheySimplex = 0 }
-    public enum ColorConversion { Bgr2Rgb = 4, Rgb2Bgr = 4, Bgr2Gray = 6, Rgb2Gray = 7, Gray2Bgr = 8, Gray2Rgb = 8 }
     public enum CapProp { PosFrames = 1, FrameWidth = 3, FrameHeight = 4, Fps = 5 }
 }

@@ -43,7 +43,6 @@ namespace Emgu.CV
         public int Height { get { return Rows; } }
         public Size Size { get { return new Size(Cols, Rows); } }
         public int NumberOfChannels { get { return Ch; } }
-        public DepthType Depth { get { return D; } }
         public bool IsEmpty { get { return Rows * Cols == 0; } }
         internal int Length { get { return Rows * Cols * Ch; } }
 

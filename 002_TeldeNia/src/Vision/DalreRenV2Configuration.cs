@@ -16,7 +16,7 @@ namespace TeldeNia.Vision
     }
 
     /// <summary>
-    /// Values of the Smart Camera filters, stored in %TEMP%\EltaToFiles as DalreRenV2Calibration.
+    /// Values of the Smart Camera filters, stored in %TEMP%\EltaToFiles\CameraConfiguration.json.
     /// </summary>
     public class DalreRenV2Configuration
     {
@@ -48,17 +48,6 @@ namespace TeldeNia.Vision
         public void Load()
         {
             Values = JsonConvert.DeserializeObject<DalreRenV2ConfigurationValues>(File.ReadAllText(_FilePath));
-        }
-
-        // Clears the data of the configuration file
-        public void Clear()
-        {
-            if (File.Exists(_FilePath))
-            {
-                File.Delete(_FilePath);
-            }
-            DefaultValues();
-            this.Save();
         }
 
         // Finds out whether the configuration file exists
