@@ -19,6 +19,6 @@ for m in nxt nxt_v2 start start_pro flow flow_display max flow_2_0 flow_2_0_pro;
   mkdir -p firmware/$m; cp ../../../../stubs/firmware/write_firmware.bat firmware/$m/
 done
 if [ -z "${DISPLAY:-}" ]; then
-  exec xvfb-run -a -s "-screen 0 1280x800x24" env LD_PRELOAD="$shim" mono TeldeNia.exe
+  exec xvfb-run -a -s "-screen 0 1280x800x24" env LD_PRELOAD="$shim" mono TeldeNia.exe "$@"
 fi
-exec env LD_PRELOAD="$shim" mono TeldeNia.exe
+exec env LD_PRELOAD="$shim" mono TeldeNia.exe "$@"
