@@ -376,8 +376,8 @@ namespace DevExpress.XtraEditors
             else if (DropDownStyle != ComboBoxStyle.DropDownList) Text = Convert.ToString(editValue, CultureInfo.CurrentCulture);
         }
 
-        // Mono raises SelectedValueChanged before SelectedIndexChanged: the new item is the value
-        // from the first of the two on.
+        // Mono raises SelectedValueChanged before SelectedIndexChanged, so the new item becomes the
+        // value here, before the handlers of either event run.
         protected override void OnSelectedValueChanged(EventArgs e)
         {
             if (SelectedIndex >= 0) editValue = base.SelectedItem;
