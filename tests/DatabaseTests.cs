@@ -1,10 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using TeldeNia;
@@ -59,14 +58,12 @@ namespace Tests
         [Fact]
         public void BancosRefusesANewRowWithAnEmptyNameAndKeepsItForCorrecting()
         {
-            var boxes = new List<string>();
-            ProgramTests.OnUiThread(() =>
+            AdminTests.OnUi(async () =>
             {
                 var form = new frmBancos();
                 form.Show();
-                Application.DoEvents();
-                var grid = (GridControl)form.Controls.Find("gridBancos", true).Single();
-                var table = ((PortalSelmeVioDataSet)typeof(frmBancos).GetField("portalSelmeVioDataSet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Bancos;
+                var grid = AdminTests.Field<GridControl>(form, "gridBancos");
+                var table = AdminTests.Field<PortalSelmeVioDataSet>(form, "portalSelmeVioDataSet").Bancos;
                 int rows = table.Rows.Count;
                 Action<int, string> type = (column, text) =>
                 {
@@ -75,42 +72,25 @@ namespace Tests
                     grid.EditingControl.Text = text;
                     grid.EndEdit();
                 };
-                // The user's OK on each message box.
-                var answering = new Thread(() =>
-                {
-                    while (!form.IsDisposed)
-                    {
-                        Thread.Sleep(100);
-                        form.BeginInvoke((Action)(() =>
-                        {
-                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                            {
-                                boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                                box.DialogResult = DialogResult.OK;
-                            }
-                        }));
-                    }
-                }) { IsBackground = true };
-                answering.Start();
-
-                // The Insert key appends a row; a code without a name, then Insert again
                 Action insert = () => typeof(GridControl).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(grid, new object[] { new Message(), Keys.Insert });
+
+                // The Insert key appends a row; a code without a name, then Insert again
                 grid.Focus();
                 insert();
                 type(1, "903");
+                Task<string> refused = AdminTests.Answer();
                 insert();
-                Assert.Equal(new[] { "Column 'NomeBanco' does not allow nulls." }, boxes);
+                Assert.Equal("Column 'NomeBanco' does not allow nulls.", await refused);
                 Assert.Equal(rows, table.Rows.Count);
                 Assert.Equal(rows + 1, grid.RowCount);
 
-                // corrected, the row goes to the table when it is left
+                // corrected, the row goes to the table when it is left, with no message
                 type(2, "Banco Teste");
                 insert();
                 Assert.Equal(rows + 1, table.Rows.Count);
                 Assert.Equal("903", table.Rows[rows]["CodigoBanco"]);
-                Assert.Single(boxes);
-                form.Close();
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Modal);
             });
         }
     }
