@@ -243,6 +243,25 @@ namespace Tests
         }
 
         [Fact]
+        public void EdgesToGCodeCutsEachShapeInsideTheStencilOnce()
+        {
+            // Outlines drawn as white rings: the workspace, the stencil in it and two shapes in that
+            var image = new Image<Bgr, byte>(200, 100);
+            foreach (var ring in new[] { new Rectangle(2, 2, 196, 96), new Rectangle(10, 10, 180, 80), new Rectangle(20, 20, 30, 30), new Rectangle(120, 30, 40, 40) })
+            {
+                CvInvoke.Rectangle(image, ring, new MCvScalar(255, 255, 255), -1);
+                CvInvoke.Rectangle(image, Rectangle.Inflate(ring, -3, -3), new MCvScalar(0, 0, 0), -1);
+            }
+            DalreRenV2.EdgesToGCode(image, 1, 10, 0, 0);
+
+            // At 20 px/cm each shape begins with the laser off at its top left corner.
+            var gcode = File.ReadAllText(Path.Combine(Path.GetTempPath() + "EltaToFiles", Program.FileName + ".g"));
+            Assert.Equal(2, Regex.Matches(gcode, "^S0\r?$", RegexOptions.Multiline).Count);
+            Assert.Contains("G1X10.00Y-10.00F5050", gcode);
+            Assert.Contains("G1X60.00Y-15.00F5050", gcode);
+        }
+
+        [Fact]
         public void FilterChainRunsInListOrderOnTheGrayPhoto()
         {
             var image = new Image<Bgr, byte>(9, 9);

@@ -182,9 +182,6 @@ namespace TeldeNia.Vision
 
             for (int i = 0; i < count; i++)
             {
-                approxContours.Add(contours[i].ToArray());
-
-
                 double perimeter = CvInvoke.ArcLength(contours[i], true);
                 using (VectorOfPoint approx = new VectorOfPoint())
                 {
@@ -202,7 +199,7 @@ namespace TeldeNia.Vision
                 if (next != -1 && final != -1)
                 {
                     // init never changes, so flag alone decides. The first qualifying contour only
-                    // records its parent index in up. Later ones are added again only when their
+                    // records its parent index in up. Later ones are added only when their
                     // parent index is higher: with up = 3, parent 5 passes and parent 2 does not.
                     if (flag && init)
                     {
@@ -221,7 +218,7 @@ namespace TeldeNia.Vision
 
             // Eliminamos o "workspace" e os "stencil" da listagem de contornos
             approxContours.RemoveAt(0);
-            approxContours.RemoveAt(1);
+            approxContours.RemoveAt(0);
 
             var shapesArray = approxContours.ToArray();
 
