@@ -125,6 +125,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ClosingTheWindowDuringTheScanSaysTheScanStopped()
+        {
+            DalreRenV2.Filter.Clear();
+            string shown = null;
+            AdminTests.OnUi(async () =>
+            {
+                var form = new frmSmartCam();
+                form.Show();
+                await AdminTests.Until(() => CameraApi.CameraFound);
+                Click(form, "btnSmartCut");
+                form.Close();
+                shown = await AdminTests.Answer();
+            });
+            Assert.StartsWith("Erro ao escanear", shown);
+        }
+
+        [Fact]
         public void WithNoCameraTheWindowSaysItIsSearchingAndNoOldPhotoIsUsed()
         {
             CameraApi.GetPhotoHigh();

@@ -46,7 +46,7 @@ namespace TeldeNia
         private void btnSmartCut_Click(object sender, EventArgs e)
         {
             // Stopped during the scan because a tick would hide panWait whenever a camera is
-            // found. Both branches below re-enable it.
+            // found. Both branches below re-enable it, as does the continuation when a step fails.
             timCameraFound.Enabled = false;
             panWait.Caption = "Scaneando area de trabalho!";
             panWait.Visible = true;
@@ -115,7 +115,17 @@ namespace TeldeNia
                     }));
                     MessageBox.Show("Erro ao obter imagem, tente reiniciar a câmera.");
                 }
-            });
+            }).ContinueWith(t =>
+            {
+                // A step that throws, or an Invoke after the window closed, ends the scan here:
+                // the panel and timer are restored while the window is open, and the error shown.
+                if (!IsDisposed)
+                {
+                    panWait.Visible = false;
+                    timCameraFound.Enabled = true;
+                }
+                MessageBox.Show("Erro ao escanear a área de trabalho: " + t.Exception.InnerException.Message);
+            }, System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
         }
     }
 }
