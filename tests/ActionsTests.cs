@@ -310,8 +310,9 @@ namespace Tests
                 .Invoke(form, new object[] { null, EventArgs.Empty });
             Assert.Equal(DialogResult.Yes, form.DialogResult);
             var text = System.IO.File.ReadAllText(file);
-            Assert.Contains("ssid = Casa\n", text);
-            Assert.Contains("psk = segredo123\n", text);
+            // wpa_supplicant reads key=value with no spaces and quoted network names and passwords
+            Assert.Contains("update_config=1\nctrl_interface=/var/run/wpa_supplicant\nnetwork={\n", text);
+            Assert.Contains("scan_ssid=1\n   ssid=\"Casa\"\n   psk=\"segredo123\"\n}", text);
         }
 
         [Fact]

@@ -42,8 +42,8 @@ namespace TeldeNia
         {
             if (Camera)
             {
-                string file_wifi_con = "country=us\nupdate_config = 1\nctrl_interface =/var/run/wpa_supplicant\nnetwork ={\n   scan_ssid = 1\n"
-                    + $"   ssid = {lblWifi.Text}\n   psk = {txtPsk.Text}\n"
+                string file_wifi_con = "country=us\nupdate_config=1\nctrl_interface=/var/run/wpa_supplicant\nnetwork={\n   scan_ssid=1\n"
+                    + $"   ssid=\"{lblWifi.Text}\"\n   psk=\"{txtPsk.Text}\"\n"
                     + "}";
                 // GetBytes never emits the preamble, so the file gets no byte order mark despite
                 // the true flag.
