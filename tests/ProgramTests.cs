@@ -102,6 +102,13 @@ namespace Tests
             config.Values.ReplicarRows = 3;
             config.Save("");
             Assert.Equal(3, new DueConfiguration().Values.ReplicarRows);
+
+            // First run: no file, so the cooler takes its defaults and the file written keeps them
+            File.Delete(SettingsFile);
+            config = new DueConfiguration();
+            Assert.Equal(100, config.Values.CoolerWorkHigh);
+            Assert.Equal(2, config.Values.CoolerModeStandby);
+            Assert.Contains("\"CoolerIdleLow\":40", File.ReadAllText(SettingsFile));
         }
     }
 }

@@ -405,6 +405,16 @@ namespace TeldeNia.Utils
             Values.ThinLineThresholdMM = 0.4f;
             Values.ThinLinePowerMultiplier = 1.4f;
             Values.DefaulThinLineDetection = false;
+            Values.CoolerWorkHigh = 100;
+            Values.CoolerWorkMedium = 70;
+            Values.CoolerWorkLow = 40;
+            Values.CoolerWorkOff = 0;
+            Values.CoolerIdleHigh = 100;
+            Values.CoolerIdleMedium = 70;
+            Values.CoolerIdleLow = 40;
+            Values.CoolerIdleOff = 0;
+            Values.CoolerMode = 0;
+            Values.CoolerModeStandby = 2;
         }
 
         public void LoadDefaultSvgParams()
