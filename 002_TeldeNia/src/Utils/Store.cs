@@ -118,7 +118,7 @@ namespace TeldeNia.Utils
         }
         private float _ThinLineThresholdMM;
 
-        [DefaultValue(0.4f)]
+        [DefaultValue(1.4f)]
         [JsonProperty(DefaultValueHandling = DefaultValueHandling.Populate)]
         public float ThinLinePowerMultiplier
         {
