@@ -89,7 +89,7 @@ namespace TeldeNia.Localization
                 case GridStringId.MenuFooterAverage:
                     return "Média";
                 case GridStringId.MenuFooterNone:
-                    return "Customizado";
+                    return "Nenhum";
                 case GridStringId.MenuGroupPanelShow:
                     return "Mostrar painel de agrupamento";
                 case GridStringId.MenuGroupPanelHide:
