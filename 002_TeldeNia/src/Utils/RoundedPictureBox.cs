@@ -47,6 +47,7 @@ namespace TeldeNia.Utils {
 
             // Rebuilt on each paint so the clip follows the current Width and Height.
             this.Region = new Region(path);
+            path.Dispose();
         }
 
     }
