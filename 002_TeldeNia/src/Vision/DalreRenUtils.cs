@@ -188,6 +188,7 @@ namespace TeldeNia.Vision
                 Mat result = new Mat();
                 // Output pixels that map from outside the source image are filled with black.
                 CvInvoke.WarpPerspective(image, result, matrix, new Size((int)max_width, (int)max_height), Inter.Linear, Warp.Default, BorderType.Constant, new MCvScalar(0, 0, 0));
+                matrix.Dispose();
 
                 return result;
             }
