@@ -36,13 +36,13 @@ namespace TeldeNia.Vision
                 /// Worked example: 1920x1080 with newHeight 720 gives OrigRatio 1.7778, Ratio 1.5,
                 /// ScaledWidth (int)(720*1.7778)=1280 and ScaledHeight 720.
                 /// </summary>
-                public ScaleAttr(int origWidth, int origHeight, int newHeight=0)
+                public ScaleAttr(int origWidth, int origHeight, int newHeight)
                 {
                     OrigWidth = origWidth;
                     OrigHeight = origHeight;
                     OrigRatio = origWidth / (double)origHeight;
-                    // With the default newHeight of 0, this is a double division, so Ratio becomes
-                    // Infinity (NaN if origHeight is also 0) and ScaledWidth becomes 0.
+                    // A double division, so a newHeight of 0 makes Ratio Infinity (NaN if
+                    // origHeight is also 0) and ScaledWidth 0.
                     Ratio = origHeight / (double)newHeight;
                     ScaledWidth = (int)(newHeight * OrigRatio);
                     ScaledHeight = newHeight;

@@ -8,7 +8,7 @@ namespace TeldeNia.Vision.Geometry
         public double Ratio { get; set; }
         public int ScaledWidth { get; set; }
         public int ScaledHeight { get; set; }
-        public DalreRenScaleAttr(int origWidth, int origHeight, int newHeight=0)
+        public DalreRenScaleAttr(int origWidth, int origHeight, int newHeight)
         {
             this.OrigWidth = origWidth;
             this.OrigHeight = origHeight;
