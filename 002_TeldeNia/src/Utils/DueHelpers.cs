@@ -95,7 +95,7 @@ namespace TeldeNia.Utils
             else
             {
                 if (EltaToApiEsp32.Connected)
-                    Task.Run(async () => await EltaToApiEsp32.UploadFileToRemoteUrlAsync(gcodePath, filename, true));
+                    Task.Run(async () => await EltaToApiEsp32.UploadFileToRemoteUrlAsync(gcodePath, filename, true)).ContinueWith(t => MessageBox.Show(t.Exception.InnerException.Message), TaskContinuationOptions.OnlyOnFaulted);
             }
         }
 
@@ -108,7 +108,7 @@ namespace TeldeNia.Utils
             else
             {
                 if (EltaToApiEsp32.Connected)
-                    Task.Run(async () => await EltaToApiEsp32.UploadFileToRemoteUrlAsync(gcodePath, filename, false));
+                    Task.Run(async () => await EltaToApiEsp32.UploadFileToRemoteUrlAsync(gcodePath, filename, false)).ContinueWith(t => MessageBox.Show(t.Exception.InnerException.Message), TaskContinuationOptions.OnlyOnFaulted);
             }
         }
 

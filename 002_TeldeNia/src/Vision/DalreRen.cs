@@ -380,8 +380,8 @@ namespace TeldeNia.Vision
                 // the static field.
                 _gcodePath = Path.GetTempPath() + "\\EltaToFiles\\" + gcodeFilename + ".g";
                 // Fire-and-forget: EdgesToGCode returns true without waiting for the upload to
-                // finish.
-                Task.Factory.StartNew(() => UploadFileAsync(), TaskCreationOptions.None);
+                // finish; a failed upload is shown in a message box.
+                Task.Factory.StartNew(() => UploadFileAsync(), TaskCreationOptions.None).Unwrap().ContinueWith(t => MessageBox.Show(t.Exception.InnerException.Message), TaskContinuationOptions.OnlyOnFaulted);
             }
 
             if (_debug2)

@@ -274,7 +274,7 @@ namespace TeldeNia.Vision
 
                 //envia g-code no controlador caso existe
                 #pragma warning disable CS4014 // Because this call is not awaited, execution of the current method continues before the call is completed
-                Task.Factory.StartNew(UploadFileAsync);
+                Task.Factory.StartNew(UploadFileAsync).Unwrap().ContinueWith(t => MessageBox.Show(t.Exception.InnerException.Message), TaskContinuationOptions.OnlyOnFaulted);
                 #pragma warning restore CS4014 // Because this call is not awaited, execution of the current method continues before the call is completed
             }
         }
@@ -283,7 +283,7 @@ namespace TeldeNia.Vision
         private static async Task UploadFileAsync()
         {
             // Started through Task.Factory.StartNew without await, so the caller never waits for
-            // the upload and exceptions thrown here go unobserved.
+            // the upload; an exception thrown here is shown by the caller's continuation.
             await EltaToApiEsp32.UploadFileToRemoteUrlAsync(_GCodePath, "", true);
         }
 
