@@ -128,6 +128,18 @@ namespace Tests
                 Until(() => Program.FlowState == "Movimentando");
                 Until(() => Program.FlowState == "Operacional");
                 Assert.Equal(before, WPos());
+
+                // fractional corners on a system that writes a decimal comma still go with points
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+                try
+                {
+                    Assert.Equal("[ESP570]X0=10.5 Y0=-10 X1=50 Y1=-50.25", EltaToApiEsp32.Frame(new[] { 10.5f, 10f, 50f, 50.25f }, true));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
             finally
             {

@@ -459,6 +459,8 @@ namespace TeldeNia.Services
                     result += "X0=" + x0.ToString() + " Y0=" + y0.ToString() + " X1=" + x1.ToString() + " Y1=" + y1.ToString();
                 }
             }
+            // The coordinates come in the current culture; the firmware reads decimal points.
+            result = result.Replace(",", ".");
 
             if(!testing)
                 SendCommandHttpOrUsb(result, false);
