@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -273,6 +274,43 @@ namespace Tests
                 EltaToApiEsp32.DesativarHomingAutomatico();
                 EltaToApiEsp32.ToggleThermSensor(true);
                 EltaToApiEsp32.Change102("80");
+                EltaToApiEsp32.SetDisconnected();
+            }
+        }
+
+        /// <summary>
+        /// Runs a handler of the settings on their UI thread, accepts the message box it opens and
+        /// returns the box's text.
+        /// </summary>
+        static string Answered(string handler)
+        {
+            var config = Program.fConfig;
+            config.BeginInvoke((Action)(() => typeof(frmConfig).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(config, new object[] { null, EventArgs.Empty })));
+            Form box = null;
+            Until(() => (box = (Form)config.Invoke(new Func<Form>(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)))) != null);
+            string text = AdminTests.Field<string>(box, "msgbox_text");
+            config.Invoke((Action)(() => box.DialogResult = DialogResult.OK));
+            return text;
+        }
+
+        [Fact]
+        public void AnEmptyOrMistypedDiameterIsRefusedAndTheStoredOneKept()
+        {
+            Connect();
+            try
+            {
+                TelraVik.DueConfiguration.Values.RotaryAxisDiameter = "50";
+                var diameter = AdminTests.Field<TextBox>(Program.fConfig, "txtDiametro");
+                foreach (var typed in new[] { "", "5O" })
+                {
+                    Program.fConfig.Invoke((Action)(() => diameter.Text = typed));
+                    Assert.StartsWith("Não foi possivel aplicar configuração", Answered("bPronto_Click"));
+                    Assert.Equal("50", TelraVik.DueConfiguration.Values.RotaryAxisDiameter);
+                }
+            }
+            finally
+            {
                 EltaToApiEsp32.SetDisconnected();
             }
         }

@@ -606,13 +606,23 @@ namespace TeldeNia
                 return;
             }
 
+            // An empty field is refused here, as a cm entry already is by ConverteUnidade; passed
+            // on, the diameter would stay 0 and an infinite axis value would be reported applied.
+            if (txtDiametro.Text == "")
+            {
+                XtraMessageBox.Show("Não foi possivel aplicar configuração. Informe o diâmetro.", "Erro");
+                return;
+            }
+
             try
             {
                 //  convert from input unit to mm
                 string diametroConvertida = ConverteUnidade(txtDiametro.Text, _unidadeEixo, UnidadeEixo.mm);
 
                 string diametroAtualizado, circunferenciaAtualizada;
-                AtualizaParametrosEixoRotativo(out diametroAtualizado, out circunferenciaAtualizada, diametroConvertida);
+                // A failure is already shown, and the stored diameter is kept.
+                if (!AtualizaParametrosEixoRotativo(out diametroAtualizado, out circunferenciaAtualizada, diametroConvertida))
+                    return;
 
                 // guarda o diâmetro em MM no banco de dados
                 TelraVik.DueConfiguration.Values.RotaryAxisDiameter = diametroAtualizado;
@@ -635,6 +645,12 @@ namespace TeldeNia
                 return;
             }
 
+            if (txtCircunferencia.Text == "")
+            {
+                XtraMessageBox.Show("Não foi possivel aplicar configuração. Informe a circunferência.", "Erro");
+                return;
+            }
+
             try
             {
                 //  convert from input unit to mm
@@ -642,7 +658,8 @@ namespace TeldeNia
 
                 string diametroAtualizado, circunferenciaAtualizada;
                 // The empty diameter argument forces the circumference branch.
-                AtualizaParametrosEixoRotativo(out diametroAtualizado, out circunferenciaAtualizada, "", circunferenciaConvertida);
+                if (!AtualizaParametrosEixoRotativo(out diametroAtualizado, out circunferenciaAtualizada, "", circunferenciaConvertida))
+                    return;
 
                 // guarda o diâmetro em MM no banco de dados
                 TelraVik.DueConfiguration.Values.RotaryAxisDiameter = diametroAtualizado;
