@@ -316,6 +316,20 @@ namespace Tests
         }
 
         [Fact]
+        public void AFirmwareWriteThatCannotStartGivesTheButtonAndTheUsbBack()
+        {
+            Windows();
+            var config = Program.fConfig;
+            var flash = AdminTests.Field<Button>(config, "bGravarFirmware");
+            // the tests' path has no cmd.exe, so the writer cannot be started
+            config.Invoke((Action)(() => typeof(frmConfig).GetMethod("IniciarGravacao", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(config, new object[] { EltaToApiEsp32.DueMachine.flow_2_0 })));
+            Assert.False(flash.Enabled);
+            Until(() => flash.Enabled && FlowUsbConnection.Enabled && !FlowUsbConnection.UpdatingFirmware);
+            Assert.NotEqual("", AdminTests.Field<Label>(config, "lblStatusGravacao").Text);
+        }
+
+        [Fact]
         public void WifiScanJoinForgetAndRename()
         {
             Connect();

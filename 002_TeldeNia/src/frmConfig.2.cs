@@ -356,8 +356,9 @@ namespace TeldeNia
 
         /// <summary>
         /// The USB port is released and the connection disabled before the batch tool runs, and the
-        /// worker waits 5 s before launching so the port is free. The catch covers only failures
-        /// raised before the task is queued.
+        /// worker waits 5 s before launching so the port is free. The outer catch covers failures
+        /// raised before the task is queued; a launch that fails in the worker gives the button and
+        /// the USB connection back and shows why in the status line.
         /// </summary>
         private void IniciarGravacao(DueMachine targetMachine)
         {
@@ -373,7 +374,20 @@ namespace TeldeNia
                 Task.Factory.StartNew(() =>
                 {
                     Thread.Sleep(5000);
-                    LaunchProcess(targetMachine);
+                    try
+                    {
+                        LaunchProcess(targetMachine);
+                    }
+                    catch (Exception ex)
+                    {
+                        Program.fMain.Invoke(new MethodInvoker(() => {
+                            _busy = false;
+                            FlowUsbConnection.Enabled = true;
+                            FlowUsbConnection.PortDisconnect(false);
+                            lblStatusGravacao.Text = "Não foi possível iniciar a gravação: " + ex.Message;
+                            bGravarFirmware.Enabled = true;
+                        }));
+                    }
                 });
             }
             catch (Exception)
