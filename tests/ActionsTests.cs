@@ -192,6 +192,8 @@ namespace Tests
             {
                 Release();
             }
+            // with no machine to answer, the listing is the empty default
+            Assert.NotNull(EltaToApiEsp32.ListSDFiles());
         }
 
         [Fact]

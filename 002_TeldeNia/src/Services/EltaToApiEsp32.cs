@@ -776,7 +776,7 @@ namespace TeldeNia.Services
             var result = new FlowFilesEsp32();
             try
             {
-                result = JsonConvert.DeserializeObject<FlowFilesEsp32>(GetTouchFlowGet("http://" + Ip + url));
+                result = JsonConvert.DeserializeObject<FlowFilesEsp32>(GetTouchFlowGet("http://" + Ip + url)) ?? result;
             }
             catch { }
             return result;
