@@ -318,6 +318,27 @@ namespace Tests
         }
 
         [Fact]
+        public void TheSensorsToggleInTestingModeSendsNothing()
+        {
+            Stands.Machine();
+            Windows();
+            Assert.Equal("Connected", FlowUsbConnection.ConnectToUsbPort("/dev/ttyUSB0", true));
+            try
+            {
+                Assert.Equal("¢", EltaToApiEsp32.SensorsOnOff(true));
+                Thread.Sleep(500);
+                Assert.True((bool)MachineState()["sensors"]["on"]);
+            }
+            finally
+            {
+                FlowUsbConnection.PortDisconnect();
+                FlowUsbConnection.UsbFound = false;
+                if (!(bool)MachineState()["sensors"]["on"])
+                    new WebClient().DownloadString("http://" + MachineIp + "/command?commandText=%c2%a2");
+            }
+        }
+
+        [Fact]
         public void AFirmwareWriteThatCannotStartGivesTheButtonAndTheUsbBack()
         {
             Windows();

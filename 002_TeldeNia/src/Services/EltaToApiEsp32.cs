@@ -847,7 +847,8 @@ namespace TeldeNia.Services
             // 0xA2 is the same character as the "¢" string above, sent as an immediate byte to the
             // USB core in addition to the normal command send.
             byte code = 0xA2;
-            FlowUsbConnection.Core.SendImmediate(code);
+            if (!testing)
+                FlowUsbConnection.Core.SendImmediate(code);
             return result;
         }
 
