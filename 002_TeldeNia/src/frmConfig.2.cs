@@ -460,17 +460,17 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// Raised off the UI thread. The USB connection is enabled again and the port reconnected 5
-        /// s later, and that pause runs inside Invoke on the UI thread.
+        /// Raised off the UI thread. This thread waits 5 s so the port is free, then the USB
+        /// connection is enabled again and the port reconnected on the UI thread.
         /// </summary>
         private void process_Exited(object sender, EventArgs e)
         {
+            Thread.Sleep(5000);
             MethodInvoker action1 = new MethodInvoker(() => {
                 memOutput.Text += $"process exited with code {process.ExitCode.ToString()}\r\n";
 
                 _busy = false;
                 FlowUsbConnection.Enabled = true;
-                Thread.Sleep(5000);
                 FlowUsbConnection.PortDisconnect(false);
 
                 UpdatePbGravacaoFirmware(0);
