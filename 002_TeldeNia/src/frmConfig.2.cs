@@ -436,7 +436,9 @@ namespace TeldeNia
             });
             Program.fMain.Invoke(action1);
 
-            // Kept in a field so that process_Exited can read ExitCode.
+            // Kept in a field so that process_Exited can read ExitCode; the last run's process is
+            // released here.
+            process?.Dispose();
             process = new Process();
             process.EnableRaisingEvents = true;
             process.OutputDataReceived += new DataReceivedEventHandler(process_OutputDataReceived);
