@@ -275,6 +275,7 @@ namespace TeldeNia
         {
             terminalMemo.Text += _terminalTextBuffer;
             _terminalTextBuffer = "";
+            _terminalTextBufferLines = 0;
         }
 
         private void ResetTerminalMemo()
