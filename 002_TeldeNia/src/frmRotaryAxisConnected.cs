@@ -37,13 +37,15 @@ namespace TeldeNia
                 // empty.
                 Globals.TelraVik.DueConfiguration.Values.RotaryAxisDiameter = txtDiameter.Text;
 
-                // A failed save is ignored and the dialog still closes.
+                // A failed save is shown and the dialog stays open.
                 try
                 {
                     Globals.TelraVik.DueConfiguration.Save("");
                 }
                 catch (Exception)
                 {
+                    XtraMessageBox.Show("Não foi possivel salvar a configuração");
+                    return;
                 }
 
                 Close();
