@@ -310,6 +310,22 @@ namespace Tests
                     Assert.StartsWith("Não foi possivel aplicar configuração", Answered("bPronto_Click"));
                     Assert.Equal("50", TelraVik.DueConfiguration.Values.RotaryAxisDiameter);
                 }
+
+                // a diameter applied where the culture writes a decimal comma shows its circumference
+                // (the handler runs in the test thread's culture)
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+                try
+                {
+                    Program.fConfig.Invoke((Action)(() => diameter.Text = "12,5"));
+                    Assert.StartsWith("Valores do diâmetro (12.5 mm)", Answered("bPronto_Click"));
+                    var circumference = AdminTests.Field<TextBox>(Program.fConfig, "txtCircunferencia");
+                    Until(() => (string)Program.fConfig.Invoke(new Func<string>(() => circumference.Text)) == "39.26991");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
             finally
             {

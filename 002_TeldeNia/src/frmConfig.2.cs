@@ -661,7 +661,7 @@ namespace TeldeNia
             try
             {
                 txtDiametro.EditValue = ConverteUnidade(d, UnidadeEixo.mm, _unidadeEixo);
-                float circunferencia = (float)(Math.PI*float.Parse(txtDiametro.Text));
+                float circunferencia = (float)(Math.PI*float.Parse(txtDiametro.Text.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
                 txtCircunferencia.Text = circunferencia.ToString().Replace(',','.');
             }
             catch { }
