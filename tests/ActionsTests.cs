@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -128,6 +129,18 @@ namespace Tests
                 Until(() => Program.FlowState == "Movimentando");
                 Until(() => Program.FlowState == "Operacional");
                 Assert.Equal(before, WPos());
+
+                // fractional corners on a system that writes a decimal comma still go with points
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+                try
+                {
+                    Assert.Equal("[ESP570]X0=10.5 Y0=-10 X1=50 Y1=-50.25", EltaToApiEsp32.Frame(new[] { 10.5f, 10f, 50f, 50.25f }, true));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
             finally
             {
@@ -179,6 +192,8 @@ namespace Tests
             {
                 Release();
             }
+            // with no machine to answer, the listing is the empty default
+            Assert.NotNull(EltaToApiEsp32.ListSDFiles());
         }
 
         [Fact]
@@ -263,6 +278,94 @@ namespace Tests
                 EltaToApiEsp32.Change102("80");
                 EltaToApiEsp32.SetDisconnected();
             }
+        }
+
+        /// <summary>
+        /// Runs a handler of the settings on their UI thread, accepts the message box it opens and
+        /// returns the box's text.
+        /// </summary>
+        static string Answered(string handler)
+        {
+            var config = Program.fConfig;
+            config.BeginInvoke((Action)(() => typeof(frmConfig).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(config, new object[] { null, EventArgs.Empty })));
+            Form box = null;
+            Until(() => (box = (Form)config.Invoke(new Func<Form>(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)))) != null);
+            string text = AdminTests.Field<string>(box, "msgbox_text");
+            config.Invoke((Action)(() => box.DialogResult = DialogResult.OK));
+            return text;
+        }
+
+        [Fact]
+        public void AnEmptyOrMistypedDiameterIsRefusedAndTheStoredOneKept()
+        {
+            Connect();
+            try
+            {
+                TelraVik.DueConfiguration.Values.RotaryAxisDiameter = "50";
+                var diameter = AdminTests.Field<TextBox>(Program.fConfig, "txtDiametro");
+                foreach (var typed in new[] { "", "5O" })
+                {
+                    Program.fConfig.Invoke((Action)(() => diameter.Text = typed));
+                    Assert.StartsWith("Não foi possivel aplicar configuração", Answered("bPronto_Click"));
+                    Assert.Equal("50", TelraVik.DueConfiguration.Values.RotaryAxisDiameter);
+                }
+
+                // a diameter applied where the culture writes a decimal comma shows its circumference
+                // (the handler runs in the test thread's culture)
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+                try
+                {
+                    Program.fConfig.Invoke((Action)(() => diameter.Text = "12,5"));
+                    Assert.StartsWith("Valores do diâmetro (12.5 mm)", Answered("bPronto_Click"));
+                    var circumference = AdminTests.Field<TextBox>(Program.fConfig, "txtCircunferencia");
+                    Until(() => (string)Program.fConfig.Invoke(new Func<string>(() => circumference.Text)) == "39.26991");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+            }
+            finally
+            {
+                EltaToApiEsp32.SetDisconnected();
+            }
+        }
+
+        [Fact]
+        public void TheSensorsToggleInTestingModeSendsNothing()
+        {
+            Stands.Machine();
+            Windows();
+            Assert.Equal("Connected", FlowUsbConnection.ConnectToUsbPort("/dev/ttyUSB0", true));
+            try
+            {
+                Assert.Equal("¢", EltaToApiEsp32.SensorsOnOff(true));
+                Thread.Sleep(500);
+                Assert.True((bool)MachineState()["sensors"]["on"]);
+            }
+            finally
+            {
+                FlowUsbConnection.PortDisconnect();
+                FlowUsbConnection.UsbFound = false;
+                if (!(bool)MachineState()["sensors"]["on"])
+                    new WebClient().DownloadString("http://" + MachineIp + "/command?commandText=%c2%a2");
+            }
+        }
+
+        [Fact]
+        public void AFirmwareWriteThatCannotStartGivesTheButtonAndTheUsbBack()
+        {
+            Windows();
+            var config = Program.fConfig;
+            var flash = AdminTests.Field<Button>(config, "bGravarFirmware");
+            // the tests' path has no cmd.exe, so the writer cannot be started
+            config.Invoke((Action)(() => typeof(frmConfig).GetMethod("IniciarGravacao", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(config, new object[] { EltaToApiEsp32.DueMachine.flow_2_0 })));
+            Assert.False(flash.Enabled);
+            Until(() => flash.Enabled && FlowUsbConnection.Enabled && !FlowUsbConnection.UpdatingFirmware);
+            Assert.NotEqual("", AdminTests.Field<Label>(config, "lblStatusGravacao").Text);
         }
 
         [Fact]

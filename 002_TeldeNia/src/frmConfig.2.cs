@@ -275,6 +275,7 @@ namespace TeldeNia
         {
             terminalMemo.Text += _terminalTextBuffer;
             _terminalTextBuffer = "";
+            _terminalTextBufferLines = 0;
         }
 
         private void ResetTerminalMemo()
@@ -356,8 +357,9 @@ namespace TeldeNia
 
         /// <summary>
         /// The USB port is released and the connection disabled before the batch tool runs, and the
-        /// worker waits 5 s before launching so the port is free. The catch covers only failures
-        /// raised before the task is queued.
+        /// worker waits 5 s before launching so the port is free. The outer catch covers failures
+        /// raised before the task is queued; a launch that fails in the worker gives the button and
+        /// the USB connection back and shows why in the status line.
         /// </summary>
         private void IniciarGravacao(DueMachine targetMachine)
         {
@@ -373,7 +375,20 @@ namespace TeldeNia
                 Task.Factory.StartNew(() =>
                 {
                     Thread.Sleep(5000);
-                    LaunchProcess(targetMachine);
+                    try
+                    {
+                        LaunchProcess(targetMachine);
+                    }
+                    catch (Exception ex)
+                    {
+                        Program.fMain.Invoke(new MethodInvoker(() => {
+                            _busy = false;
+                            FlowUsbConnection.Enabled = true;
+                            FlowUsbConnection.PortDisconnect(false);
+                            lblStatusGravacao.Text = "Não foi possível iniciar a gravação: " + ex.Message;
+                            bGravarFirmware.Enabled = true;
+                        }));
+                    }
                 });
             }
             catch (Exception)
@@ -422,7 +437,9 @@ namespace TeldeNia
             });
             Program.fMain.Invoke(action1);
 
-            // Kept in a field so that process_Exited can read ExitCode.
+            // Kept in a field so that process_Exited can read ExitCode; the last run's process is
+            // released here.
+            process?.Dispose();
             process = new Process();
             process.EnableRaisingEvents = true;
             process.OutputDataReceived += new DataReceivedEventHandler(process_OutputDataReceived);
@@ -446,17 +463,17 @@ namespace TeldeNia
         }
 
         /// <summary>
-        /// Raised off the UI thread. The USB connection is enabled again and the port reconnected 5
-        /// s later, and that pause runs inside Invoke on the UI thread.
+        /// Raised off the UI thread. This thread waits 5 s so the port is free, then the USB
+        /// connection is enabled again and the port reconnected on the UI thread.
         /// </summary>
         private void process_Exited(object sender, EventArgs e)
         {
+            Thread.Sleep(5000);
             MethodInvoker action1 = new MethodInvoker(() => {
                 memOutput.Text += $"process exited with code {process.ExitCode.ToString()}\r\n";
 
                 _busy = false;
                 FlowUsbConnection.Enabled = true;
-                Thread.Sleep(5000);
                 FlowUsbConnection.PortDisconnect(false);
 
                 UpdatePbGravacaoFirmware(0);
@@ -644,7 +661,7 @@ namespace TeldeNia
             try
             {
                 txtDiametro.EditValue = ConverteUnidade(d, UnidadeEixo.mm, _unidadeEixo);
-                float circunferencia = (float)(Math.PI*float.Parse(txtDiametro.Text));
+                float circunferencia = (float)(Math.PI*float.Parse(txtDiametro.Text.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
                 txtCircunferencia.Text = circunferencia.ToString().Replace(',','.');
             }
             catch { }

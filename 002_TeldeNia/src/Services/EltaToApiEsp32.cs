@@ -459,6 +459,8 @@ namespace TeldeNia.Services
                     result += "X0=" + x0.ToString() + " Y0=" + y0.ToString() + " X1=" + x1.ToString() + " Y1=" + y1.ToString();
                 }
             }
+            // The coordinates come in the current culture; the firmware reads decimal points.
+            result = result.Replace(",", ".");
 
             if(!testing)
                 SendCommandHttpOrUsb(result, false);
@@ -774,7 +776,7 @@ namespace TeldeNia.Services
             var result = new FlowFilesEsp32();
             try
             {
-                result = JsonConvert.DeserializeObject<FlowFilesEsp32>(GetTouchFlowGet("http://" + Ip + url));
+                result = JsonConvert.DeserializeObject<FlowFilesEsp32>(GetTouchFlowGet("http://" + Ip + url)) ?? result;
             }
             catch { }
             return result;
@@ -845,7 +847,8 @@ namespace TeldeNia.Services
             // 0xA2 is the same character as the "¢" string above, sent as an immediate byte to the
             // USB core in addition to the normal command send.
             byte code = 0xA2;
-            FlowUsbConnection.Core.SendImmediate(code);
+            if (!testing)
+                FlowUsbConnection.Core.SendImmediate(code);
             return result;
         }
 
