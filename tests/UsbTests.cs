@@ -309,5 +309,37 @@ namespace Tests
                 Assert.Equal("Envio de arquivo G-Code cancelado.", (string)_progress.Invoke(new Func<string>(() => _progress.Controls.Find("lblStatus", true).Single().Text)));
             }
         }
+
+        [Fact]
+        public void AReadyMessageThatComesInTwoReadsStartsTheTransfer()
+        {
+            Windows();
+            using (var pair = new PtyPair())
+            using (var port = new SerialPort(pair.Program, 230400) { ReadTimeout = 1000 })
+            {
+                port.Open();
+                // the machine: the ready message in two pieces, then it cancels
+                var machine = new Thread(() =>
+                {
+                    while (!pair.Machine.ReadLine().StartsWith("[ESP775]usb-split.g")) { }
+                    pair.Machine.Write("[MSG:Ready to ");
+                    Thread.Sleep(300);
+                    pair.Machine.Write("transfer file]\r\n");
+                    Thread.Sleep(200);
+                    pair.Machine.Write(new byte[] { 0x18, 0x18 }, 0, 2);
+                }) { IsBackground = true };
+                machine.Start();
+                string fileName = Program.FileName;
+                Program.FileName = "usb-split";
+                try
+                {
+                    Assert.True(new XModemFileTransfer(port).SendFile(GcodeFile("G90"), false));
+                }
+                finally
+                {
+                    Program.FileName = fileName;
+                }
+            }
+        }
     }
 }

@@ -20,6 +20,7 @@ namespace TeldeNia.Services.XModem
         private AutoResetEvent readyEvent;
         private AutoResetEvent transferReadyEvent;
         private bool _doneTransfer;
+        private string _received = "";
 
         public event EventHandler SystemReady;
         public event EventHandler TransferReady;
@@ -31,8 +32,8 @@ namespace TeldeNia.Services.XModem
         private string _espCmd = "[ESP775]";
         private string _runCmd = "[ESP220]";
         /// <summary>
-        /// This is matched as a substring within a single ReadExisting chunk, so the whole message
-        /// must arrive in one read.
+        /// This is matched as a substring of all the text read since the request was written, so
+        /// the message may arrive over several reads.
         /// </summary>
         private string _readyTransferMsg = "[MSG:Ready to transfer file]";
 
@@ -61,7 +62,9 @@ namespace TeldeNia.Services.XModem
                 Program.fMain.Invoke(upd);
 
                 // The handler is attached before the command is written, so a fast reply is not
-                // missed.
+                // missed. Text and a ready signal left from an earlier call are dropped.
+                _received = "";
+                transferReadyEvent.Reset();
                 _serialPort.DataReceived += SerialPort_DataReceived;
 
                 Console.WriteLine("Will send message to request transfer");
@@ -164,6 +167,11 @@ namespace TeldeNia.Services.XModem
                 Console.WriteLine("An error occurred: " + ex.Message);
                 return false;
             }
+            finally
+            {
+                // A failed or timed-out wait leaves the port without the handler as well.
+                _serialPort.DataReceived -= SerialPort_DataReceived;
+            }
         }
 
         private bool WaitForResponse(AutoResetEvent autoResetEvent)
@@ -184,7 +192,8 @@ namespace TeldeNia.Services.XModem
         {
             string data = _serialPort.ReadExisting();
             Console.Write(data);
-            if (data.Contains(_readyTransferMsg))
+            _received += data;
+            if (_received.Contains(_readyTransferMsg))
             {
                 // Raised on the serial port's event thread, not on the UI thread.
                 TransferReady?.Invoke(this, EventArgs.Empty);
