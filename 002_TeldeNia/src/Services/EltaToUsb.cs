@@ -566,8 +566,8 @@ namespace TeldeNia.Services
 
             string sourcePath = file;
             // File.Copy overwrites the target. An IOException, including one for a missing folder,
-            // is only written to the console, and the reads below use whatever file is at the
-            // target path.
+            // is written to the console and ends the upload with the progress form hidden, so an
+            // older file at the target path is never sent.
             string targetPath = Path.GetTempPath() + @"\EltaToFiles\ultimo_usb.g";
 
             try
@@ -577,6 +577,8 @@ namespace TeldeNia.Services
             catch (IOException iox)
             {
                 Console.WriteLine(iox.Message);
+                Program.fMain.Invoke(new MethodInvoker(() => Program.fSvgConverterProgress.Hide()));
+                return;
             }
 
             if (UsbRun)
@@ -655,7 +657,7 @@ namespace TeldeNia.Services
 
                         while ((bytesRead = source.Read(buffer, 0, buffer.Length)) > 0)
                         {
-                            var data = System.Text.Encoding.Default.GetString(buffer);
+                            var data = System.Text.Encoding.Default.GetString(buffer, 0, bytesRead);
 
                             _serialPort.WriteLine($"[ESP777]{data}");
 
@@ -676,9 +678,8 @@ namespace TeldeNia.Services
                                 return;
                             }
 
-                            // Zeroes the buffer because GetString decodes all 245 bytes. A short
-                            // last chunk then ends in NUL characters, not in bytes left over from
-                            // the previous chunk.
+                            // Zeroes the buffer before the next read. Only the bytes read are
+                            // decoded, so a short last chunk is sent without padding.
                             Array.Clear(buffer, 0, buffer.Length);
                         }
 
