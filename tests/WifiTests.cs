@@ -202,5 +202,37 @@ namespace Tests
                 handler.CancelTokens();
             }
         }
+
+        [Fact]
+        public void ConnectsTheDeviceChosenInTheSortedList()
+        {
+            Stands.Machine();
+            Windows();
+            TelraVik.MachineInfo = new TeldeNia.Dtos.MachineInfoEsp32.MachineInfo();
+            var form = _toolbar.Connections;
+            var table = AdminTests.Field<DataSet>(form, "ds").Tables[0];
+            var grid = AdminTests.Field<DevExpress.XtraGrid.GridControl>(form, "gridConnections");
+            try
+            {
+                // "Conexões": the list sorted by name, the machine (second in the table) chosen
+                _toolbar.Invoke((Action)(() =>
+                {
+                    form.Show();
+                    table.Rows.Clear();
+                    table.Rows.Add("Oficina", "127.0.0.2", "", false);
+                    table.Rows.Add("Flow", MachineIp, "", false);
+                    table.AcceptChanges();
+                    grid.Sort(grid.Columns["nameColumn"], System.ComponentModel.ListSortDirection.Ascending);
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    AdminTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnConnect").PerformClick();
+                }));
+                Until(() => EltaToApiEsp32.Connected && EltaToApiEsp32.Ip == MachineIp);
+            }
+            finally
+            {
+                EltaToApiEsp32.SetDisconnected();
+                _toolbar.Invoke((Action)(() => { table.DefaultView.Sort = ""; form.Hide(); }));
+            }
+        }
     }
 }

@@ -98,13 +98,13 @@ namespace TeldeNia
             EltaToApiEsp32.SetDisconnected(false);
             RefToFrmToolbar.OnChangeConnectionState(false);
 
-            // Grid row handles are used as table indexes. The two agree only while the view keeps
-            // the table's order.
+            // Grid row handles are turned into table rows by the view, so a sorted or filtered
+            // list still connects the selected device.
             var index = grid.GetSelectedRows();
 
             if (index.Length > 0)
             {
-                var row = ds.Tables[0].Rows[index[0]];
+                var row = grid.GetDataRow(index[0]);
                 ConnectNewDevice(row);
             }
         }
@@ -563,7 +563,7 @@ namespace TeldeNia
             {
                 // Deleting the connected row is refused. If Connected holds no boolean, the cast
                 // throws and the deletion goes ahead.
-                if ((bool)ds.Tables[0].Rows[e.RowHandle]["Connected"])
+                if ((bool)grid.GetDataRow(e.RowHandle)["Connected"])
                 {
                     e.Cancel = true;
                     XtraMessageBox.Show("Por favor, desconecte da sua máquina antes de deletar esta linha da lista.", "Erro");
