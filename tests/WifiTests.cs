@@ -204,7 +204,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ConnectsTheDeviceChosenInTheSortedList()
+        public void ConnectsTheChosenDeviceAndAsksBeforeAnother()
         {
             Stands.Machine();
             Windows();
@@ -227,9 +227,24 @@ namespace Tests
                     AdminTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnConnect").PerformClick();
                 }));
                 Until(() => EltaToApiEsp32.Connected && EltaToApiEsp32.Ip == MachineIp);
+
+                // the connection is lost; a device found asks first, and one found while it asks
+                // is not connected (its row is named after the machine when its check ends)
+                EltaToApiEsp32.SetDisconnected();
+                form.OnDeviceFound(MachineIp + ":80");
+                Func<Form> box = () => (Form)_toolbar.Invoke(new Func<Form>(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)));
+                Until(() => box() != null);
+                EltaToApiEsp32.Ip = MachineIp + ":080";
+                TelraVik.MachineInfo.apSsid = "Flow-080";
+                form.OnDeviceFound(MachineIp + ":080");
+                Until(() => (string)_toolbar.Invoke(new Func<string>(() => table.Select("Ip = '127.0.0.1:080'").Single()["Name"].ToString())) == "Flow-080");
+                Assert.False(EltaToApiEsp32.Connected);
+                _toolbar.Invoke((Action)(() => box().DialogResult = DialogResult.Yes));
+                Until(() => EltaToApiEsp32.Connected && EltaToApiEsp32.Ip == MachineIp + ":80");
             }
             finally
             {
+                _toolbar.Invoke((Action)(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.No; }));
                 EltaToApiEsp32.SetDisconnected();
                 _toolbar.Invoke((Action)(() => { table.DefaultView.Sort = ""; form.Hide(); }));
             }

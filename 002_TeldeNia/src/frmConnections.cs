@@ -138,11 +138,12 @@ namespace TeldeNia
                 // The user is asked only on a reconnect to a different IP after an earlier
                 // connection. The very first connection, or a reconnect to the same IP, goes ahead
                 // without a prompt.
-                if (requestUserPermission && !string.IsNullOrEmpty(lastConnection) && ip != lastConnection && !isRequestNewDeviceOpen)
+                if (requestUserPermission && !string.IsNullOrEmpty(lastConnection) && ip != lastConnection)
                 {
                     // A refused IP is remembered for the life of this form and is never offered
-                    // again.
-                    if (!rejectedDevices.Contains(ip))
+                    // again. While a prompt is showing, another device is neither asked for nor
+                    // connected.
+                    if (!rejectedDevices.Contains(ip) && !isRequestNewDeviceOpen)
                     {
                         // This flag stops several prompts from stacking up. The polling loop and
                         // the timers can both reach this point while a modal box is showing.
