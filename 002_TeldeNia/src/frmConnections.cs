@@ -385,7 +385,8 @@ namespace TeldeNia
         {
             new TaskFactory().StartNew(async () =>
             {
-                while (true)
+                // Ends once CancelSearchThreads has cancelled the loop's token.
+                while (!_tokenSource.Token.IsCancellationRequested)
                 {
                     // A pass only tests devices while the table holds uncommitted changes.
                     // Otherwise the loop just sleeps.
