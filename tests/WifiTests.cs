@@ -202,5 +202,52 @@ namespace Tests
                 handler.CancelTokens();
             }
         }
+
+        [Fact]
+        public void ConnectsTheChosenDeviceAndAsksBeforeAnother()
+        {
+            Stands.Machine();
+            Windows();
+            TelraVik.MachineInfo = new TeldeNia.Dtos.MachineInfoEsp32.MachineInfo();
+            var form = _toolbar.Connections;
+            var table = AdminTests.Field<DataSet>(form, "ds").Tables[0];
+            var grid = AdminTests.Field<DevExpress.XtraGrid.GridControl>(form, "gridConnections");
+            try
+            {
+                // "Conexões": the list sorted by name, the machine (second in the table) chosen
+                _toolbar.Invoke((Action)(() =>
+                {
+                    form.Show();
+                    table.Rows.Clear();
+                    table.Rows.Add("Oficina", "127.0.0.2", "", false);
+                    table.Rows.Add("Flow", MachineIp, "", false);
+                    table.AcceptChanges();
+                    grid.Sort(grid.Columns["nameColumn"], System.ComponentModel.ListSortDirection.Ascending);
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    AdminTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnConnect").PerformClick();
+                }));
+                Until(() => EltaToApiEsp32.Connected && EltaToApiEsp32.Ip == MachineIp);
+
+                // the connection is lost; a device found asks first, and one found while it asks
+                // is not connected (its row is named after the machine when its check ends)
+                EltaToApiEsp32.SetDisconnected();
+                form.OnDeviceFound(MachineIp + ":80");
+                Func<Form> box = () => (Form)_toolbar.Invoke(new Func<Form>(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible)));
+                Until(() => box() != null);
+                EltaToApiEsp32.Ip = MachineIp + ":080";
+                TelraVik.MachineInfo.apSsid = "Flow-080";
+                form.OnDeviceFound(MachineIp + ":080");
+                Until(() => (string)_toolbar.Invoke(new Func<string>(() => table.Select("Ip = '127.0.0.1:080'").Single()["Name"].ToString())) == "Flow-080");
+                Assert.False(EltaToApiEsp32.Connected);
+                _toolbar.Invoke((Action)(() => box().DialogResult = DialogResult.Yes));
+                Until(() => EltaToApiEsp32.Connected && EltaToApiEsp32.Ip == MachineIp + ":80");
+            }
+            finally
+            {
+                _toolbar.Invoke((Action)(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = DialogResult.No; }));
+                EltaToApiEsp32.SetDisconnected();
+                _toolbar.Invoke((Action)(() => { table.DefaultView.Sort = ""; form.Hide(); }));
+            }
+        }
     }
 }

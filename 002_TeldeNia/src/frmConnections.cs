@@ -98,13 +98,13 @@ namespace TeldeNia
             EltaToApiEsp32.SetDisconnected(false);
             RefToFrmToolbar.OnChangeConnectionState(false);
 
-            // Grid row handles are used as table indexes. The two agree only while the view keeps
-            // the table's order.
+            // Grid row handles are turned into table rows by the view, so a sorted or filtered
+            // list still connects the selected device.
             var index = grid.GetSelectedRows();
 
             if (index.Length > 0)
             {
-                var row = ds.Tables[0].Rows[index[0]];
+                var row = grid.GetDataRow(index[0]);
                 ConnectNewDevice(row);
             }
         }
@@ -138,11 +138,12 @@ namespace TeldeNia
                 // The user is asked only on a reconnect to a different IP after an earlier
                 // connection. The very first connection, or a reconnect to the same IP, goes ahead
                 // without a prompt.
-                if (requestUserPermission && !string.IsNullOrEmpty(lastConnection) && ip != lastConnection && !isRequestNewDeviceOpen)
+                if (requestUserPermission && !string.IsNullOrEmpty(lastConnection) && ip != lastConnection)
                 {
                     // A refused IP is remembered for the life of this form and is never offered
-                    // again.
-                    if (!rejectedDevices.Contains(ip))
+                    // again. While a prompt is showing, another device is neither asked for nor
+                    // connected.
+                    if (!rejectedDevices.Contains(ip) && !isRequestNewDeviceOpen)
                     {
                         // This flag stops several prompts from stacking up. The polling loop and
                         // the timers can both reach this point while a modal box is showing.
@@ -384,7 +385,8 @@ namespace TeldeNia
         {
             new TaskFactory().StartNew(async () =>
             {
-                while (true)
+                // Ends once CancelSearchThreads has cancelled the loop's token.
+                while (!_tokenSource.Token.IsCancellationRequested)
                 {
                     // A pass only tests devices while the table holds uncommitted changes.
                     // Otherwise the loop just sleeps.
@@ -563,7 +565,7 @@ namespace TeldeNia
             {
                 // Deleting the connected row is refused. If Connected holds no boolean, the cast
                 // throws and the deletion goes ahead.
-                if ((bool)ds.Tables[0].Rows[e.RowHandle]["Connected"])
+                if ((bool)grid.GetDataRow(e.RowHandle)["Connected"])
                 {
                     e.Cancel = true;
                     XtraMessageBox.Show("Por favor, desconecte da sua máquina antes de deletar esta linha da lista.", "Erro");
