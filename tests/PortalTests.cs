@@ -216,6 +216,25 @@ namespace Tests
             Assert.Equal("", await BrasilApi.getBankName(999));
         }
 
+        /// <summary>A cleared bank code box is saved as no bank (0), as the profile shows one.</summary>
+        [Fact]
+        public void ProfileSavesWithTheBankCodeCleared()
+        {
+            LoginDesigner().Wait();
+            AdminTests.OnUi(async () =>
+            {
+                var profile = Shown(new UserProfileUserControl());
+                var bankCode = AdminTests.Field<DevExpress.XtraEditors.TextEdit>(profile, "textEditBankCode");
+                await AdminTests.Until(() => bankCode.Text != "");
+                bankCode.Text = "";
+
+                Task<string> saved = AdminTests.Answer();
+                AdminTests.Field<Button>(profile, "buttonSave").PerformClick();
+                Assert.Equal("Seu perfil foi atualizado com sucesso", await saved);
+                Assert.Equal(0, (await PortalApi.GetUser()).bankCode);
+            });
+        }
+
         /// <summary>
         /// What /download/{projectId}/{token} runs: an unbought project's file is refused (the
         /// bought one is ServiceTests' download).

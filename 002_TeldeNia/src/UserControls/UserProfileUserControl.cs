@@ -102,20 +102,23 @@ namespace TeldeNia.UserControls
         }
 
         /// <summary>
-        /// Int32.Parse throws unless the bank code box holds digits that fit in an int.
+        /// A bank code box that is empty, or whose digits do not fit in an int, gives bank code 0,
+        /// as a profile without a bank code shows.
         /// </summary>
         User GetFieldsValues()
         {
+            Int32.TryParse(textEditBankCode.Text, out int bankCode);
             return new User()
             {
                 name = textEditName.Text,
-                birthDate = dateEditBirthDate.DateTime,
+                // An empty date editor gives DateTime.MinValue, which means no birth date.
+                birthDate = dateEditBirthDate.DateTime == DateTime.MinValue ? (DateTime?)null : dateEditBirthDate.DateTime,
                 email = textEditEmail.Text,
                 description = memoEditDescription.Text,
 
                 recipientName = textEditRecipient.Text,
                 accountType = comboBoxAccountType.SelectedItem?.ToString(),
-                bankCode = Int32.Parse(textEditBankCode.Text),
+                bankCode = bankCode,
 
                 agency = textEditAgency.Text,
                 account = textEditAccountNumber.Text,
@@ -127,10 +130,9 @@ namespace TeldeNia.UserControls
 
         async private void TextEditBankCode_EditValueChanged(object sender, EventArgs e)
         {
-            // Skips the lookup when the box is cleared, because Int32.Parse would throw on empty
-            // text.
-            if (!string.IsNullOrEmpty(textEditBankCode.Text))
-                textEditBankName.Text = await BrasilApi.getBankName(Int32.Parse(textEditBankCode.Text)); 
+            // Skips the lookup when the box is cleared or its digits do not fit in an int.
+            if (Int32.TryParse(textEditBankCode.Text, out int bankCode))
+                textEditBankName.Text = await BrasilApi.getBankName(bankCode); 
         }
 
         private void TextEditBankCode_KeyPress(object sender, KeyPressEventArgs e)
