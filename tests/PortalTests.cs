@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -130,6 +131,41 @@ namespace Tests
             Assert.Equal(project.name, edited.name);
             Assert.Equal(15f, edited.price);
             Assert.Equal("nova.png", edited.images.Single().path);
+        }
+
+        /// <summary>
+        /// Runs posted callbacks at once and keeps what they throw: Mono's message loop drops what
+        /// an async void handler throws, where .NET ends the program.
+        /// </summary>
+        class Caught : SynchronizationContext
+        {
+            public Exception Error;
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                try { d(state); } catch (Exception e) { Error = e; }
+            }
+        }
+
+        [Fact]
+        public void ProjectInfoDownloadClickedBeforeTheProjectArrivesDoesNothing()
+        {
+            Project project = NewProject().Result;
+            AdminTests.OnUi(async () =>
+            {
+                var info = Shown(new DesignerProjectInfoUserControl(project.id, null));
+                SynchronizationContext ui = SynchronizationContext.Current;
+                var caught = new Caught();
+                SynchronizationContext.SetSynchronizationContext(caught);
+                try
+                {
+                    typeof(DesignerProjectInfoUserControl).GetMethod("pictureBox6_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(info, new object[] { null, EventArgs.Empty });
+                }
+                finally { SynchronizationContext.SetSynchronizationContext(ui); }
+                Assert.Null(caught.Error);
+                await AdminTests.Until(() => AdminTests.Field<Label>(info, "labelProjectName").Text == project.name);
+            });
         }
 
         [Fact]

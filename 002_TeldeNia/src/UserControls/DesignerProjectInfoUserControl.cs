@@ -138,8 +138,10 @@ namespace TeldeNia.UserControls
 
         private async void pictureBox6_Click(object sender, EventArgs e)
         {
-            // With no project file, both url and path are passed as null.
-            await DownloadFileHandler.DownloadFileAsync(project.projectFile?.url, project.projectFile?.path);
+            // Before the project arrives, or for a project without a file, there is nothing to
+            // download.
+            if (project?.projectFile == null) return;
+            await DownloadFileHandler.DownloadFileAsync(project.projectFile.url, project.projectFile.path);
         }
 
         private void buttonEditProject_Click(object sender, EventArgs e)
