@@ -115,6 +115,43 @@ namespace Tests
             Assert.Equal("Selecione pelo menos uma imagem", (await PortalApi.CreateNewProject(project, new List<SelectedFile>(), Picked("a.svg", Svg))).error);
             Assert.Equal("Selecione um arquivo de projeto", (await PortalApi.CreateNewProject(project, images, null)).error);
             Assert.Contains("O nome do projeto é obrigatório", (await PortalApi.CreateNewProject(project, images, Picked("a.svg", Svg))).errorsArray);
+            // A project file the portal refuses (an empty one) is an error, not a success.
+            project.name = "Vazio";
+            project.shortDescription = project.longDescription = "Caixa";
+            project.categories = (await PortalApi.GetProjecCategories()).Take(1).ToList();
+            project.materials = (await PortalApi.GetMaterials()).Take(1).ToList();
+            Assert.Equal("Nenhum arquivo enviado", (await PortalApi.CreateNewProject(project, images, Picked("a.svg", ""))).error);
+        }
+
+        /// <summary>After a project is created, the next one needs its own project file.</summary>
+        [Fact]
+        public void NewProjectFormAsksForAProjectFileAgainAfterACreation()
+        {
+            LoginDesigner().Wait();
+            AdminTests.OnUi(async () =>
+            {
+                var form = Shown(new NewProjectUserControl());
+                var categories = AdminTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEditCategories");
+                var materials = AdminTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEditMaterials");
+                await AdminTests.Until(() => categories.Items.Count > 0 && materials.Items.Count > 0);
+                Func<Task<string>> create = async () =>
+                {
+                    AdminTests.Field<DevExpress.XtraEditors.TextEdit>(form, "textEditProjectName").Text = "Caixa " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                    AdminTests.Field<DevExpress.XtraEditors.TextEdit>(form, "textEditShortDescription").Text = "Caixa";
+                    AdminTests.Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEditLongDescription").Text = "Caixa de MDF";
+                    AdminTests.Field<DevExpress.XtraEditors.TextEdit>(form, "textEditPrice").Text = "12";
+                    categories.SelectedItem = categories.Items[0];
+                    materials.SelectedItem = materials.Items[0];
+                    AdminTests.Field<List<SelectedFile>>(form, "images").Add(Picked("caixa.png", "png"));
+                    Task<string> answer = AdminTests.Answer();
+                    AdminTests.Field<Button>(form, "buttonCreateProject").PerformClick();
+                    return await answer;
+                };
+
+                typeof(NewProjectUserControl).GetField("projectFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Picked("caixa.svg", Svg));
+                Assert.Equal("Seu projeto foi criado com sucesso", await create());
+                Assert.Equal("Selecione um arquivo de projeto", await create());
+            });
         }
 
         [Fact]

@@ -509,10 +509,11 @@ namespace TeldeNia.Services
                     return createProjectResponse;
                 }
 
-                // The upload results are ignored, and both uploads catch their own failures. This
-                // method's return value therefore reflects only the project creation.
-                await UploadProjectFile(projectFile, createProjectResponse.id);
-                await UploadProjectImages(images, createProjectResponse.id);
+                // Both uploads catch their own failures; the first error of the two becomes this
+                // method's error, with the created project's id kept.
+                string fileError = (await UploadProjectFile(projectFile, createProjectResponse.id)).error;
+                string imagesError = (await UploadProjectImages(images, createProjectResponse.id)).error;
+                createProjectResponse.error = fileError ?? imagesError;
 
                 return createProjectResponse;
             }

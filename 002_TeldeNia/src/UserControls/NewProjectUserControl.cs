@@ -15,7 +15,8 @@ namespace TeldeNia.UserControls
         private readonly List<ProjectCategory> selectedCategories = new List<ProjectCategory>();
         private readonly List<Material> selectedMaterials = new List<Material>();
         /// <summary>
-        /// Stays null until a project file is picked; picking again replaces it.
+        /// Stays null until a project file is picked; picking again replaces it, and clearing the
+        /// form after a creation makes it null again.
         /// </summary>
         private SelectedFile projectFile;
 
@@ -83,6 +84,7 @@ namespace TeldeNia.UserControls
             selectedMaterials.Clear();
             flowLayoutPanelImages.Controls.Clear();
             images.Clear();
+            projectFile = null;
             textEditSendFile.Text = "";
         }
 
