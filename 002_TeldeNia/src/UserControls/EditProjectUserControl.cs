@@ -134,6 +134,7 @@ namespace TeldeNia.UserControls
       this.flowLayoutMaterials.Controls.Clear();
       this.selectedMaterials.Clear();
       this.flowLayoutPanelImages.Controls.Clear();
+      this.addedImages.ForEach(image => image.file.Dispose());
       this.addedImages.Clear();
       this.textEditSendFile.Text = "";
     }
@@ -180,6 +181,7 @@ namespace TeldeNia.UserControls
         deleteButton.Click += (object o, EventArgs ea) =>
         {
           addedImages.Remove(selectedFile);
+          selectedFile.file.Dispose();
           pc.Dispose();
         };
 
@@ -358,6 +360,7 @@ namespace TeldeNia.UserControls
 
       if (dialog.ShowDialog() == DialogResult.OK)
       {
+        this.projectFile?.file.Dispose();
         this.projectFile = new SelectedFile(){
           file = dialog.OpenFile(),
           filename = dialog.FileName

@@ -82,8 +82,11 @@ namespace TeldeNia.UserControls
             flowLayoutCategories.Controls.Clear();
             flowLayoutMaterials.Controls.Clear();
             selectedMaterials.Clear();
-            flowLayoutPanelImages.Controls.Clear();
+            // Disposing each picture box also takes it out of the panel.
+            while (flowLayoutPanelImages.Controls.Count > 0) flowLayoutPanelImages.Controls[0].Dispose();
+            images.ForEach(image => image.file.Dispose());
             images.Clear();
+            projectFile?.file.Dispose();
             projectFile = null;
             textEditSendFile.Text = "";
         }
@@ -129,6 +132,7 @@ namespace TeldeNia.UserControls
                 button.Click += (o, ea) =>
                 {
                     images.Remove(selectedFile);
+                    selectedFile.file.Dispose();
                     // Disposing the picture box also disposes its child X button and removes it
                     // from the panel.
                     pc.Dispose();
@@ -250,6 +254,7 @@ namespace TeldeNia.UserControls
             };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
+                projectFile?.file.Dispose();
                 projectFile = new SelectedFile
                 {
                     file = openFileDialog.OpenFile(),
