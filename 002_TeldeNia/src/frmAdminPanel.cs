@@ -151,8 +151,9 @@ namespace TeldeNia {
             DevExpress.Utils.DXMouseEventArgs ea = e as DevExpress.Utils.DXMouseEventArgs;
             GridView view = sender as GridView;
             GridHitInfo info = view.CalcHitInfo(ea.Location);
-            // Only a row hit opens the editor. Any other double-click does nothing.
-            if (info.InRow || info.InRowCell) {
+            // Only a data row hit opens the editor. Any other double-click does nothing; a group
+            // row (grouped through the group panel) has a negative handle and no row object.
+            if ((info.InRow || info.InRowCell) && info.RowHandle >= 0) {
                 User user = (User)view.GetRow(info.RowHandle);
                 frmEditUser frm = new frmEditUser(user, this);
                 frm.Show();
@@ -163,7 +164,8 @@ namespace TeldeNia {
             DevExpress.Utils.DXMouseEventArgs ea = e as DevExpress.Utils.DXMouseEventArgs;
             GridView view = sender as GridView;
             GridHitInfo info = view.CalcHitInfo(ea.Location);
-            if (info.InRow || info.InRowCell) {
+            // As for users, a group row has a negative handle and no row object.
+            if ((info.InRow || info.InRowCell) && info.RowHandle >= 0) {
                 // The project editor is given only the id, while the user editor gets the row
                 // object itself.
                 Project chosenProject = (Project)view.GetRow(info.RowHandle);
