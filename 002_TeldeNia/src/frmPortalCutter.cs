@@ -36,8 +36,11 @@ namespace TeldeNia
         private void ChangeControl(XtraUserControl control)
         {
             // Clear only detaches the controls without disposing them, so the shared
-            // userDataControl can be shown again after another view replaces it.
+            // userDataControl can be shown again after another view replaces it. The views built
+            // fresh on every click are disposed once replaced.
+            Control shown = panelControlMain.Controls.Count > 0 ? panelControlMain.Controls[0] : null;
             panelControlMain.Controls.Clear();
+            if (shown != userDataControl && shown != control) shown?.Dispose();
             control.Dock = DockStyle.Fill;
             panelControlMain.Controls.Add(control);
         }

@@ -45,11 +45,14 @@ namespace TeldeNia
 
         /// <summary>
         /// Clear detaches the shown control without disposing it, so the reused data and
-        /// new-project controls keep their state between visits.
+        /// new-project controls keep their state between visits. The controls built fresh for a
+        /// view are disposed once replaced.
         /// </summary>
         private void ChangeControl(XtraUserControl control)
         {
+            Control shown = this.panelControlMain.Controls.Count > 0 ? this.panelControlMain.Controls[0] : null;
             this.panelControlMain.Controls.Clear();
+            if (shown != this.userDataControl && shown != this.newProjectControl && shown != control) shown?.Dispose();
             this.panelControlMain.Controls.Add(control);
             control.Dock = DockStyle.Fill;
         }
