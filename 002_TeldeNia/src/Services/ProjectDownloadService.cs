@@ -70,12 +70,17 @@ namespace TeldeNia.Services
                 {
                     onError?.Invoke(ex);
                 }
+                finally
+                {
+                    wc.Dispose();
+                }
             };
 
             onStatus?.Invoke("Iniciando download...");
             try { wc.DownloadFileAsync(new Uri(url), filePath); }
             catch (Exception ex)
             {
+                wc.Dispose();
                 onError?.Invoke(new WebException("Falha ao iniciar o download.", ex));
             }
         }
@@ -132,13 +137,17 @@ namespace TeldeNia.Services
         {
             try
             {
-                var query = new ManagementObjectSearcher(
-                    "SELECT ExecutablePath FROM Win32_Process WHERE Name = 'inkscape.exe'");
-                // Returns the first row. It returns null when its ExecutablePath is null or when
-                // no row exists.
-                foreach (ManagementObject mo in query.Get())
+                using (var query = new ManagementObjectSearcher(
+                    "SELECT ExecutablePath FROM Win32_Process WHERE Name = 'inkscape.exe'"))
+                using (ManagementObjectCollection rows = query.Get())
                 {
-                    return mo["ExecutablePath"]?.ToString();
+                    // Returns the first row. It returns null when its ExecutablePath is null or
+                    // when no row exists.
+                    foreach (ManagementObject mo in rows)
+                    {
+                        using (mo)
+                            return mo["ExecutablePath"]?.ToString();
+                    }
                 }
             }
             catch (Exception)

@@ -21,8 +21,8 @@ namespace TeldeNia.Utils
                 string downloadsFolderPath = GetUserDownloadsFolderPath();
                 filePath = System.IO.Path.Combine(downloadsFolderPath, filename);
             }
-            WebClient webClient = new WebClient();
-            await webClient.DownloadFileTaskAsync(url, filePath);
+            using (WebClient webClient = new WebClient())
+                await webClient.DownloadFileTaskAsync(url, filePath);
 
             // Open an installer
             System.Diagnostics.Process.Start(filePath);
