@@ -168,6 +168,8 @@ namespace Tests
             Assert.Equal(project.name, edited.name);
             Assert.Equal(15f, edited.price);
             Assert.Equal("nova.png", edited.images.Single().path);
+            // An image the portal refuses (an empty one) is an error, not a success.
+            Assert.Equal("Nenhuma imagem enviada", (await PortalApi.UpdateProject(project, new List<SelectedFile> { Picked("vazia.png", "") }, null)).error);
         }
 
         /// <summary>

@@ -630,9 +630,10 @@ namespace TeldeNia.Services
                 DefaultResponse userResponse = JsonConvert.DeserializeObject<DefaultResponse>(response);
 
                 // Images are added before deleted ones are removed, and both run whatever the PUT
-                // returned. Only the PUT response reaches the caller.
+                // returned. A failed image upload becomes the error of the PUT response, unless it
+                // has one already.
                 if (addedImages != null && addedImages.Count > 0)
-                    await UploadProjectImages(addedImages, project.id);
+                    userResponse.error = userResponse.error ?? (await UploadProjectImages(addedImages, project.id)).error;
 
                 if (deletedImages != null && deletedImages.Count > 0)
                     await DeleteProjectImages(deletedImages);

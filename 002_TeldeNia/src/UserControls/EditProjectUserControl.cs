@@ -285,9 +285,14 @@ namespace TeldeNia.UserControls
           return;
         }
 
-        // A project file picked in this session replaces the project's file.
-        if (projectFile != null)
-          await PortalApi.UploadProjectFile(projectFile, project.id);
+        // A project file picked in this session replaces the project's file; its upload error is
+        // shown like the save's.
+        string fileError = projectFile != null ? (await PortalApi.UploadProjectFile(projectFile, project.id)).error : null;
+        if (fileError != null)
+        {
+          XtraMessageBox.Show(fileError, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          return;
+        }
 
         XtraMessageBox.Show("Seu projeto foi alterado com sucesso", "Alterado com sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
