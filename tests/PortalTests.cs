@@ -257,6 +257,31 @@ namespace Tests
             });
         }
 
+        /// <summary>The cutter's window disposes a view built for a click once another replaces it.</summary>
+        [Fact]
+        public void CutterWindowDisposesTheViewsItReplaces()
+        {
+            LoginCutter().Wait();
+            AdminTests.OnUi(() =>
+            {
+                var window = new frmPortalCutter();
+                window.Show();
+                Control panel = AdminTests.Field<Control>(window, "panelControlMain");
+                Func<string, Control> click = handler =>
+                {
+                    typeof(frmPortalCutter).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                    return panel.Controls[0];
+                };
+
+                Control wallet = click("labelControlWallet_Click");
+                Control profile = click("LabelControlMyData_Click");
+                click("labelControlExplore_Click");
+                Assert.True(wallet.IsDisposed);
+                Assert.False(profile.IsDisposed);
+                return Task.CompletedTask;
+            });
+        }
+
         [Fact]
         public void WalletShowsBalanceAndTransactionsAndAnEmptyDepositIsRefused()
         {
