@@ -172,6 +172,20 @@ namespace Tests
             Assert.Equal("Nenhuma imagem enviada", (await PortalApi.UpdateProject(project, new List<SelectedFile> { Picked("vazia.png", "") }, null)).error);
         }
 
+        [Fact]
+        public void EditViewShowsARefusedProjectFile()
+        {
+            Project project = NewProject().Result;
+            AdminTests.OnUi(async () =>
+            {
+                var edit = Shown(new EditProjectUserControl(project, null));
+                typeof(EditProjectUserControl).GetField("projectFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(edit, Picked("vazio.svg", ""));
+                Task<string> answer = AdminTests.Answer();
+                AdminTests.Field<Button>(edit, "buttonCreateProject").PerformClick();
+                Assert.Equal("Nenhum arquivo enviado", await answer);
+            });
+        }
+
         /// <summary>
         /// Runs posted callbacks at once and keeps what they throw: Mono's message loop drops what
         /// an async void handler throws, where .NET ends the program.
