@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -114,6 +115,43 @@ namespace Tests
             Assert.Equal("Selecione pelo menos uma imagem", (await PortalApi.CreateNewProject(project, new List<SelectedFile>(), Picked("a.svg", Svg))).error);
             Assert.Equal("Selecione um arquivo de projeto", (await PortalApi.CreateNewProject(project, images, null)).error);
             Assert.Contains("O nome do projeto é obrigatório", (await PortalApi.CreateNewProject(project, images, Picked("a.svg", Svg))).errorsArray);
+            // A project file the portal refuses (an empty one) is an error, not a success.
+            project.name = "Vazio";
+            project.shortDescription = project.longDescription = "Caixa";
+            project.categories = (await PortalApi.GetProjecCategories()).Take(1).ToList();
+            project.materials = (await PortalApi.GetMaterials()).Take(1).ToList();
+            Assert.Equal("Nenhum arquivo enviado", (await PortalApi.CreateNewProject(project, images, Picked("a.svg", ""))).error);
+        }
+
+        /// <summary>After a project is created, the next one needs its own project file.</summary>
+        [Fact]
+        public void NewProjectFormAsksForAProjectFileAgainAfterACreation()
+        {
+            LoginDesigner().Wait();
+            AdminTests.OnUi(async () =>
+            {
+                var form = Shown(new NewProjectUserControl());
+                var categories = AdminTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEditCategories");
+                var materials = AdminTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEditMaterials");
+                await AdminTests.Until(() => categories.Items.Count > 0 && materials.Items.Count > 0);
+                Func<Task<string>> create = async () =>
+                {
+                    AdminTests.Field<DevExpress.XtraEditors.TextEdit>(form, "textEditProjectName").Text = "Caixa " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                    AdminTests.Field<DevExpress.XtraEditors.TextEdit>(form, "textEditShortDescription").Text = "Caixa";
+                    AdminTests.Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEditLongDescription").Text = "Caixa de MDF";
+                    AdminTests.Field<DevExpress.XtraEditors.TextEdit>(form, "textEditPrice").Text = "12";
+                    categories.SelectedItem = categories.Items[0];
+                    materials.SelectedItem = materials.Items[0];
+                    AdminTests.Field<List<SelectedFile>>(form, "images").Add(Picked("caixa.png", "png"));
+                    Task<string> answer = AdminTests.Answer();
+                    AdminTests.Field<Button>(form, "buttonCreateProject").PerformClick();
+                    return await answer;
+                };
+
+                typeof(NewProjectUserControl).GetField("projectFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Picked("caixa.svg", Svg));
+                Assert.Equal("Seu projeto foi criado com sucesso", await create());
+                Assert.Equal("Selecione um arquivo de projeto", await create());
+            });
         }
 
         [Fact]
@@ -130,6 +168,57 @@ namespace Tests
             Assert.Equal(project.name, edited.name);
             Assert.Equal(15f, edited.price);
             Assert.Equal("nova.png", edited.images.Single().path);
+            // An image the portal refuses (an empty one) is an error, not a success.
+            Assert.Equal("Nenhuma imagem enviada", (await PortalApi.UpdateProject(project, new List<SelectedFile> { Picked("vazia.png", "") }, null)).error);
+        }
+
+        [Fact]
+        public void EditViewShowsARefusedProjectFile()
+        {
+            Project project = NewProject().Result;
+            AdminTests.OnUi(async () =>
+            {
+                var edit = Shown(new EditProjectUserControl(project, null));
+                typeof(EditProjectUserControl).GetField("projectFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(edit, Picked("vazio.svg", ""));
+                Task<string> answer = AdminTests.Answer();
+                AdminTests.Field<Button>(edit, "buttonCreateProject").PerformClick();
+                Assert.Equal("Nenhum arquivo enviado", await answer);
+            });
+        }
+
+        /// <summary>
+        /// Runs posted callbacks at once and keeps what they throw: Mono's message loop drops what
+        /// an async void handler throws, where .NET ends the program.
+        /// </summary>
+        class Caught : SynchronizationContext
+        {
+            public Exception Error;
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                try { d(state); } catch (Exception e) { Error = e; }
+            }
+        }
+
+        [Fact]
+        public void ProjectInfoDownloadClickedBeforeTheProjectArrivesDoesNothing()
+        {
+            Project project = NewProject().Result;
+            AdminTests.OnUi(async () =>
+            {
+                var info = Shown(new DesignerProjectInfoUserControl(project.id, null));
+                SynchronizationContext ui = SynchronizationContext.Current;
+                var caught = new Caught();
+                SynchronizationContext.SetSynchronizationContext(caught);
+                try
+                {
+                    typeof(DesignerProjectInfoUserControl).GetMethod("pictureBox6_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(info, new object[] { null, EventArgs.Empty });
+                }
+                finally { SynchronizationContext.SetSynchronizationContext(ui); }
+                Assert.Null(caught.Error);
+                await AdminTests.Until(() => AdminTests.Field<Label>(info, "labelProjectName").Text == project.name);
+            });
         }
 
         [Fact]
@@ -182,6 +271,31 @@ namespace Tests
             });
         }
 
+        /// <summary>The cutter's window disposes a view built for a click once another replaces it.</summary>
+        [Fact]
+        public void CutterWindowDisposesTheViewsItReplaces()
+        {
+            LoginCutter().Wait();
+            AdminTests.OnUi(() =>
+            {
+                var window = new frmPortalCutter();
+                window.Show();
+                Control panel = AdminTests.Field<Control>(window, "panelControlMain");
+                Func<string, Control> click = handler =>
+                {
+                    typeof(frmPortalCutter).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                    return panel.Controls[0];
+                };
+
+                Control wallet = click("labelControlWallet_Click");
+                Control profile = click("LabelControlMyData_Click");
+                click("labelControlExplore_Click");
+                Assert.True(wallet.IsDisposed);
+                Assert.False(profile.IsDisposed);
+                return Task.CompletedTask;
+            });
+        }
+
         [Fact]
         public void WalletShowsBalanceAndTransactionsAndAnEmptyDepositIsRefused()
         {
@@ -214,6 +328,25 @@ namespace Tests
             Assert.Equal(upload.url, saved.imageUrl);
             Assert.Equal("Itaú Unibanco S.A.", await BrasilApi.getBankName(saved.bankCode));
             Assert.Equal("", await BrasilApi.getBankName(999));
+        }
+
+        /// <summary>A cleared bank code box is saved as no bank (0), as the profile shows one.</summary>
+        [Fact]
+        public void ProfileSavesWithTheBankCodeCleared()
+        {
+            LoginDesigner().Wait();
+            AdminTests.OnUi(async () =>
+            {
+                var profile = Shown(new UserProfileUserControl());
+                var bankCode = AdminTests.Field<DevExpress.XtraEditors.TextEdit>(profile, "textEditBankCode");
+                await AdminTests.Until(() => bankCode.Text != "");
+                bankCode.Text = "";
+
+                Task<string> saved = AdminTests.Answer();
+                AdminTests.Field<Button>(profile, "buttonSave").PerformClick();
+                Assert.Equal("Seu perfil foi atualizado com sucesso", await saved);
+                Assert.Equal(0, (await PortalApi.GetUser()).bankCode);
+            });
         }
 
         /// <summary>

@@ -509,10 +509,11 @@ namespace TeldeNia.Services
                     return createProjectResponse;
                 }
 
-                // The upload results are ignored, and both uploads catch their own failures. This
-                // method's return value therefore reflects only the project creation.
-                await UploadProjectFile(projectFile, createProjectResponse.id);
-                await UploadProjectImages(images, createProjectResponse.id);
+                // Both uploads catch their own failures; the first error of the two becomes this
+                // method's error, with the created project's id kept.
+                string fileError = (await UploadProjectFile(projectFile, createProjectResponse.id)).error;
+                string imagesError = (await UploadProjectImages(images, createProjectResponse.id)).error;
+                createProjectResponse.error = fileError ?? imagesError;
 
                 return createProjectResponse;
             }
@@ -629,9 +630,10 @@ namespace TeldeNia.Services
                 DefaultResponse userResponse = JsonConvert.DeserializeObject<DefaultResponse>(response);
 
                 // Images are added before deleted ones are removed, and both run whatever the PUT
-                // returned. Only the PUT response reaches the caller.
+                // returned. A failed image upload becomes the error of the PUT response, unless it
+                // has one already.
                 if (addedImages != null && addedImages.Count > 0)
-                    await UploadProjectImages(addedImages, project.id);
+                    userResponse.error = userResponse.error ?? (await UploadProjectImages(addedImages, project.id)).error;
 
                 if (deletedImages != null && deletedImages.Count > 0)
                     await DeleteProjectImages(deletedImages);

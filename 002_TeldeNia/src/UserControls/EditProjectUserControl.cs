@@ -134,6 +134,7 @@ namespace TeldeNia.UserControls
       this.flowLayoutMaterials.Controls.Clear();
       this.selectedMaterials.Clear();
       this.flowLayoutPanelImages.Controls.Clear();
+      this.addedImages.ForEach(image => image.file.Dispose());
       this.addedImages.Clear();
       this.textEditSendFile.Text = "";
     }
@@ -180,6 +181,7 @@ namespace TeldeNia.UserControls
         deleteButton.Click += (object o, EventArgs ea) =>
         {
           addedImages.Remove(selectedFile);
+          selectedFile.file.Dispose();
           pc.Dispose();
         };
 
@@ -283,9 +285,14 @@ namespace TeldeNia.UserControls
           return;
         }
 
-        // A project file picked in this session replaces the project's file.
-        if (projectFile != null)
-          await PortalApi.UploadProjectFile(projectFile, project.id);
+        // A project file picked in this session replaces the project's file; its upload error is
+        // shown like the save's.
+        string fileError = projectFile != null ? (await PortalApi.UploadProjectFile(projectFile, project.id)).error : null;
+        if (fileError != null)
+        {
+          XtraMessageBox.Show(fileError, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+          return;
+        }
 
         XtraMessageBox.Show("Seu projeto foi alterado com sucesso", "Alterado com sucesso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -358,6 +365,7 @@ namespace TeldeNia.UserControls
 
       if (dialog.ShowDialog() == DialogResult.OK)
       {
+        this.projectFile?.file.Dispose();
         this.projectFile = new SelectedFile(){
           file = dialog.OpenFile(),
           filename = dialog.FileName

@@ -15,7 +15,8 @@ namespace TeldeNia.UserControls
         private readonly List<ProjectCategory> selectedCategories = new List<ProjectCategory>();
         private readonly List<Material> selectedMaterials = new List<Material>();
         /// <summary>
-        /// Stays null until a project file is picked; picking again replaces it.
+        /// Stays null until a project file is picked; picking again replaces it, and clearing the
+        /// form after a creation makes it null again.
         /// </summary>
         private SelectedFile projectFile;
 
@@ -81,8 +82,12 @@ namespace TeldeNia.UserControls
             flowLayoutCategories.Controls.Clear();
             flowLayoutMaterials.Controls.Clear();
             selectedMaterials.Clear();
-            flowLayoutPanelImages.Controls.Clear();
+            // Disposing each picture box also takes it out of the panel.
+            while (flowLayoutPanelImages.Controls.Count > 0) flowLayoutPanelImages.Controls[0].Dispose();
+            images.ForEach(image => image.file.Dispose());
             images.Clear();
+            projectFile?.file.Dispose();
+            projectFile = null;
             textEditSendFile.Text = "";
         }
 
@@ -127,6 +132,7 @@ namespace TeldeNia.UserControls
                 button.Click += (o, ea) =>
                 {
                     images.Remove(selectedFile);
+                    selectedFile.file.Dispose();
                     // Disposing the picture box also disposes its child X button and removes it
                     // from the panel.
                     pc.Dispose();
@@ -248,6 +254,7 @@ namespace TeldeNia.UserControls
             };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
+                projectFile?.file.Dispose();
                 projectFile = new SelectedFile
                 {
                     file = openFileDialog.OpenFile(),
