@@ -124,6 +124,20 @@ namespace Tests
                 foreach (string route in new[] { "set_svg_path", "preview_svg", "selmevio_svg" })
                     Assert.Equal(HttpStatusCode.InternalServerError, Send(HttpMethod.Get, route + "/n%C3%A3o-base64").StatusCode);
                 Assert.Equal(@"C:\temp\caixa.svg", Get("get_svg_path"));
+
+                // The Studio sends the UTF-8 bytes of a path under an accented folder; the converter
+                // (missing file here) is started on that path and tells so.
+                const string accented = @"C:\Usuários\joão\caixa.svg";
+                string encoded = Uri.EscapeDataString(Convert.ToBase64String(Encoding.UTF8.GetBytes(accented)));
+                foreach (string route in new[] { "set_svg_path", "preview_svg", "selmevio_svg" })
+                {
+                    Get(route + "/" + encoded);
+                    Assert.Equal(accented, Get("get_svg_path"));
+                    if (route == "set_svg_path") continue;
+                    Form box = null;
+                    Until(() => (box = Service.OnUi(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Aviso"))) != null);
+                    Service.OnUi(() => { box.Close(); return 0; });
+                }
             }
         }
 

@@ -56,7 +56,7 @@ namespace TeldeNia
                 try
                 {
                     byte[] data = Convert.FromBase64String(parameters.svg_path);
-                    Program.SvgPath = System.Text.Encoding.ASCII.GetString(data);
+                    Program.SvgPath = System.Text.Encoding.UTF8.GetString(data);
                     return Negotiate.WithStatusCode(HttpStatusCode.OK).WithModel(Program.SvgPath);
                 }
                 catch (Exception)
@@ -70,7 +70,7 @@ namespace TeldeNia
                 try
                 {
                     byte[] data = Convert.FromBase64String(parameters.svg_path);
-                    Program.SvgPath = System.Text.Encoding.ASCII.GetString(data);
+                    Program.SvgPath = System.Text.Encoding.UTF8.GetString(data);
 
                     Program.fMain.Invoke((MethodInvoker)delegate
                     {
@@ -135,7 +135,7 @@ namespace TeldeNia
                 try
                 {
                     byte[] data = Convert.FromBase64String(parameters.svg_path);
-                    Program.SvgPath = System.Text.Encoding.ASCII.GetString(data);
+                    Program.SvgPath = System.Text.Encoding.UTF8.GetString(data);
 
                     Program.fMain.Invoke((MethodInvoker)delegate
                     {
