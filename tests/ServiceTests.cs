@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -203,6 +204,13 @@ namespace Tests
                 Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "estimate_gcode", json).StatusCode);
                 Assert.Equal("00:00:12", Program.EstimatedTime);
                 Assert.Equal("Tempo estimado: 00:00:12", Text(Program.fPreviewGcode, "lblEstimatedTime"));
+
+                // Decimal coordinates read the same where the culture writes a decimal comma.
+                File.WriteAllText(gcode, "G21\nG90\nG0 X0 Y0\nG1 X100.0 Y0 F1000\nG1 X100.0 Y100.0\nM5\n");
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                try { Assert.Equal("00:00:12", TeldeNia.Utils.Gcode.LocalEstimateTime(gcode)); }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
 
                 // Closed by the user, it is only hidden and the next estimate shows it again.
                 frmPreviewGcode form = Program.fPreviewGcode;

@@ -223,16 +223,16 @@ namespace TeldeNia.Utils {
 
                 if (entry.Key == "idx_x") {
                     if (idx_size != 0)
-                        _x = float.Parse(line.Substring(idx_c, idx_size));
+                        _x = float.Parse(line.Substring(idx_c, idx_size), CultureInfo.InvariantCulture);
                     else
-                        _x = float.Parse(line.Substring(idx_c));
+                        _x = float.Parse(line.Substring(idx_c), CultureInfo.InvariantCulture);
                 }
 
                 if (entry.Key == "idx_y") {
                     if (idx_size != 0)
-                        _y = float.Parse(line.Substring(idx_c, idx_size));
+                        _y = float.Parse(line.Substring(idx_c, idx_size), CultureInfo.InvariantCulture);
                     else
-                        _y = float.Parse(line.Substring(idx_c));
+                        _y = float.Parse(line.Substring(idx_c), CultureInfo.InvariantCulture);
 
                     if (_flipY) {
                         _y *= -1;
