@@ -424,12 +424,14 @@ namespace TeldeNia.Utils {
         /// instead of a time.
         /// </summary>
         public static string LocalEstimateTime(string filePath) {
+            StreamReader file = null;
             try {
-                StreamReader file = new StreamReader(filePath);
+                file = new StreamReader(filePath);
                 string estimatedTime = EstimateTime(file);
                 file.Close();
                 return estimatedTime;
             } catch (Exception) {
+                file?.Close();
                 return "Erro encontrado";
             }
         }
