@@ -353,6 +353,12 @@ namespace Tests
             var text = System.IO.File.ReadAllText(Path.Combine(Path.GetTempPath() + "EltaToFiles", Program.FileName + ".g"));
             var moves = Regex.Matches(text, @"G1X(\S+)Y(\S+)").Cast<Match>().Select(m => m.Groups[1].Value + "," + m.Groups[2].Value).ToArray();
             Assert.Equal(new[] { "30,-20", "62,-20", "30,-43", "62,-43" }, moves);
+
+            // a comment after a move's coordinates is no part of the drawing's size
+            PostProcessing("SetNewGCode", "G0 X0 Y0\nG1 X30 Y-20 ; canto\n");
+            PostProcessing("ReplicateGCodeTile", 2, 2, 2f, -3f, false);
+            text = System.IO.File.ReadAllText(Path.Combine(Path.GetTempPath() + "EltaToFiles", Program.FileName + ".g"));
+            Assert.Equal(moves, Regex.Matches(text, @"G1X(\S+)Y(\S+)").Cast<Match>().Select(m => m.Groups[1].Value + "," + m.Groups[2].Value));
         }
     }
 }

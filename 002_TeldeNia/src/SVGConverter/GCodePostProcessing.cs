@@ -337,6 +337,8 @@ namespace TeldeNia.SVGConverter {
                 }
                 else if (sLine.Contains("X") || sLine.Contains(_y_or_z))
                 {
+                    // Cleaned as NewTile cleans it, so an inline comment is not read as a number.
+                    CleanLine(ref sLine);
                     float[] xy = GetXY(sLine);
                     // Each axis is measured only on lines that name it, because GetXY leaves an
                     // absent axis at 0.
