@@ -360,5 +360,37 @@ namespace Tests
             text = System.IO.File.ReadAllText(Path.Combine(Path.GetTempPath() + "EltaToFiles", Program.FileName + ".g"));
             Assert.Equal(moves, Regex.Matches(text, @"G1X(\S+)Y(\S+)").Cast<Match>().Select(m => m.Groups[1].Value + "," + m.Groups[2].Value));
         }
+
+        [Fact]
+        public void TilesAreNotMadeWithABlankSpacingAndAFailedTilingIsTold()
+        {
+            Windows();
+            Func<Func<object>, object> onUi = read => Program.fMain.Invoke(read);
+            Func<string> answer = () =>
+            {
+                Form box = null;
+                Until(() => (box = (Form)onUi(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == "Erro" && f.Visible))) != null);
+                onUi(() => { box.Close(); return 0; });
+                return AdminTests.Field<string>(box, "msgbox_text");
+            };
+            var form = (frmWorkspaceReplicateTile)onUi(() => { var f = new frmWorkspaceReplicateTile(); f.Show(); return f; });
+            var confirm = AdminTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnConfirmar");
+            Action click = () => typeof(frmWorkspaceReplicateTile).GetMethod("btnConfirmar_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+            var spacing = AdminTests.Field<DevExpress.XtraEditors.SpinEdit>(form, "spinEspacoLinhas");
+
+            // a cleared spacing is told of and nothing starts
+            onUi(() => spacing.Text = "");
+            IAsyncResult clicked = Program.fMain.BeginInvoke(click);
+            Assert.Equal("Parâmetros inválidos", answer());
+            Until(() => clicked.IsCompleted);
+            Assert.True((bool)onUi(() => confirm.Enabled));
+
+            // a move the tiling cannot read (a Z word) is told of, not shown as tiled
+            PostProcessing("SetNewGCode", "G0 X0 Y0\nG1 X30 Y-20 Z0\n");
+            onUi(() => spacing.Text = "2");
+            Program.fMain.BeginInvoke(click);
+            Assert.StartsWith("Erro ao replicar", answer());
+        }
     }
 }

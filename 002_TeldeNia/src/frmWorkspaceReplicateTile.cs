@@ -42,7 +42,10 @@ namespace TeldeNia
                 cmbMovimentacao.Text = "Coluna a coluna";
         }
 
-        private void GetUserControlsValues()
+        /// <summary>
+        /// Returns false, after telling the user, when a field cannot be read.
+        /// </summary>
+        private bool GetUserControlsValues()
         {
             try
             {
@@ -59,28 +62,35 @@ namespace TeldeNia
                     _movementType = false;
                 else
                     _movementType = true;
+                return true;
             }
             catch
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Parâmetros inválidos", "Erro");
+                return false;
             }
 
         }
         private void btnConfirmar_Click(object sender, EventArgs e)
         {
-            GetUserControlsValues();
+            if (!GetUserControlsValues())
+                return;
             progressPanel1.Visible = true;
             // This stops a second replication from starting while the first task is still running.
             btnConfirmar.Enabled = false;
             Task.Factory.StartNew(() => ReplicateGCode()).ContinueWith(result =>
             {
                 // The continuation runs on a pool thread, and it runs even if ReplicateGCode
-                // threw. Closing the form and reopening the workspace are marshalled to the UI
-                // thread through the main form.
+                // threw; then the error is shown and the workspace is not reopened. Closing the
+                // form and reopening the workspace are marshalled to the UI thread through the
+                // main form.
                 Program.fMain.Invoke(new System.Windows.Forms.MethodInvoker(() =>
                 {
                     this.Close();
-                    Gcode.OpenGcodeFileInWorkspace("", false);
+                    if (result.IsFaulted)
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Erro ao replicar: " + result.Exception.InnerException.Message, "Erro");
+                    else
+                        Gcode.OpenGcodeFileInWorkspace("", false);
                 }));
 
             });
@@ -126,7 +136,8 @@ namespace TeldeNia
             try
             {
                 // The controls are read first, so the values saved are the ones on screen.
-                GetUserControlsValues();
+                if (!GetUserControlsValues())
+                    return;
                 TelraVik.DueConfiguration.Values.ReplicarMovementType = _movementType;
                 TelraVik.DueConfiguration.Values.ReplicarRows = _rows;
                 TelraVik.DueConfiguration.Values.ReplicarColumns = _columns;
