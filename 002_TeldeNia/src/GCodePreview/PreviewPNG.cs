@@ -381,6 +381,7 @@ namespace TeldeNia.GCodePreview
                 // bitmap carries the halftone.
                 bmp.UnlockBits(bmpData);
                 bmpSrc.UnlockBits(bmpDataSrc);
+                bmpSrc.Dispose();
                 return bmp;
             }
             
