@@ -158,7 +158,7 @@ namespace TeldeNia.SVGConverter
             }
             catch (System.Exception)
             {
-                return "X0=0 Y0=0 X1=0 Y1=0\n";
+                return rotaryAxisEnabled ? "X0=0 Z0=0 X1=0 Z1=0\n" : "X0=0 Y0=0 X1=0 Y1=0\n";
             }
         }
 
@@ -185,7 +185,7 @@ namespace TeldeNia.SVGConverter
             }
             catch (System.Exception)
             {
-                return "X0=0 Y0=0 X1=0 Y1=0\n";
+                return rotaryAxisEnabled ? "X0=0 Z0=0 X1=0 Z1=0\n" : "X0=0 Y0=0 X1=0 Y1=0\n";
             }
         }
 
