@@ -848,7 +848,7 @@ namespace TeldeNia.SVGConverter
                             if (!firstPxLineJump)
                             {
                                 // Movimento até o início do trecho com o laser desligado
-                                if (last_yline != lineY)
+                                if (last_yline != lineY && last_yline != -0.075f)
                                 {
                                     AppendLineG(gcode_sb, (float)(x * xstep) + (float)_over_scanning, yOrZ, last_yline, lastPowerState, on_time);
                                 }
