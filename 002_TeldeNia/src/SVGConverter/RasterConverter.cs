@@ -691,10 +691,13 @@ namespace TeldeNia.SVGConverter
             }
 
             int px_new_width = width + 1;
-            // This constructor scales the image to one pixel wider, and the loop then paints the
-            // last column white. Every row therefore ends on white. The scaled copy is disposed
+            // The image is copied unscaled into a bitmap one pixel wider, and the loop then paints
+            // the last column white. Every row therefore ends on white. The copy is disposed
             // here; the caller disposes the bitmap it passed in.
-            bitmapBW = new Bitmap(bitmapBW, new Size(px_new_width, heightInPixels));
+            Bitmap padded = new Bitmap(px_new_width, heightInPixels);
+            using (Graphics g = Graphics.FromImage(padded))
+                g.DrawImage(bitmapBW, new Rectangle(0, 0, width, heightInPixels), 0, 0, width, heightInPixels, GraphicsUnit.Pixel);
+            bitmapBW = padded;
             
 
             for (int py = 0; py < heightInPixels; py++)
