@@ -121,8 +121,10 @@ namespace TeldeNia
             {
                 _bmp = new Bitmap(_ws_width, _ws_height);
                 DrawOnBmp();
-                // The trimmed image is copied into a new Bitmap that replaces _bmp.
-                _bmp = new Bitmap(Utils.Diagram.TrimBitmap(_bmp));
+                // The trimmed image is copied into a new Bitmap that replaces _bmp; the full-size
+                // drawing and the trimmed one are disposed.
+                using (Bitmap full = _bmp, trimmed = Utils.Diagram.TrimBitmap(_bmp))
+                    _bmp = new Bitmap(trimmed);
                 _bmpGenerated = true;
             }
 
@@ -146,7 +148,7 @@ namespace TeldeNia
 
                 Color colorGcode = Color.Gray;
                 // The width is in page units, here 0.01 mm.
-                Pen penGcode = new Pen(new SolidBrush(colorGcode), 0.01f);
+                Pen penGcode = new Pen(colorGcode, 0.01f);
 
                 // Max throws InvalidOperationException on an empty list, so at least one parsed
                 // point is needed here.
@@ -199,6 +201,7 @@ namespace TeldeNia
                         }
                     }
                 }
+                penGcode.Dispose();
             }
         }
 
