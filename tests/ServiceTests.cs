@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -124,6 +125,20 @@ namespace Tests
                 foreach (string route in new[] { "set_svg_path", "preview_svg", "selmevio_svg" })
                     Assert.Equal(HttpStatusCode.InternalServerError, Send(HttpMethod.Get, route + "/n%C3%A3o-base64").StatusCode);
                 Assert.Equal(@"C:\temp\caixa.svg", Get("get_svg_path"));
+
+                // The Studio sends the UTF-8 bytes of a path under an accented folder; the converter
+                // (missing file here) is started on that path and tells so.
+                const string accented = @"C:\Usuários\joão\caixa.svg";
+                string encoded = Uri.EscapeDataString(Convert.ToBase64String(Encoding.UTF8.GetBytes(accented)));
+                foreach (string route in new[] { "set_svg_path", "preview_svg", "selmevio_svg" })
+                {
+                    Get(route + "/" + encoded);
+                    Assert.Equal(accented, Get("get_svg_path"));
+                    if (route == "set_svg_path") continue;
+                    Form box = null;
+                    Until(() => (box = Service.OnUi(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Aviso"))) != null);
+                    Service.OnUi(() => { box.Close(); return 0; });
+                }
             }
         }
 
@@ -189,6 +204,13 @@ namespace Tests
                 Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "estimate_gcode", json).StatusCode);
                 Assert.Equal("00:00:12", Program.EstimatedTime);
                 Assert.Equal("Tempo estimado: 00:00:12", Text(Program.fPreviewGcode, "lblEstimatedTime"));
+
+                // Decimal coordinates read the same where the culture writes a decimal comma.
+                File.WriteAllText(gcode, "G21\nG90\nG0 X0 Y0\nG1 X100.0 Y0 F1000\nG1 X100.0 Y100.0\nM5\n");
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                try { Assert.Equal("00:00:12", TeldeNia.Utils.Gcode.LocalEstimateTime(gcode)); }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
 
                 // Closed by the user, it is only hidden and the next estimate shows it again.
                 frmPreviewGcode form = Program.fPreviewGcode;
