@@ -231,7 +231,8 @@ namespace TeldeNia.SVGConverter {
 
             float[] max_xy = GetMaxXY();
             // The step between tiles is the spacing plus the design extent. For a design 30 wide
-            // and 20 tall with spacing 2, the X step is 32 and the Y step is -22.
+            // and 20 tall with spacing 2 (offsetY comes negated, -2, from the tiling window), the
+            // X step is 32 and the Y step is -22.
             offsetX += max_xy[0];
             offsetY -= max_xy[1];
 
