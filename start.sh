@@ -5,16 +5,16 @@ cd "$(dirname "$0")"
 export PATH="$PWD/stubs/firmware:$PATH"
 shim="$PWD/stubs/machine/bin/Debug/net48/libptyshim.so"
 dotnet build TeldeNia.sln -nologo -v q
-bash 002_TeldeNia/db/start-db.sh
+bash TeldeNia/db/start-db.sh
 # The machine (HTTP :80, WebSocket :81, serial /dev/ttyUSB0) and the portal (:5080), unless they already run.
 curl -s -m 2 -o /dev/null http://127.0.0.1/_stub/state || (stubs/machine/run.sh --serial /dev/ttyUSB0 </dev/null >/tmp/machine-stand-in.log 2>&1 &)
 curl -s -m 2 -o /dev/null http://127.0.0.1:5080/ || (mono stubs/portal/bin/Debug/net48/PortalStub.exe </dev/null >/tmp/portal-stand-in.log 2>&1 &)
-bash stubs/inkscape/place.sh 002_TeldeNia/bin/Debug/net48
+bash stubs/inkscape/place.sh TeldeNia/bin/Debug/net48
 # The stand-in camera's calibration, where the program loads it (%TEMP%\EltaToFiles).
 mkdir -p "${TMPDIR:-/tmp}/EltaToFiles"
 cp stubs/Emgu.CV/camera/CameraCalibration.json "${TMPDIR:-/tmp}/EltaToFiles/"
 export MONO_IOMAP=all
-cd 002_TeldeNia/bin/Debug/net48
+cd TeldeNia/bin/Debug/net48
 for m in nxt nxt_v2 start start_pro flow flow_display max flow_2_0 flow_2_0_pro; do
   mkdir -p firmware/$m; cp ../../../../stubs/firmware/write_firmware.bat firmware/$m/
 done

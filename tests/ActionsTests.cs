@@ -23,7 +23,7 @@ namespace Tests
     public class ActionsTests
     {
         const string MachineIp = "127.0.0.1";
-        static readonly string Circle = Path.Combine(Stands.Bin, "..", "..", "..", "..", "002_TeldeNia", "GCodeFiles", "teste_circulo.g");
+        static readonly string Circle = Path.Combine(Stands.Bin, "..", "..", "..", "..", "TeldeNia", "GCodeFiles", "teste_circulo.g");
 
         /// <summary>The toolbar, the settings (the machine's terminal), the upload progress window and the USB core on a UI thread, as Program.Main has them.</summary>
         static void Windows()

@@ -15,14 +15,14 @@ namespace Tests
 {
     /// <summary>
     /// The Bancos table of frmBancos through its table adapter, against the local MariaDB
-    /// (started and loaded by 002_TeldeNia/db/start-db.sh when it is not running).
+    /// (started and loaded by TeldeNia/db/start-db.sh when it is not running).
     /// </summary>
     public class DatabaseTests
     {
         static DatabaseTests()
         {
             Stands.Settings();
-            var script = Path.GetFullPath(Path.Combine(Stands.Bin, "..", "..", "..", "..", "002_TeldeNia", "db", "start-db.sh"));
+            var script = Path.GetFullPath(Path.Combine(Stands.Bin, "..", "..", "..", "..", "TeldeNia", "db", "start-db.sh"));
             using (var process = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\"") { UseShellExecute = false }))
                 process.WaitForExit();
         }
