@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using TeldeNia;
 using TeldeNia.GCodePreview;
 using TeldeNia.Globals;
-using TeldeNia.SvgConverter;
 using TeldeNia.SVGConverter;
 using TeldeNia.Utils;
 using File = System.IO.File;

@@ -8,7 +8,6 @@ using DevExpress.XtraWaitForm;
 using DueLaser;
 using TeldeNia.Properties;
 using TeldeNia.Services;
-using TeldeNia.SvgConverter;
 using TeldeNia.SVGConverter;
 using System;
 using System.IO;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using TeldeNia.GCodePreview;
-using TeldeNia.SvgConverter;
 using TeldeNia.SVGConverter;
 
 namespace TeldeNia.DialogForms

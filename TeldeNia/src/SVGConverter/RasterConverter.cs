@@ -44,7 +44,7 @@ namespace TeldeNia.SVGConverter
         private int _type = 1;
         private bool _unidirectionalFill;
         private float _lineSpacingMm = 0.10f;
-        public TeldeNia.SvgConverter.GCodeFromSVG.RasterParams Parametros { get; private set; }
+        public GCodeFromSVG.RasterParams Parametros { get; private set; }
         private double _pixelMmX = 0.10;
         private double _pixelMmY = 0.10;
         private float _thinLineThresholdMM = 0.4f;
@@ -56,7 +56,7 @@ namespace TeldeNia.SVGConverter
         private int _lastS;
         private int _lastF;
 
-        public RasterConverter(TeldeNia.SvgConverter.GCodeFromSVG.RasterParams parametros)
+        public RasterConverter(GCodeFromSVG.RasterParams parametros)
         {
             InitSystemCulture();
             Parametros = parametros;

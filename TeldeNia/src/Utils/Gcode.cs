@@ -1,6 +1,5 @@
 using CH340DriverFixer;
 using TeldeNia.SVGConverter;
-using TeldeNia.SvgConverter;
 
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace TeldeNia.SvgConverter
+namespace TeldeNia.SVGConverter
 {
     /// <summary>
     /// Settings of the SVG converter, kept by key while the program runs (e.g.

@@ -8,7 +8,7 @@ using System.Xml.Linq;
 using TeldeNia.Globals;
 using TeldeNia.SVGConverter;
 
-namespace TeldeNia.SvgConverter
+namespace TeldeNia.SVGConverter
 {
     /// <summary>
     /// Converts the Studio's SVG into the body of the G-code, layer by layer. Each Inkscape layer
