@@ -19,10 +19,9 @@ namespace ToolbarStudioInterface
 
         public static bool _getPhotoDownloaded()
         {
-            string _url = _url_toolbar + "photo_downloaded";
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_url);
+                WebRequest request = WebRequest.Create(_url_toolbar + "photo_downloaded");
                 WebResponse response = request.GetResponse();
                 using (Stream responseStream = response.GetResponseStream())
                 {
@@ -57,10 +56,9 @@ namespace ToolbarStudioInterface
 
         public static bool _getPhotoDimensions()
         {
-            string _url = _url_toolbar + "photo_dimensions";
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_url);
+                WebRequest request = WebRequest.Create(_url_toolbar + "photo_dimensions");
                 WebResponse response = request.GetResponse();
                 using (Stream responseStream = response.GetResponseStream())
                 {
