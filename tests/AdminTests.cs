@@ -110,7 +110,7 @@ namespace Tests
         /// <summary>Selects a tab of the panel (which loads its list) and the grid row that matches.</summary>
         static async Task<T> Select<T>(frmAdminPanel panel, string tab, string grid, Func<T, bool> match)
         {
-            var tabs = Field<DevExpress.XtraTab.XtraTabControl>(panel, "xtraTabControl1");
+            var tabs = Field<DevExpress.XtraTab.XtraTabControl>(panel, "tabControl");
             tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(panel, tab);
             var gridControl = Field<DevExpress.XtraGrid.GridControl>(panel, grid);
             await Until(() => Rows<T>(gridControl).Any(match));

@@ -15,7 +15,7 @@ using TeldeNia.Services;
 namespace TeldeNia {
     public class frmAdminPanel : XtraForm, IFrmAdminPanel {
         /// <summary>
-        /// These indexes must match the order of pages in xtraTabControl1.TabPages (users,
+        /// These indexes must match the order of pages in tabControl.TabPages (users,
         /// projects, categories, materials, configs). If the pages are reordered without updating
         /// these values, a tab will load another tab's list.
         /// </summary>
@@ -49,7 +49,7 @@ namespace TeldeNia {
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
+        private DevExpress.XtraTab.XtraTabControl tabControl;
         private DevExpress.XtraTab.XtraTabPage tabMaterials;
         private DevExpress.XtraGrid.GridControl gridControlCategories;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewCategories;
@@ -91,7 +91,7 @@ namespace TeldeNia {
         /// Selecting a tab always refetches its list, so a tab that is opened again shows current
         /// data rather than the earlier result.
         /// </summary>
-        private void xtraTabControl1_Selected(object sender, TabPageEventArgs e) {
+        private void tabControl_Selected(object sender, TabPageEventArgs e) {
             if (e.PageIndex == this.TAB_USERS_INDEX) {
                 this.FetchUsersList();
             } else if (e.PageIndex == this.TAB_PROJECTS_INDEX) {
@@ -576,7 +576,7 @@ namespace TeldeNia {
             this.repositoryItemCheckEdit4 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumn6 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+            this.tabControl = new DevExpress.XtraTab.XtraTabControl();
             this.tabMaterials = new DevExpress.XtraTab.XtraTabPage();
             this.buttonEditMaterial = new DevExpress.XtraEditors.SimpleButton();
             this.buttonDeleteMaterial = new DevExpress.XtraEditors.SimpleButton();
@@ -603,8 +603,8 @@ namespace TeldeNia {
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
-            this.xtraTabControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
+            this.tabControl.SuspendLayout();
             this.tabMaterials.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlMaterials)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewMaterials)).BeginInit();
@@ -983,24 +983,24 @@ namespace TeldeNia {
             this.repositoryItemCheckEdit1.AutoHeight = false;
             this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
             // 
-            // xtraTabControl1
+            // tabControl
             // 
-            this.xtraTabControl1.Appearance.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
-            this.xtraTabControl1.Appearance.Options.UseBackColor = true;
-            this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.xtraTabControl1.Location = new System.Drawing.Point(12, 0);
-            this.xtraTabControl1.Margin = new System.Windows.Forms.Padding(50, 0, 50, 50);
-            this.xtraTabControl1.Name = "xtraTabControl1";
-            this.xtraTabControl1.SelectedTabPage = this.tabUsers;
-            this.xtraTabControl1.Size = new System.Drawing.Size(974, 612);
-            this.xtraTabControl1.TabIndex = 0;
-            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.tabControl.Appearance.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.tabControl.Appearance.Options.UseBackColor = true;
+            this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl.Location = new System.Drawing.Point(12, 0);
+            this.tabControl.Margin = new System.Windows.Forms.Padding(50, 0, 50, 50);
+            this.tabControl.Name = "tabControl";
+            this.tabControl.SelectedTabPage = this.tabUsers;
+            this.tabControl.Size = new System.Drawing.Size(974, 612);
+            this.tabControl.TabIndex = 0;
+            this.tabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.tabUsers,
             this.tabProjects,
             this.tabCategories,
             this.tabMaterials,
             this.tabConfigs});
-            this.xtraTabControl1.Selected += new DevExpress.XtraTab.TabPageEventHandler(this.xtraTabControl1_Selected);
+            this.tabControl.Selected += new DevExpress.XtraTab.TabPageEventHandler(this.tabControl_Selected);
             // 
             // tabMaterials
             // 
@@ -1149,7 +1149,7 @@ namespace TeldeNia {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(998, 624);
-            this.Controls.Add(this.xtraTabControl1);
+            this.Controls.Add(this.tabControl);
             this.IconOptions.Image = global::TeldeNia.Properties.Resources.zalrirel_icon_small;
             this.Name = "frmAdminPanel";
             this.Padding = new System.Windows.Forms.Padding(12, 0, 12, 12);
@@ -1168,8 +1168,8 @@ namespace TeldeNia {
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).EndInit();
-            this.xtraTabControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.tabControl)).EndInit();
+            this.tabControl.ResumeLayout(false);
             this.tabMaterials.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridControlMaterials)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewMaterials)).EndInit();
