@@ -47,7 +47,7 @@ namespace TeldeNia.UserControls
             this.label2 = new System.Windows.Forms.Label();
             this.comboBoxAccountType = new DevExpress.XtraEditors.ComboBoxEdit();
             this.dateEditBirthDate = new DevExpress.XtraEditors.DateEdit();
-            this.pictureEdit1 = new TeldeNia.Utils.EllipsePictureBox();
+            this.pictureBoxUserImage = new TeldeNia.Utils.EllipsePictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.textEditRecipient.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEditEmail.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEditName.Properties)).BeginInit();
@@ -61,7 +61,7 @@ namespace TeldeNia.UserControls
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxAccountType.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEditBirthDate.Properties.CalendarTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEditBirthDate.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxUserImage)).BeginInit();
             this.SuspendLayout();
             // 
             // textEditRecipient
@@ -338,14 +338,14 @@ namespace TeldeNia.UserControls
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("dateEditBirthDate.Properties.CalendarTimeProperties.Buttons"))))});
             this.dateEditBirthDate.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("dateEditBirthDate.Properties.Mask.UseMaskAsDisplayFormat")));
             // 
-            // pictureEdit1
+            // pictureBoxUserImage
             // 
-            this.pictureEdit1.BackColor = System.Drawing.Color.DarkGray;
-            this.pictureEdit1.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.pictureEdit1, "pictureEdit1");
-            this.pictureEdit1.Name = "pictureEdit1";
-            this.pictureEdit1.TabStop = false;
-            this.pictureEdit1.Click += new System.EventHandler(this.PictureEdit1_Click);
+            this.pictureBoxUserImage.BackColor = System.Drawing.Color.DarkGray;
+            this.pictureBoxUserImage.Cursor = System.Windows.Forms.Cursors.Hand;
+            resources.ApplyResources(this.pictureBoxUserImage, "pictureBoxUserImage");
+            this.pictureBoxUserImage.Name = "pictureBoxUserImage";
+            this.pictureBoxUserImage.TabStop = false;
+            this.pictureBoxUserImage.Click += new System.EventHandler(this.PictureBoxUserImage_Click);
             // 
             // UserProfileUserControl
             // 
@@ -362,7 +362,7 @@ namespace TeldeNia.UserControls
             this.Controls.Add(this.labelBirthDate);
             this.Controls.Add(this.textEditRecipient);
             this.Controls.Add(this.labelDescription);
-            this.Controls.Add(this.pictureEdit1);
+            this.Controls.Add(this.pictureBoxUserImage);
             this.Controls.Add(this.textEditEmail);
             this.Controls.Add(this.textEditName);
             this.Controls.Add(this.textEditAgency);
@@ -396,7 +396,7 @@ namespace TeldeNia.UserControls
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxAccountType.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEditBirthDate.Properties.CalendarTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEditBirthDate.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxUserImage)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -420,7 +420,7 @@ namespace TeldeNia.UserControls
         private DevExpress.XtraEditors.TextEdit textEditAgency;
         private DevExpress.XtraEditors.TextEdit textEditName;
         private DevExpress.XtraEditors.TextEdit textEditEmail;
-        private EllipsePictureBox pictureEdit1;
+        private EllipsePictureBox pictureBoxUserImage;
         private System.Windows.Forms.Label labelDescription;
         private DevExpress.XtraEditors.TextEdit textEditRecipient;
         private System.Windows.Forms.Label labelBirthDate;

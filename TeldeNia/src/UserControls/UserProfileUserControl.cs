@@ -48,7 +48,7 @@ namespace TeldeNia.UserControls
             textEditBankName.Text = await BrasilApi.getBankName(PortalApi.user.bankCode);
 
             if (PortalApi.user.imageUrl != null)
-                pictureEdit1.LoadAsync(PortalApi.user.imageUrl);
+                pictureBoxUserImage.LoadAsync(PortalApi.user.imageUrl);
 
         }
 
@@ -147,7 +147,7 @@ namespace TeldeNia.UserControls
             Parent.Controls.Remove(this);
         }
 
-        async private void PictureEdit1_Click(object sender, EventArgs e)
+        async private void PictureBoxUserImage_Click(object sender, EventArgs e)
         {
             var dialog = new XtraOpenFileDialog();
 
@@ -174,7 +174,7 @@ namespace TeldeNia.UserControls
                     return;
                 }
 
-                pictureEdit1.LoadAsync(response.url);
+                pictureBoxUserImage.LoadAsync(response.url);
             }
         }
     }
