@@ -212,7 +212,7 @@ namespace Tests
                 SynchronizationContext.SetSynchronizationContext(caught);
                 try
                 {
-                    typeof(DesignerProjectInfoUserControl).GetMethod("pictureBox6_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    typeof(DesignerProjectInfoUserControl).GetMethod("pictureBoxDownload_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(info, new object[] { null, EventArgs.Empty });
                 }
                 finally { SynchronizationContext.SetSynchronizationContext(ui); }

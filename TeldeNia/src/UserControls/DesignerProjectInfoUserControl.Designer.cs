@@ -31,9 +31,9 @@ namespace TeldeNia.UserControls
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DesignerProjectInfoUserControl));
             this.label2 = new System.Windows.Forms.Label();
             this.labelAuthor = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.panelDetails = new System.Windows.Forms.Panel();
             this.flowPanelMaterials = new System.Windows.Forms.FlowLayoutPanel();
-            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBoxDownload = new System.Windows.Forms.PictureBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.flowPanelCategories = new System.Windows.Forms.FlowLayoutPanel();
@@ -45,8 +45,8 @@ namespace TeldeNia.UserControls
             this.flowPanelImages = new System.Windows.Forms.FlowLayoutPanel();
             this.labelPreviousPrice = new System.Windows.Forms.Label();
             this.pictureBoxMain = new TeldeNia.Utils.RoundedPictureBox();
-            this.panel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
+            this.panelDetails.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDownload)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxMain)).BeginInit();
             this.SuspendLayout();
             // 
@@ -71,18 +71,18 @@ namespace TeldeNia.UserControls
             this.labelAuthor.Size = new System.Drawing.Size(0, 12);
             this.labelAuthor.TabIndex = 9;
             // 
-            // panel1
+            // panelDetails
             // 
-            this.panel1.Controls.Add(this.flowPanelMaterials);
-            this.panel1.Controls.Add(this.pictureBox6);
-            this.panel1.Controls.Add(this.label5);
-            this.panel1.Controls.Add(this.label4);
-            this.panel1.ForeColor = System.Drawing.Color.Silver;
-            this.panel1.Location = new System.Drawing.Point(444, 314);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(380, 282);
-            this.panel1.TabIndex = 87;
-            this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint);
+            this.panelDetails.Controls.Add(this.flowPanelMaterials);
+            this.panelDetails.Controls.Add(this.pictureBoxDownload);
+            this.panelDetails.Controls.Add(this.label5);
+            this.panelDetails.Controls.Add(this.label4);
+            this.panelDetails.ForeColor = System.Drawing.Color.Silver;
+            this.panelDetails.Location = new System.Drawing.Point(444, 314);
+            this.panelDetails.Name = "panelDetails";
+            this.panelDetails.Size = new System.Drawing.Size(380, 282);
+            this.panelDetails.TabIndex = 87;
+            this.panelDetails.Paint += new System.Windows.Forms.PaintEventHandler(this.panelDetails_Paint);
             // 
             // flowPanelMaterials
             // 
@@ -93,16 +93,16 @@ namespace TeldeNia.UserControls
             this.flowPanelMaterials.Size = new System.Drawing.Size(197, 69);
             this.flowPanelMaterials.TabIndex = 12;
             // 
-            // pictureBox6
+            // pictureBoxDownload
             // 
-            this.pictureBox6.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox6.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox6.Image")));
-            this.pictureBox6.Location = new System.Drawing.Point(33, 175);
-            this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Size = new System.Drawing.Size(62, 68);
-            this.pictureBox6.TabIndex = 11;
-            this.pictureBox6.TabStop = false;
-            this.pictureBox6.Click += new System.EventHandler(this.pictureBox6_Click);
+            this.pictureBoxDownload.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBoxDownload.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxDownload.Image")));
+            this.pictureBoxDownload.Location = new System.Drawing.Point(33, 175);
+            this.pictureBoxDownload.Name = "pictureBoxDownload";
+            this.pictureBoxDownload.Size = new System.Drawing.Size(62, 68);
+            this.pictureBoxDownload.TabIndex = 11;
+            this.pictureBoxDownload.TabStop = false;
+            this.pictureBoxDownload.Click += new System.EventHandler(this.pictureBoxDownload_Click);
             // 
             // label5
             // 
@@ -227,7 +227,7 @@ namespace TeldeNia.UserControls
             this.Controls.Add(this.flowPanelImages);
             this.Controls.Add(this.labelLongDescription);
             this.Controls.Add(this.labelShortDescription);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panelDetails);
             this.Controls.Add(this.buttonEditProject);
             this.Controls.Add(this.labelPrice);
             this.Controls.Add(this.labelAuthor);
@@ -237,9 +237,9 @@ namespace TeldeNia.UserControls
             this.MinimumSize = new System.Drawing.Size(932, 578);
             this.Name = "DesignerProjectInfoUserControl";
             this.Size = new System.Drawing.Size(932, 754);
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
+            this.panelDetails.ResumeLayout(false);
+            this.panelDetails.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDownload)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxMain)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -250,9 +250,9 @@ namespace TeldeNia.UserControls
 
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label labelAuthor;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panelDetails;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.PictureBox pictureBoxDownload;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.FlowLayoutPanel flowPanelCategories;
         private System.Windows.Forms.Label labelProjectName;

@@ -129,14 +129,14 @@ namespace TeldeNia.UserControls
             }
         }
 
-        private void panel1_Paint(object sender, PaintEventArgs e)
+        private void panelDetails_Paint(object sender, PaintEventArgs e)
         {
             // The border sits 5 px in from the right and bottom edges: a 380x282 panel gets a
             // 375x277 rectangle.
-            ControlPaint.DrawBorder(e.Graphics, new Rectangle(0, 0, panel1.Width - 5, panel1.Height - 5), Program.PortalPrimaryColor, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, new Rectangle(0, 0, panelDetails.Width - 5, panelDetails.Height - 5), Program.PortalPrimaryColor, ButtonBorderStyle.Solid);
         }
 
-        private async void pictureBox6_Click(object sender, EventArgs e)
+        private async void pictureBoxDownload_Click(object sender, EventArgs e)
         {
             // Before the project arrives, or for a project without a file, there is nothing to
             // download.
