@@ -9,7 +9,7 @@ namespace TeldeNia.UserControls
         public DevExpress.XtraEditors.LabelControl lblTitle;
         private System.Windows.Forms.Label lblProjectLink;
         public DevExpress.XtraEditors.LabelControl lblDate;
-        private Utils.RoundedPictureBox pictureBox1;
+        private Utils.RoundedPictureBox pictureBoxImage;
         private System.Windows.Forms.Label lblSituation;
         private System.Windows.Forms.Label labelShortDescription;
 
@@ -37,10 +37,10 @@ namespace TeldeNia.UserControls
             this.lblTitle = new DevExpress.XtraEditors.LabelControl();
             this.lblProjectLink = new System.Windows.Forms.Label();
             this.lblDate = new DevExpress.XtraEditors.LabelControl();
-            this.pictureBox1 = new TeldeNia.Utils.RoundedPictureBox(20);
+            this.pictureBoxImage = new TeldeNia.Utils.RoundedPictureBox(20);
             this.lblSituation = new System.Windows.Forms.Label();
             this.labelShortDescription = new System.Windows.Forms.Label();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxImage)).BeginInit();
             this.SuspendLayout();
             // 
             // lblTitle
@@ -79,14 +79,14 @@ namespace TeldeNia.UserControls
             this.lblDate.Size = new System.Drawing.Size(0, 13);
             this.lblDate.TabIndex = 38;
             // 
-            // pictureBox1
+            // pictureBoxImage
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(14, 14);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(131, 127);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pictureBox1.TabIndex = 41;
-            this.pictureBox1.TabStop = false;
+            this.pictureBoxImage.Location = new System.Drawing.Point(14, 14);
+            this.pictureBoxImage.Name = "pictureBoxImage";
+            this.pictureBoxImage.Size = new System.Drawing.Size(131, 127);
+            this.pictureBoxImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxImage.TabIndex = 41;
+            this.pictureBoxImage.TabStop = false;
             // 
             // lblSituation
             // 
@@ -113,13 +113,13 @@ namespace TeldeNia.UserControls
             this.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
             this.Controls.Add(this.labelShortDescription);
             this.Controls.Add(this.lblSituation);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pictureBoxImage);
             this.Controls.Add(this.lblProjectLink);
             this.Controls.Add(this.lblDate);
             this.Controls.Add(this.lblTitle);
             this.Name = "DesignerProjectListItemUserControl";
             this.Size = new System.Drawing.Size(350, 157);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxImage)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -35,7 +35,7 @@ namespace TeldeNia.UserControls
             // Only the first image is shown; with none, the picture box stays empty, and a null
             // first entry passes a null url.
             if (project.images.Count > 0)
-                pictureBox1.LoadAsync(project.images[0]?.url);
+                pictureBoxImage.LoadAsync(project.images[0]?.url);
         }
 
         private void lblProjectLink_Click(object sender, EventArgs e)
