@@ -181,7 +181,7 @@ namespace Tests
                 var edit = Shown(new EditProjectUserControl(project, null));
                 typeof(EditProjectUserControl).GetField("projectFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(edit, Picked("vazio.svg", ""));
                 Task<string> answer = AdminTests.Answer();
-                AdminTests.Field<Button>(edit, "buttonCreateProject").PerformClick();
+                AdminTests.Field<Button>(edit, "buttonEditProject").PerformClick();
                 Assert.Equal("Nenhum arquivo enviado", await answer);
             });
         }

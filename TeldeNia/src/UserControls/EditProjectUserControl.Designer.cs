@@ -30,7 +30,7 @@ namespace TeldeNia.UserControls
       this.label3 = new System.Windows.Forms.Label();
       this.label2 = new System.Windows.Forms.Label();
       this.textEditSendFile = new DevExpress.XtraEditors.TextEdit();
-      this.buttonCreateProject = new System.Windows.Forms.Button();
+      this.buttonEditProject = new System.Windows.Forms.Button();
       this.buttonSendProjectFile = new System.Windows.Forms.Button();
       this.memoEditLongDescription = new DevExpress.XtraEditors.MemoEdit();
       this.flowLayoutPanelImages = new System.Windows.Forms.FlowLayoutPanel();
@@ -175,15 +175,15 @@ namespace TeldeNia.UserControls
       this.textEditSendFile.Properties.AutoHeight = ((bool)(resources.GetObject("textEditSendFile.Properties.AutoHeight")));
       this.textEditSendFile.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
       // 
-      // buttonCreateProject
+      // buttonEditProject
       // 
-      this.buttonCreateProject.BackColor = System.Drawing.Color.FromArgb(243, 146, 0);
-      this.buttonCreateProject.FlatAppearance.BorderSize = 0;
-      resources.ApplyResources(this.buttonCreateProject, "buttonCreateProject");
-      this.buttonCreateProject.ForeColor = System.Drawing.Color.White;
-      this.buttonCreateProject.Name = "buttonCreateProject";
-      this.buttonCreateProject.UseVisualStyleBackColor = false;
-      this.buttonCreateProject.Click += new System.EventHandler(this.buttonEditProject_Click);
+      this.buttonEditProject.BackColor = System.Drawing.Color.FromArgb(243, 146, 0);
+      this.buttonEditProject.FlatAppearance.BorderSize = 0;
+      resources.ApplyResources(this.buttonEditProject, "buttonEditProject");
+      this.buttonEditProject.ForeColor = System.Drawing.Color.White;
+      this.buttonEditProject.Name = "buttonEditProject";
+      this.buttonEditProject.UseVisualStyleBackColor = false;
+      this.buttonEditProject.Click += new System.EventHandler(this.buttonEditProject_Click);
       // 
       // buttonSendProjectFile
       // 
@@ -276,7 +276,7 @@ namespace TeldeNia.UserControls
       this.Controls.Add(this.label3);
       this.Controls.Add(this.label2);
       this.Controls.Add(this.textEditSendFile);
-      this.Controls.Add(this.buttonCreateProject);
+      this.Controls.Add(this.buttonEditProject);
       this.Controls.Add(this.buttonSendProjectFile);
       this.Controls.Add(this.memoEditLongDescription);
       this.Name = "EditProjectUserControl";
@@ -293,7 +293,7 @@ namespace TeldeNia.UserControls
 
     private DevExpress.XtraEditors.MemoEdit memoEditLongDescription;
     private System.Windows.Forms.Button buttonSendProjectFile;
-    private System.Windows.Forms.Button buttonCreateProject;
+    private System.Windows.Forms.Button buttonEditProject;
     private System.Windows.Forms.Label label2;
     private DevExpress.XtraEditors.TextEdit textEditSendFile;
     private System.Windows.Forms.Label label11;
