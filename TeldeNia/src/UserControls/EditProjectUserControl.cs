@@ -73,8 +73,7 @@ namespace TeldeNia.UserControls
 
       foreach (Image image in project.images)
       {
-        PictureBox pc = GenerateImageControl(image);
-        flowLayoutPanelImages.Controls.Add(pc);
+        flowLayoutPanelImages.Controls.Add(GenerateImageControl(image));
       }
       
 
@@ -141,12 +140,11 @@ namespace TeldeNia.UserControls
 
     private void buttonSendImage_Click(object sender, EventArgs e)
     {
-      XtraOpenFileDialog openFileDialog1 = new DevExpress.XtraEditors.XtraOpenFileDialog();
-      openFileDialog1.InitialDirectory = "c:\\";
-      openFileDialog1.Filter =
+      XtraOpenFileDialog dialog = new DevExpress.XtraEditors.XtraOpenFileDialog();
+      dialog.InitialDirectory = "c:\\";
+      dialog.Filter =
               "Image Files (*.png, *.jpg, *.jpeg, *.webp) | *.png; *.jpg; *.jpeg; *.webp";
-      openFileDialog1.RestoreDirectory = true;
-      XtraOpenFileDialog dialog = openFileDialog1;
+      dialog.RestoreDirectory = true;
       
 
       if (dialog.ShowDialog() == DialogResult.OK)
@@ -358,10 +356,9 @@ namespace TeldeNia.UserControls
 
     private void buttonSendProjectFile_Click(object sender, EventArgs e)
     {
-      XtraOpenFileDialog openFileDialog1 = new DevExpress.XtraEditors.XtraOpenFileDialog();
-      openFileDialog1.InitialDirectory = "c:\\";
-      openFileDialog1.RestoreDirectory = true;
-      XtraOpenFileDialog dialog = openFileDialog1;
+      XtraOpenFileDialog dialog = new DevExpress.XtraEditors.XtraOpenFileDialog();
+      dialog.InitialDirectory = "c:\\";
+      dialog.RestoreDirectory = true;
 
       if (dialog.ShowDialog() == DialogResult.OK)
       {
