@@ -199,10 +199,10 @@ namespace TeldeNia.UserControls
         return;
       }
 
-      foreach(ProjectCategory category1 in this.selectedCategories){
+      foreach(ProjectCategory selectedCategory in this.selectedCategories){
         // Compared by name, so an entry loaded with the project and the same entry picked from the
         // fetched list count as one.
-        if(category1.name == category.name){
+        if(selectedCategory.name == category.name){
           // Clearing the selection lets the same entry be picked again later. It re-raises this
           // event with null, which the check above ends.
           comboBoxEditCategories.SelectedItem = null;
@@ -228,10 +228,10 @@ namespace TeldeNia.UserControls
         return;
       }
 
-      foreach(Material _material in this.selectedMaterials){
+      foreach(Material selectedMaterial in this.selectedMaterials){
         // Compared by name, so an entry loaded with the project and the same entry picked from the
         // fetched list count as one.
-        if(_material.name == material.name){
+        if(selectedMaterial.name == material.name){
           // Clearing the selection lets the same entry be picked again later. It re-raises this
           // event with null, which the check above ends.
           comboBoxEditMaterials.SelectedItem = null;
