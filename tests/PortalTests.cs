@@ -181,7 +181,7 @@ namespace Tests
                 var edit = Shown(new EditProjectUserControl(project, null));
                 typeof(EditProjectUserControl).GetField("projectFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(edit, Picked("vazio.svg", ""));
                 Task<string> answer = AdminTests.Answer();
-                AdminTests.Field<Button>(edit, "buttonCreateProject").PerformClick();
+                AdminTests.Field<Button>(edit, "buttonEditProject").PerformClick();
                 Assert.Equal("Nenhum arquivo enviado", await answer);
             });
         }
@@ -212,7 +212,7 @@ namespace Tests
                 SynchronizationContext.SetSynchronizationContext(caught);
                 try
                 {
-                    typeof(DesignerProjectInfoUserControl).GetMethod("pictureBox6_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    typeof(DesignerProjectInfoUserControl).GetMethod("pictureBoxDownload_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(info, new object[] { null, EventArgs.Empty });
                 }
                 finally { SynchronizationContext.SetSynchronizationContext(ui); }

@@ -73,8 +73,7 @@ namespace TeldeNia.UserControls
 
       foreach (Image image in project.images)
       {
-        PictureBox pc = GenerateImageControl(image);
-        flowLayoutPanelImages.Controls.Add(pc);
+        flowLayoutPanelImages.Controls.Add(GenerateImageControl(image));
       }
       
 
@@ -141,12 +140,11 @@ namespace TeldeNia.UserControls
 
     private void buttonSendImage_Click(object sender, EventArgs e)
     {
-      XtraOpenFileDialog openFileDialog1 = new DevExpress.XtraEditors.XtraOpenFileDialog();
-      openFileDialog1.InitialDirectory = "c:\\";
-      openFileDialog1.Filter =
+      XtraOpenFileDialog dialog = new DevExpress.XtraEditors.XtraOpenFileDialog();
+      dialog.InitialDirectory = "c:\\";
+      dialog.Filter =
               "Image Files (*.png, *.jpg, *.jpeg, *.webp) | *.png; *.jpg; *.jpeg; *.webp";
-      openFileDialog1.RestoreDirectory = true;
-      XtraOpenFileDialog dialog = openFileDialog1;
+      dialog.RestoreDirectory = true;
       
 
       if (dialog.ShowDialog() == DialogResult.OK)
@@ -201,10 +199,10 @@ namespace TeldeNia.UserControls
         return;
       }
 
-      foreach(ProjectCategory category1 in this.selectedCategories){
+      foreach(ProjectCategory selectedCategory in this.selectedCategories){
         // Compared by name, so an entry loaded with the project and the same entry picked from the
         // fetched list count as one.
-        if(category1.name == category.name){
+        if(selectedCategory.name == category.name){
           // Clearing the selection lets the same entry be picked again later. It re-raises this
           // event with null, which the check above ends.
           comboBoxEditCategories.SelectedItem = null;
@@ -230,10 +228,10 @@ namespace TeldeNia.UserControls
         return;
       }
 
-      foreach(Material _material in this.selectedMaterials){
+      foreach(Material selectedMaterial in this.selectedMaterials){
         // Compared by name, so an entry loaded with the project and the same entry picked from the
         // fetched list count as one.
-        if(_material.name == material.name){
+        if(selectedMaterial.name == material.name){
           // Clearing the selection lets the same entry be picked again later. It re-raises this
           // event with null, which the check above ends.
           comboBoxEditMaterials.SelectedItem = null;
@@ -358,10 +356,9 @@ namespace TeldeNia.UserControls
 
     private void buttonSendProjectFile_Click(object sender, EventArgs e)
     {
-      XtraOpenFileDialog openFileDialog1 = new DevExpress.XtraEditors.XtraOpenFileDialog();
-      openFileDialog1.InitialDirectory = "c:\\";
-      openFileDialog1.RestoreDirectory = true;
-      XtraOpenFileDialog dialog = openFileDialog1;
+      XtraOpenFileDialog dialog = new DevExpress.XtraEditors.XtraOpenFileDialog();
+      dialog.InitialDirectory = "c:\\";
+      dialog.RestoreDirectory = true;
 
       if (dialog.ShowDialog() == DialogResult.OK)
       {
