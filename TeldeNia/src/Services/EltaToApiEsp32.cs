@@ -1079,20 +1079,20 @@ namespace TeldeNia.Services
             // Takes the text between the first pair of parentheses. For a reply like "x
             // (20220316)", the result is 20220316, which is below 99999999, so EnableM20M21 stays
             // false.
-            string[] versionΩsplit = fullVersion.Split(new[] { '(', ')' });
+            string[] versionSplit = fullVersion.Split(new[] { '(', ')' });
 
 
-            var bldr = "";
-            if (versionΩsplit.Length > 1)
-                bldr = versionΩsplit[1];
+            var buildText = "";
+            if (versionSplit.Length > 1)
+                buildText = versionSplit[1];
 
-            int build_number = 99999999;
+            int minimumBuildM20M21 = 99999999;
 
             // Reset first, so an empty reply or a non-numeric build leaves M20/M21 disabled.
             Program.EnableM20M21 = false;
-            if (Int32.TryParse(bldr, out int buildInt))
+            if (Int32.TryParse(buildText, out int buildInt))
             {
-                if (buildInt >= build_number)
+                if (buildInt >= minimumBuildM20M21)
                 {
                     Program.EnableM20M21 = true;
                 }
