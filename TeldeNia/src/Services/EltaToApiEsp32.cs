@@ -602,8 +602,7 @@ namespace TeldeNia.Services
             // The '!' goes over the active HTTP or USB path, and the same character (0x21) is also
             // pushed straight to the USB core as a GRBL real-time byte.
             SendCommandHttpOrUsb("!", false);
-            byte code = 0x21;
-            FlowUsbConnection.Core.SendImmediate(code);
+            FlowUsbConnection.Core.SendImmediate(0x21);
         }
 
         public static void Resume()
@@ -611,8 +610,7 @@ namespace TeldeNia.Services
             // The '~' resume character (0x7E) is sent the same way as in PausePrint: once through
             // the command path and once as an immediate byte to the USB core.
             SendCommandHttpOrUsb("~", false);
-            byte code = 0x7E;
-            FlowUsbConnection.Core.SendImmediate(code);
+            FlowUsbConnection.Core.SendImmediate(0x7E);
         }
 
         public static CurrentJob GetProgress()
@@ -647,8 +645,7 @@ namespace TeldeNia.Services
             if (filename == "")
                 filename = Program.FileName + ".g";
 
-            string filepath = file;
-            Stream streamincomming = System.IO.File.OpenRead(filepath);
+            Stream streamincomming = System.IO.File.OpenRead(file);
 
             string path = "/";
             var request = new HttpRequestMessage()
@@ -846,9 +843,8 @@ namespace TeldeNia.Services
                 SendCommandHttpOrUsb(result, false);
             // 0xA2 is the same character as the "¢" string above, sent as an immediate byte to the
             // USB core in addition to the normal command send.
-            byte code = 0xA2;
             if (!testing)
-                FlowUsbConnection.Core.SendImmediate(code);
+                FlowUsbConnection.Core.SendImmediate(0xA2);
             return result;
         }
 
@@ -920,8 +916,7 @@ namespace TeldeNia.Services
         {
             var result = new Position();
 
-            var tmp = new string[]{ "0.0", "0.0", "0.0" };
-            result.workPosition = tmp;
+            result.workPosition = new string[]{ "0.0", "0.0", "0.0" };
 
             return result;
         }
