@@ -159,12 +159,12 @@ namespace TeldeNia.Services
             }
         }
 
-        public static string GetTouchFlowGet(string queryString, int TimeOut = 1000)
+        public static string GetTouchFlowGet(string url, int TimeOut = 1000)
         {
             string sResult = "";
             try
             {
-                var request = WebRequest.Create(queryString);
+                var request = WebRequest.Create(url);
 
                 // When there is no Wi-Fi connection, the caller's TimeOut is ignored and 200 ms is
                 // used, so calls made before connecting fail fast instead of blocking for a
@@ -193,12 +193,12 @@ namespace TeldeNia.Services
             return sResult;
         }
 
-        public async static Task<string> GetTouchFlowGetTestsAsync(string queryString, int TimeOut = 5000)
+        public async static Task<string> GetTouchFlowGetTestsAsync(string url, int TimeOut = 5000)
         {
             string sResult = "";
             try
             {
-                var request = WebRequest.Create(queryString);
+                var request = WebRequest.Create(url);
 
                 if (Connected)
                     request.Timeout = TimeOut;
