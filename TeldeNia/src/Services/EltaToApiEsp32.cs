@@ -887,14 +887,14 @@ namespace TeldeNia.Services
         public static SensorsState GetSensorsStates()
         {
             string res = SendCommandHttpOrUsb("[ESP580]");
-            var r = new SensorsStateArray();
+            var stateArray = new SensorsStateArray();
             var result = new SensorsState();
             if (res != "")
             {
-                r = Newtonsoft.Json.JsonConvert.DeserializeObject<SensorsStateArray>(res);
+                stateArray = Newtonsoft.Json.JsonConvert.DeserializeObject<SensorsStateArray>(res);
                 // Only the first entry of the reply array is used. An empty reply returns a
                 // default SensorsState.
-                result = r.SensorsState[0];
+                result = stateArray.SensorsState[0];
             }
 
             return result;
