@@ -184,7 +184,7 @@ namespace TeldeNia.Services
         /// <summary>
         /// Order matters: the first rate that answers is kept in _baudrate and Baudrate.
         /// </summary>
-        private static object[] baudRates = { (230400), (2000000) };
+        private static int[] baudRates = { 230400, 2000000 };
 
         public static ComWrapper.WrapperType currentWrapper;
         public static GrblCore Core;
@@ -253,7 +253,7 @@ namespace TeldeNia.Services
                             // 5 s. A rate that gets no answer is closed before the next is tried.
                             foreach (var baudRate in baudRates)
                             {
-                                Core.Configure(currentWrapper, port, (int)baudRate);
+                                Core.Configure(currentWrapper, port, baudRate);
                                 Core.OpenComDue();
                                 Program.fConfig.commandLog1.SetCom(Core);
                                 DateTime limitDate = DateTime.Now;
@@ -265,7 +265,7 @@ namespace TeldeNia.Services
 
                                 if (UsbFound)
                                 {
-                                    _baudrate = (int)baudRate;
+                                    _baudrate = baudRate;
                                     break;
                                 }
                                 Core.CloseCom(true);
@@ -375,7 +375,7 @@ namespace TeldeNia.Services
             {
                 foreach (var baudRate in baudRates)
                 {
-                    Core.Configure(currentWrapper, port, (int)baudRate);
+                    Core.Configure(currentWrapper, port, baudRate);
                     Core.OpenComDue();
                     Program.fConfig.commandLog1.SetCom(Core);
                     DateTime limitDate = DateTime.Now;
@@ -387,7 +387,7 @@ namespace TeldeNia.Services
 
                     if (UsbFound)
                     {
-                        _baudrate = (int)baudRate;
+                        _baudrate = baudRate;
                         break;
                     }
                     Core.CloseCom(true);
