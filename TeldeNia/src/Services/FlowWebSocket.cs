@@ -594,11 +594,9 @@ namespace TeldeNia.Services
             {
                 if (info.Contains("FW version:"))
                 {
-                    string fwversion = "";
                     int index = info.IndexOf("(") + 1;
                     int length = info.IndexOf(")") - index;
-                    fwversion = info.Substring(index, length).Trim();
-                    return fwversion;
+                    return info.Substring(index, length).Trim();
                 }
             }
             return "";
