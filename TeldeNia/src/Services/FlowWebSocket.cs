@@ -641,7 +641,7 @@ namespace TeldeNia.Services
             // log message in terminal
             System.Windows.Forms.MethodInvoker methodInvoker = delegate
             {
-                Program.fConfig.commandLog1.SetWebSocket(activate); ;
+                Program.fConfig.commandLog1.SetWebSocket(activate);
             };
             if (Program.fMain != null)
             {
