@@ -48,7 +48,7 @@ namespace TeldeNia.Services.XModem
         {
             try
             {
-                MethodInvoker upd = delegate
+                MethodInvoker showStart = delegate
                 {
                     if (!Program.fSvgConverterProgress.Visible)
                     {
@@ -59,7 +59,7 @@ namespace TeldeNia.Services.XModem
                     Program.fSvgConverterProgress.ProgressSVGChanged(0);
                 };
 
-                Program.fMain.Invoke(upd);
+                Program.fMain.Invoke(showStart);
 
                 // The handler is attached before the command is written, so a fast reply is not
                 // missed. Text and a ready signal left from an earlier call are dropped.
@@ -93,7 +93,7 @@ namespace TeldeNia.Services.XModem
                 xmodem.Completed += (s, e) =>
                 {
                     Console.WriteLine("Operation completed.");
-                    MethodInvoker upd2 = delegate
+                    MethodInvoker showCompleted = delegate
                     {
                         // willRun only changes what the progress window shows.
                         if (willRun)
@@ -107,19 +107,19 @@ namespace TeldeNia.Services.XModem
                         }
                     };
 
-                    Program.fMain.Invoke(upd2);
+                    Program.fMain.Invoke(showCompleted);
                 };
 
                 xmodem.Aborted += (s, e) =>
                 {
                     Console.WriteLine("Operation Aborted.");
-                    MethodInvoker upd3 = delegate
+                    MethodInvoker showAborted = delegate
                     {
                         Program.fSvgConverterProgress.SetLabelStatusText("Envio de arquivo G-Code cancelado.");
                         Program.fSvgConverterProgress.ProgressSVGChanged(0);
                     };
 
-                    Program.fMain.Invoke(upd3);
+                    Program.fMain.Invoke(showAborted);
                 };
                 xmodem.PacketToSend += (s, e) =>
                 {
@@ -133,12 +133,12 @@ namespace TeldeNia.Services.XModem
                     Console.WriteLine("S: " + progress);
                     Console.WriteLine(e.PacketToSend.Count());
 
-                    MethodInvoker upd4 = delegate
+                    MethodInvoker showProgress = delegate
                     {
                         Program.fSvgConverterProgress.ProgressSVGChanged(progress);
                     };
 
-                    Program.fMain.Invoke(upd4);
+                    Program.fMain.Invoke(showProgress);
                 };
 
                 xmodem.PacketsBuilt += (s, e) =>
