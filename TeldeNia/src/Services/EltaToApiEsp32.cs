@@ -159,12 +159,12 @@ namespace TeldeNia.Services
             }
         }
 
-        public static string GetTouchFlowGet(string queryString, int TimeOut = 1000)
+        public static string GetTouchFlowGet(string url, int TimeOut = 1000)
         {
             string sResult = "";
             try
             {
-                var request = WebRequest.Create(queryString);
+                var request = WebRequest.Create(url);
 
                 // When there is no Wi-Fi connection, the caller's TimeOut is ignored and 200 ms is
                 // used, so calls made before connecting fail fast instead of blocking for a
@@ -193,12 +193,12 @@ namespace TeldeNia.Services
             return sResult;
         }
 
-        public async static Task<string> GetTouchFlowGetTestsAsync(string queryString, int TimeOut = 5000)
+        public async static Task<string> GetTouchFlowGetTestsAsync(string url, int TimeOut = 5000)
         {
             string sResult = "";
             try
             {
-                var request = WebRequest.Create(queryString);
+                var request = WebRequest.Create(url);
 
                 if (Connected)
                     request.Timeout = TimeOut;
@@ -602,8 +602,7 @@ namespace TeldeNia.Services
             // The '!' goes over the active HTTP or USB path, and the same character (0x21) is also
             // pushed straight to the USB core as a GRBL real-time byte.
             SendCommandHttpOrUsb("!", false);
-            byte code = 0x21;
-            FlowUsbConnection.Core.SendImmediate(code);
+            FlowUsbConnection.Core.SendImmediate(0x21);
         }
 
         public static void Resume()
@@ -611,8 +610,7 @@ namespace TeldeNia.Services
             // The '~' resume character (0x7E) is sent the same way as in PausePrint: once through
             // the command path and once as an immediate byte to the USB core.
             SendCommandHttpOrUsb("~", false);
-            byte code = 0x7E;
-            FlowUsbConnection.Core.SendImmediate(code);
+            FlowUsbConnection.Core.SendImmediate(0x7E);
         }
 
         public static CurrentJob GetProgress()
@@ -647,8 +645,7 @@ namespace TeldeNia.Services
             if (filename == "")
                 filename = Program.FileName + ".g";
 
-            string filepath = file;
-            Stream streamincomming = System.IO.File.OpenRead(filepath);
+            Stream streamincomming = System.IO.File.OpenRead(file);
 
             string path = "/";
             var request = new HttpRequestMessage()
@@ -846,9 +843,8 @@ namespace TeldeNia.Services
                 SendCommandHttpOrUsb(result, false);
             // 0xA2 is the same character as the "¢" string above, sent as an immediate byte to the
             // USB core in addition to the normal command send.
-            byte code = 0xA2;
             if (!testing)
-                FlowUsbConnection.Core.SendImmediate(code);
+                FlowUsbConnection.Core.SendImmediate(0xA2);
             return result;
         }
 
@@ -891,14 +887,14 @@ namespace TeldeNia.Services
         public static SensorsState GetSensorsStates()
         {
             string res = SendCommandHttpOrUsb("[ESP580]");
-            var r = new SensorsStateArray();
+            var stateArray = new SensorsStateArray();
             var result = new SensorsState();
             if (res != "")
             {
-                r = Newtonsoft.Json.JsonConvert.DeserializeObject<SensorsStateArray>(res);
+                stateArray = Newtonsoft.Json.JsonConvert.DeserializeObject<SensorsStateArray>(res);
                 // Only the first entry of the reply array is used. An empty reply returns a
                 // default SensorsState.
-                result = r.SensorsState[0];
+                result = stateArray.SensorsState[0];
             }
 
             return result;
@@ -920,8 +916,7 @@ namespace TeldeNia.Services
         {
             var result = new Position();
 
-            var tmp = new string[]{ "0.0", "0.0", "0.0" };
-            result.workPosition = tmp;
+            result.workPosition = new string[]{ "0.0", "0.0", "0.0" };
 
             return result;
         }
@@ -1079,20 +1074,20 @@ namespace TeldeNia.Services
             // Takes the text between the first pair of parentheses. For a reply like "x
             // (20220316)", the result is 20220316, which is below 99999999, so EnableM20M21 stays
             // false.
-            string[] versionΩsplit = fullVersion.Split(new[] { '(', ')' });
+            string[] versionSplit = fullVersion.Split(new[] { '(', ')' });
 
 
-            var bldr = "";
-            if (versionΩsplit.Length > 1)
-                bldr = versionΩsplit[1];
+            var buildText = "";
+            if (versionSplit.Length > 1)
+                buildText = versionSplit[1];
 
-            int build_number = 99999999;
+            int minimumBuildM20M21 = 99999999;
 
             // Reset first, so an empty reply or a non-numeric build leaves M20/M21 disabled.
             Program.EnableM20M21 = false;
-            if (Int32.TryParse(bldr, out int buildInt))
+            if (Int32.TryParse(buildText, out int buildInt))
             {
-                if (buildInt >= build_number)
+                if (buildInt >= minimumBuildM20M21)
                 {
                     Program.EnableM20M21 = true;
                 }
