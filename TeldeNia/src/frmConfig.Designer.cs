@@ -18,7 +18,7 @@ namespace TeldeNia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConfig));
             this.tabConfiguration = new DevExpress.XtraBars.Navigation.TabPane();
             this.tabWifi = new DevExpress.XtraBars.Navigation.TabNavigationPage();
-            this.progressPanel1 = new DevExpress.XtraWaitForm.ProgressPanel();
+            this.progressPanelWifi = new DevExpress.XtraWaitForm.ProgressPanel();
             this.gridWifiList = new DevExpress.XtraGrid.GridControl();
             this.grid = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.repositoryItemButtonEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
@@ -51,11 +51,11 @@ namespace TeldeNia
             this.txtPotenciaNxt = new DevExpress.XtraEditors.TextEdit();
             this.bMira = new DevExpress.XtraEditors.SimpleButton();
             this.lblMiraStart = new DevExpress.XtraEditors.LabelControl();
-            this.label8 = new System.Windows.Forms.Label();
+            this.lblPotenciaStart = new System.Windows.Forms.Label();
             this.txtPotenciaStart = new DevExpress.XtraEditors.TextEdit();
             this.bMiraStart = new DevExpress.XtraEditors.SimpleButton();
-            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
+            this.lblVelMaxContorno = new DevExpress.XtraEditors.LabelControl();
+            this.lblVelMaxCorte = new DevExpress.XtraEditors.LabelControl();
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.chkLimitarVelCorte = new DevExpress.XtraEditors.CheckEdit();
@@ -76,7 +76,7 @@ namespace TeldeNia
             this.lblThinLineDetector = new System.Windows.Forms.Label();
             this.bAdjustLine = new DevExpress.XtraEditors.SimpleButton();
             this.txtAdjustLine = new DevExpress.XtraEditors.TextEdit();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblAjusteLinha = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.bOverscanning = new DevExpress.XtraEditors.SimpleButton();
             this.textOverscanning = new DevExpress.XtraEditors.TextEdit();
@@ -131,15 +131,15 @@ namespace TeldeNia
             this.timerSensors = new System.Windows.Forms.Timer(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.cmbUnidadeEixo = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
+            this.lblHomingAutomatico = new DevExpress.XtraEditors.LabelControl();
             this.lblEstadoPortaFrontal = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.btnPortaFrontal = new DevExpress.XtraEditors.SimpleButton();
-            this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
+            this.lblPortaFrontal = new DevExpress.XtraEditors.LabelControl();
             this.lblEstadoSoftLimit = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.btnHabilitarSoftLimit = new DevExpress.XtraEditors.SimpleButton();
-            this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
+            this.lblSoftLimit = new DevExpress.XtraEditors.LabelControl();
             this.btnSensoresInfo = new DevExpress.XtraEditors.SimpleButton();
             this.btnHabilitarSensores = new DevExpress.XtraEditors.SimpleButton();
             this.lblEstadoVazao = new System.Windows.Forms.Label();
@@ -153,7 +153,7 @@ namespace TeldeNia
             this.btnHabilitarTemperatura = new DevExpress.XtraEditors.SimpleButton();
             this.behaviorManager1 = new DevExpress.Utils.Behaviors.BehaviorManager(this.components);
             this.timerSearchSdCard = new System.Windows.Forms.Timer(this.components);
-            this.toolTipController1 = new DevExpress.Utils.ToolTipController(this.components);
+            this.toolTipControllerInfo = new DevExpress.Utils.ToolTipController(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.tabConfiguration)).BeginInit();
             this.tabConfiguration.SuspendLayout();
             this.tabWifi.SuspendLayout();
@@ -248,28 +248,28 @@ namespace TeldeNia
             this.tabWifi.Controls.Add(this.lblSSID);
             this.tabWifi.Controls.Add(this.btnAtualizar);
             this.tabWifi.Controls.Add(this.btnEsquecerWifi);
-            this.tabWifi.Controls.Add(this.progressPanel1);
+            this.tabWifi.Controls.Add(this.progressPanelWifi);
             this.tabWifi.Controls.Add(this.gridWifiList);
             this.tabWifi.Controls.Add(this.labelControl1);
             this.tabWifi.Name = "tabWifi";
             this.tabWifi.Size = new System.Drawing.Size(701, 363);
             // 
-            // progressPanel1
+            // progressPanelWifi
             // 
-            this.progressPanel1.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.progressPanel1.Appearance.Options.UseBackColor = true;
-            this.progressPanel1.BarAnimationMotionType = DevExpress.Utils.Animation.MotionType.Linear;
-            this.progressPanel1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.progressPanel1.Caption = "Aguarde...";
-            this.progressPanel1.ContentAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.progressPanel1.Description = "Carregando lista de sinais";
-            this.progressPanel1.Location = new System.Drawing.Point(215, 152);
-            this.progressPanel1.Name = "progressPanel1";
-            this.progressPanel1.Size = new System.Drawing.Size(191, 66);
-            this.progressPanel1.TabIndex = 6;
-            this.progressPanel1.Text = "Aguarde...";
-            this.progressPanel1.Visible = false;
-            this.progressPanel1.WaitAnimationType = DevExpress.Utils.Animation.WaitingAnimatorType.Line;
+            this.progressPanelWifi.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.progressPanelWifi.Appearance.Options.UseBackColor = true;
+            this.progressPanelWifi.BarAnimationMotionType = DevExpress.Utils.Animation.MotionType.Linear;
+            this.progressPanelWifi.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.progressPanelWifi.Caption = "Aguarde...";
+            this.progressPanelWifi.ContentAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.progressPanelWifi.Description = "Carregando lista de sinais";
+            this.progressPanelWifi.Location = new System.Drawing.Point(215, 152);
+            this.progressPanelWifi.Name = "progressPanelWifi";
+            this.progressPanelWifi.Size = new System.Drawing.Size(191, 66);
+            this.progressPanelWifi.TabIndex = 6;
+            this.progressPanelWifi.Text = "Aguarde...";
+            this.progressPanelWifi.Visible = false;
+            this.progressPanelWifi.WaitAnimationType = DevExpress.Utils.Animation.WaitingAnimatorType.Line;
             // 
             // gridWifiList
             // 
@@ -514,11 +514,11 @@ namespace TeldeNia
             this.tabAvancado.Controls.Add(this.chkLimitarVelCorte);
             this.tabAvancado.Controls.Add(this.label7);
             this.tabAvancado.Controls.Add(this.label6);
-            this.tabAvancado.Controls.Add(this.labelControl6);
-            this.tabAvancado.Controls.Add(this.labelControl2);
+            this.tabAvancado.Controls.Add(this.lblVelMaxCorte);
+            this.tabAvancado.Controls.Add(this.lblVelMaxContorno);
             this.tabAvancado.Controls.Add(this.bMiraStart);
             this.tabAvancado.Controls.Add(this.txtPotenciaStart);
-            this.tabAvancado.Controls.Add(this.label8);
+            this.tabAvancado.Controls.Add(this.lblPotenciaStart);
             this.tabAvancado.Controls.Add(this.lblMiraStart);
             this.tabAvancado.Controls.Add(this.bMira);
             this.tabAvancado.Controls.Add(this.txtPotenciaNxt);
@@ -646,15 +646,15 @@ namespace TeldeNia
             this.lblMiraStart.TabIndex = 61;
             this.lblMiraStart.Text = "Mira (START):";
             // 
-            // label8
+            // lblPotenciaStart
             // 
-            this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(27, 256);
-            this.label8.Margin = new System.Windows.Forms.Padding(5);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(108, 13);
-            this.label8.TabIndex = 62;
-            this.label8.Text = "Potência (padrão 150)";
+            this.lblPotenciaStart.AutoSize = true;
+            this.lblPotenciaStart.Location = new System.Drawing.Point(27, 256);
+            this.lblPotenciaStart.Margin = new System.Windows.Forms.Padding(5);
+            this.lblPotenciaStart.Name = "lblPotenciaStart";
+            this.lblPotenciaStart.Size = new System.Drawing.Size(108, 13);
+            this.lblPotenciaStart.TabIndex = 62;
+            this.lblPotenciaStart.Text = "Potência (padrão 150)";
             // 
             // txtPotenciaStart
             // 
@@ -681,29 +681,29 @@ namespace TeldeNia
             this.bMiraStart.TabIndex = 64;
             this.bMiraStart.Click += new System.EventHandler(this.bMiraStart_Click);
             // 
-            // labelControl2
+            // lblVelMaxContorno
             // 
-            this.labelControl2.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-            this.labelControl2.Appearance.Options.UseFont = true;
-            this.labelControl2.Location = new System.Drawing.Point(232, 146);
-            this.labelControl2.Margin = new System.Windows.Forms.Padding(5, 20, 5, 5);
-            this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Size = new System.Drawing.Size(57, 16);
-            this.labelControl2.TabIndex = 93;
-            this.labelControl2.Tag = "admin";
-            this.labelControl2.Text = "Contorno:";
+            this.lblVelMaxContorno.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+            this.lblVelMaxContorno.Appearance.Options.UseFont = true;
+            this.lblVelMaxContorno.Location = new System.Drawing.Point(232, 146);
+            this.lblVelMaxContorno.Margin = new System.Windows.Forms.Padding(5, 20, 5, 5);
+            this.lblVelMaxContorno.Name = "lblVelMaxContorno";
+            this.lblVelMaxContorno.Size = new System.Drawing.Size(57, 16);
+            this.lblVelMaxContorno.TabIndex = 93;
+            this.lblVelMaxContorno.Tag = "admin";
+            this.lblVelMaxContorno.Text = "Contorno:";
             // 
-            // labelControl6
+            // lblVelMaxCorte
             // 
-            this.labelControl6.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-            this.labelControl6.Appearance.Options.UseFont = true;
-            this.labelControl6.Location = new System.Drawing.Point(232, 68);
-            this.labelControl6.Margin = new System.Windows.Forms.Padding(5, 20, 5, 5);
-            this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Size = new System.Drawing.Size(36, 16);
-            this.labelControl6.TabIndex = 95;
-            this.labelControl6.Tag = "admin";
-            this.labelControl6.Text = "Corte:";
+            this.lblVelMaxCorte.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+            this.lblVelMaxCorte.Appearance.Options.UseFont = true;
+            this.lblVelMaxCorte.Location = new System.Drawing.Point(232, 68);
+            this.lblVelMaxCorte.Margin = new System.Windows.Forms.Padding(5, 20, 5, 5);
+            this.lblVelMaxCorte.Name = "lblVelMaxCorte";
+            this.lblVelMaxCorte.Size = new System.Drawing.Size(36, 16);
+            this.lblVelMaxCorte.TabIndex = 95;
+            this.lblVelMaxCorte.Tag = "admin";
+            this.lblVelMaxCorte.Text = "Corte:";
             // 
             // label6
             // 
@@ -837,7 +837,7 @@ namespace TeldeNia
             this.tabSvgConverter.Controls.Add(this.lblThinLineDetector);
             this.tabSvgConverter.Controls.Add(this.bAdjustLine);
             this.tabSvgConverter.Controls.Add(this.txtAdjustLine);
-            this.tabSvgConverter.Controls.Add(this.label4);
+            this.tabSvgConverter.Controls.Add(this.lblAjusteLinha);
             this.tabSvgConverter.Controls.Add(this.label5);
             this.tabSvgConverter.Controls.Add(this.bOverscanning);
             this.tabSvgConverter.Controls.Add(this.textOverscanning);
@@ -965,15 +965,15 @@ namespace TeldeNia
             this.txtAdjustLine.Size = new System.Drawing.Size(66, 20);
             this.txtAdjustLine.TabIndex = 91;
             // 
-            // label4
+            // lblAjusteLinha
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(206, 154);
-            this.label4.Margin = new System.Windows.Forms.Padding(5);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(132, 13);
-            this.label4.TabIndex = 90;
-            this.label4.Text = "Ajuste de linha (padrão 0)";
+            this.lblAjusteLinha.AutoSize = true;
+            this.lblAjusteLinha.Location = new System.Drawing.Point(206, 154);
+            this.lblAjusteLinha.Margin = new System.Windows.Forms.Padding(5);
+            this.lblAjusteLinha.Name = "lblAjusteLinha";
+            this.lblAjusteLinha.Size = new System.Drawing.Size(132, 13);
+            this.lblAjusteLinha.TabIndex = 90;
+            this.lblAjusteLinha.Text = "Ajuste de linha (padrão 0)";
             // 
             // label5
             // 
@@ -1352,15 +1352,15 @@ namespace TeldeNia
             this.tabSensores.Controls.Add(this.lblEstadoHomingAutomatico);
             this.tabSensores.Controls.Add(this.label11);
             this.tabSensores.Controls.Add(this.btnHabilitarHomingAutomatico);
-            this.tabSensores.Controls.Add(this.labelControl9);
+            this.tabSensores.Controls.Add(this.lblHomingAutomatico);
             this.tabSensores.Controls.Add(this.lblEstadoPortaFrontal);
             this.tabSensores.Controls.Add(this.label10);
             this.tabSensores.Controls.Add(this.btnPortaFrontal);
-            this.tabSensores.Controls.Add(this.labelControl8);
+            this.tabSensores.Controls.Add(this.lblPortaFrontal);
             this.tabSensores.Controls.Add(this.lblEstadoSoftLimit);
             this.tabSensores.Controls.Add(this.label9);
             this.tabSensores.Controls.Add(this.btnHabilitarSoftLimit);
-            this.tabSensores.Controls.Add(this.labelControl7);
+            this.tabSensores.Controls.Add(this.lblSoftLimit);
             this.tabSensores.Controls.Add(this.btnSensoresInfo);
             this.tabSensores.Controls.Add(this.btnHabilitarSensores);
             this.tabSensores.Controls.Add(this.lblEstadoVazao);
@@ -1618,16 +1618,16 @@ namespace TeldeNia
             this.cmbUnidadeEixo.TabIndex = 59;
             this.cmbUnidadeEixo.SelectedIndexChanged += new System.EventHandler(this.cmbUnidadeEixo_SelectedIndexChanged);
             // 
-            // labelControl9
+            // lblHomingAutomatico
             // 
-            this.labelControl9.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-            this.labelControl9.Appearance.Options.UseFont = true;
-            this.labelControl9.Location = new System.Drawing.Point(243, 65);
-            this.labelControl9.Margin = new System.Windows.Forms.Padding(5, 15, 5, 5);
-            this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Size = new System.Drawing.Size(141, 16);
-            this.labelControl9.TabIndex = 117;
-            this.labelControl9.Text = "Homing Automático (HA)";
+            this.lblHomingAutomatico.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+            this.lblHomingAutomatico.Appearance.Options.UseFont = true;
+            this.lblHomingAutomatico.Location = new System.Drawing.Point(243, 65);
+            this.lblHomingAutomatico.Margin = new System.Windows.Forms.Padding(5, 15, 5, 5);
+            this.lblHomingAutomatico.Name = "lblHomingAutomatico";
+            this.lblHomingAutomatico.Size = new System.Drawing.Size(141, 16);
+            this.lblHomingAutomatico.TabIndex = 117;
+            this.lblHomingAutomatico.Text = "Homing Automático (HA)";
             // 
             // lblEstadoPortaFrontal
             // 
@@ -1665,16 +1665,16 @@ namespace TeldeNia
             this.btnPortaFrontal.ToolTip = "Habilita/desabilita sensor da porta frontal.";
             this.btnPortaFrontal.Click += new System.EventHandler(this.btnPortaFrontal_Click);
             // 
-            // labelControl8
+            // lblPortaFrontal
             // 
-            this.labelControl8.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-            this.labelControl8.Appearance.Options.UseFont = true;
-            this.labelControl8.Location = new System.Drawing.Point(243, 190);
-            this.labelControl8.Margin = new System.Windows.Forms.Padding(5, 15, 5, 5);
-            this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Size = new System.Drawing.Size(76, 16);
-            this.labelControl8.TabIndex = 113;
-            this.labelControl8.Text = "Porta frontal:";
+            this.lblPortaFrontal.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+            this.lblPortaFrontal.Appearance.Options.UseFont = true;
+            this.lblPortaFrontal.Location = new System.Drawing.Point(243, 190);
+            this.lblPortaFrontal.Margin = new System.Windows.Forms.Padding(5, 15, 5, 5);
+            this.lblPortaFrontal.Name = "lblPortaFrontal";
+            this.lblPortaFrontal.Size = new System.Drawing.Size(76, 16);
+            this.lblPortaFrontal.TabIndex = 113;
+            this.lblPortaFrontal.Text = "Porta frontal:";
             // 
             // lblEstadoSoftLimit
             // 
@@ -1712,16 +1712,16 @@ namespace TeldeNia
             this.btnHabilitarSoftLimit.ToolTip = "Habilita/desabilita limite de área.";
             this.btnHabilitarSoftLimit.Click += new System.EventHandler(this.btnHabilitarSoftLimit_Click);
             // 
-            // labelControl7
+            // lblSoftLimit
             // 
-            this.labelControl7.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-            this.labelControl7.Appearance.Options.UseFont = true;
-            this.labelControl7.Location = new System.Drawing.Point(243, 127);
-            this.labelControl7.Margin = new System.Windows.Forms.Padding(5, 15, 5, 5);
-            this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Size = new System.Drawing.Size(156, 16);
-            this.labelControl7.TabIndex = 109;
-            this.labelControl7.Text = "Limite de Área (Soft Limit):";
+            this.lblSoftLimit.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+            this.lblSoftLimit.Appearance.Options.UseFont = true;
+            this.lblSoftLimit.Location = new System.Drawing.Point(243, 127);
+            this.lblSoftLimit.Margin = new System.Windows.Forms.Padding(5, 15, 5, 5);
+            this.lblSoftLimit.Name = "lblSoftLimit";
+            this.lblSoftLimit.Size = new System.Drawing.Size(156, 16);
+            this.lblSoftLimit.TabIndex = 109;
+            this.lblSoftLimit.Text = "Limite de Área (Soft Limit):";
             // 
             // btnSensoresInfo
             // 
@@ -1869,10 +1869,10 @@ namespace TeldeNia
             this.timerSearchSdCard.Interval = 1000;
             this.timerSearchSdCard.Tick += new System.EventHandler(this.timerSearchSdCard_Tick);
             // 
-            // toolTipController1
+            // toolTipControllerInfo
             // 
-            this.toolTipController1.AutoPopDelay = 8000;
-            this.toolTipController1.ToolTipType = DevExpress.Utils.ToolTipType.SuperTip;
+            this.toolTipControllerInfo.AutoPopDelay = 8000;
+            this.toolTipControllerInfo.ToolTipType = DevExpress.Utils.ToolTipType.SuperTip;
             // 
             // frmConfig
             // 

@@ -682,7 +682,7 @@ namespace TeldeNia
             var startPower = isProVersion ? TelraVik.DueConfiguration.Values.PotenciaMiraStartPro : TelraVik.DueConfiguration.Values.PotenciaMiraStart;
             txtPotenciaStart.Text = startPower.ToString();
             lblMiraStart.Text = isProVersion ? "Mira (START PRO):" : "Mira (START):";
-            label8.Text = isProVersion ? "Potência (padrão 130)" : "Potência (padrão 150)";
+            lblPotenciaStart.Text = isProVersion ? "Potência (padrão 130)" : "Potência (padrão 150)";
 
             var adjustLine = TelraVik.DueConfiguration.Values.AdjustLine;
             txtAdjustLine.Text = adjustLine.ToString();

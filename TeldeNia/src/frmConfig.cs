@@ -53,7 +53,7 @@ namespace TeldeNia
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraGrid.GridControl gridWifiList;
         private DevExpress.XtraGrid.Views.Grid.GridView grid;
-        private DevExpress.XtraWaitForm.ProgressPanel progressPanel1;
+        private DevExpress.XtraWaitForm.ProgressPanel progressPanelWifi;
         private DevExpress.XtraEditors.SimpleButton btnEsquecerWifi;
         private DevExpress.XtraEditors.SimpleButton btnAtualizar;
         private DevExpress.XtraEditors.LabelControl lblAddress;
@@ -136,11 +136,11 @@ namespace TeldeNia
         private DevExpress.XtraEditors.SimpleButton bAdjustLine;
         private DevExpress.XtraEditors.TextEdit txtAdjustLine;
         private DevExpress.XtraEditors.CheckEdit chkPreenchimentoUnidirecional;
-        private System.Windows.Forms.Label label4;
-        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private System.Windows.Forms.Label lblAjusteLinha;
+        private DevExpress.XtraEditors.LabelControl lblVelMaxContorno;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;
-        private DevExpress.XtraEditors.LabelControl labelControl6;
+        private DevExpress.XtraEditors.LabelControl lblVelMaxCorte;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabConexao;
         private DevExpress.XtraEditors.SimpleButton btnInstalarDriverUsb;
         private DevExpress.XtraEditors.LabelControl labelControl10;
@@ -150,15 +150,15 @@ namespace TeldeNia
         private System.Windows.Forms.Label lblEstadoHomingAutomatico;
         private System.Windows.Forms.Label label11;
         private DevExpress.XtraEditors.SimpleButton btnHabilitarHomingAutomatico;
-        private DevExpress.XtraEditors.LabelControl labelControl9;
+        private DevExpress.XtraEditors.LabelControl lblHomingAutomatico;
         private System.Windows.Forms.Label lblEstadoPortaFrontal;
         private System.Windows.Forms.Label label10;
         private DevExpress.XtraEditors.SimpleButton btnPortaFrontal;
-        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraEditors.LabelControl lblPortaFrontal;
         private System.Windows.Forms.Label lblEstadoSoftLimit;
         private System.Windows.Forms.Label label9;
         private DevExpress.XtraEditors.SimpleButton btnHabilitarSoftLimit;
-        private DevExpress.XtraEditors.LabelControl labelControl7;
+        private DevExpress.XtraEditors.LabelControl lblSoftLimit;
         private DevExpress.XtraEditors.SimpleButton btnSensoresInfo;
         private DevExpress.XtraEditors.SimpleButton btnHabilitarSensores;
         private System.Windows.Forms.Label lblEstadoVazao;
@@ -177,7 +177,7 @@ namespace TeldeNia
         private DevExpress.XtraEditors.SeparatorControl separatorControl4;
         private DevExpress.XtraEditors.SimpleButton bMiraStart;
         private DevExpress.XtraEditors.TextEdit txtPotenciaStart;
-        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label lblPotenciaStart;
         private DevExpress.XtraEditors.LabelControl lblMiraStart;
         private System.Windows.Forms.Label label12;
         private DevExpress.XtraEditors.SimpleButton bThinLineDetector;
@@ -186,7 +186,7 @@ namespace TeldeNia
         private System.Windows.Forms.Label lblThinLineDetector;
         private DevExpress.XtraEditors.TextEdit textthinLinePowerMultiplier;
         private System.Windows.Forms.Label label13;
-        private DevExpress.Utils.ToolTipController toolTipController1;
+        private DevExpress.Utils.ToolTipController toolTipControllerInfo;
         private DevExpress.XtraEditors.SimpleButton btnInfoResolucao;
         private DevExpress.XtraEditors.SimpleButton btnInfoOverscanning;
         private DevExpress.XtraEditors.SimpleButton btnInfoThinLine;
@@ -250,7 +250,7 @@ namespace TeldeNia
         
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
-            progressPanel1.Show();
+            progressPanelWifi.Show();
 
             // Over USB the returned list is not used here. The grid is refreshed through the
             // UsbWifiList.ValueChanged handler set in the constructor, which also hides the
@@ -272,7 +272,7 @@ namespace TeldeNia
 
         private void UpdateWifiList()
         {
-            progressPanel1.Show();
+            progressPanelWifi.Show();
 
             // The schema is rebuilt from scratch so that stale rows from an earlier scan never
             // reach the grid.
@@ -306,11 +306,11 @@ namespace TeldeNia
 
                 MethodInvoker unihilate = delegate
                 {
-                    progressPanel1.Hide();
+                    progressPanelWifi.Hide();
                 };
                 // Controls may only be touched on the UI thread, so hiding the panel and binding
                 // the grid go through Invoke.
-                progressPanel1.Invoke(unihilate);
+                progressPanelWifi.Invoke(unihilate);
 
                 MethodInvoker uniinvoke = delegate
                 {                    
@@ -368,9 +368,9 @@ namespace TeldeNia
 
                 MethodInvoker unihilate = delegate
                 {
-                    progressPanel1.Hide();
+                    progressPanelWifi.Hide();
                 };
-                progressPanel1.Invoke(unihilate);
+                progressPanelWifi.Invoke(unihilate);
                 
             });
         }
@@ -433,7 +433,7 @@ namespace TeldeNia
             CriarBotaoInfo(tabSvgConverter, lblThinLineDetector,
                 "Detecção de linhas finas",
                 "Em gravações delicadas, detecta bordas e traços finos e aumenta suavemente a potência, melhorando a queima. Ajuste o limite de detecção (em mm) e o aumento de potência (em %).");
-            CriarBotaoInfo(tabSvgConverter, label4,
+            CriarBotaoInfo(tabSvgConverter, lblAjusteLinha,
                 "Ajuste de linha",
                 "Ajusta eventuais deslocamentos horizontais na varredura do laser.");
 
@@ -466,23 +466,23 @@ namespace TeldeNia
             CriarBotaoInfo(tabAvancado, lblMiraStart,
                 "Mira (START)",
                 "Força do laser ao ativar a mira e o frame. Ajuste gradualmente e verifique se a luz está visível sem marcar o material.");
-            CriarBotaoInfo(tabAvancado, labelControl6,
+            CriarBotaoInfo(tabAvancado, lblVelMaxCorte,
                 "Velocidade máxima — Corte",
                 "Define um limite máximo de velocidade durante o corte. Útil para materiais que exigem passes mais lentos.");
-            CriarBotaoInfo(tabAvancado, labelControl2,
+            CriarBotaoInfo(tabAvancado, lblVelMaxContorno,
                 "Velocidade máxima — Contorno",
                 "Define um limite máximo de velocidade durante o contorno. Útil para melhorar a precisão em bordas e detalhes.");
         }
 
         private void ConfigurarSensores()
         {
-            CriarBotaoInfo(tabSensores, labelControl9,
+            CriarBotaoInfo(tabSensores, lblHomingAutomatico,
                 "Homing Automático (HA)",
                 "Quando habilitado, o homing é feito automaticamente quando a máquina é ligada.");
-            CriarBotaoInfo(tabSensores, labelControl7,
+            CriarBotaoInfo(tabSensores, lblSoftLimit,
                 "Limite de Área (Soft Limit)",
                 "Habilita um limite de movimentação via software. Pode ser utilizado em máquinas sem sensor de fim de curso para impedir que o carro bata nas laterais.");
-            CriarBotaoInfo(tabSensores, labelControl8,
+            CriarBotaoInfo(tabSensores, lblPortaFrontal,
                 "Porta frontal",
                 "Habilita o sensor de porta frontal (Flow 2 e Flow 2 PRO). Quando aberta durante a gravação, a máquina para automaticamente.");
         }
@@ -578,8 +578,8 @@ namespace TeldeNia
 
             // The tip is registered on the controller, and the button must also point to that
             // controller for hover to show it.
-            toolTipController1.SetSuperTip(btn, st);
-            btn.ToolTipController = toolTipController1;
+            toolTipControllerInfo.SetSuperTip(btn, st);
+            btn.ToolTipController = toolTipControllerInfo;
 
             // BringToFront keeps the button above any designer control it overlaps.
             parent.Controls.Add(btn);
