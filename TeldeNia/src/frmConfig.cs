@@ -292,33 +292,31 @@ namespace TeldeNia
                 {
                     foreach (var item in wifiList.ap_list)
                     {
-                        string status2 = "Desconectado";
+                        string status = "Desconectado";
                         // Signal must be an integer string. Otherwise int.Parse throws inside the
                         // task and the panel stays visible.
-                        decimal _dec = int.Parse(item.signal);
+                        decimal signal = int.Parse(item.signal);
 
-                        object[] o = new object[] { item.ssid, _dec, status2 };
-
-                        ds.Tables[0].Rows.Add(o);
+                        ds.Tables[0].Rows.Add(new object[] { item.ssid, signal, status });
                     }
                     ds.AcceptChanges();
                 }
 
-                MethodInvoker unihilate = delegate
+                MethodInvoker hidePanel = delegate
                 {
                     progressPanelWifi.Hide();
                 };
                 // Controls may only be touched on the UI thread, so hiding the panel and binding
                 // the grid go through Invoke.
-                progressPanelWifi.Invoke(unihilate);
+                progressPanelWifi.Invoke(hidePanel);
 
-                MethodInvoker uniinvoke = delegate
+                MethodInvoker bindGrid = delegate
                 {                    
                     // The grid is bound only after every row has been added on the background
                     // thread.
                     gridWifiList.DataSource = ds.Tables[0];
                 };
-                gridWifiList.Invoke(uniinvoke);
+                gridWifiList.Invoke(bindGrid);
             });
         }
 
@@ -342,42 +340,40 @@ namespace TeldeNia
                 {
                     foreach (var item in wifiList.ap_list)
                     {
-                        string status2 = "Desconectado";
+                        string status = "Desconectado";
                         // Only the network whose SSID matches the machine's current SSID is marked
                         // as connected.
                         if (TelraVik.MachineInfo.ssid == item.ssid)
                         {
-                            status2 = "Conectado";
+                            status = "Conectado";
                         }
 
-                        decimal _dec = int.Parse(item.signal);
+                        decimal signal = int.Parse(item.signal);
 
-                        object[] o = new object[] { item.ssid, _dec, status2 };
-
-                        ds.Tables[0].Rows.Add(o);
+                        ds.Tables[0].Rows.Add(new object[] { item.ssid, signal, status });
                     }
                     ds.AcceptChanges();
                 }
 
-                MethodInvoker uniinvoke = delegate
+                MethodInvoker bindGrid = delegate
                 {
 
                     gridWifiList.DataSource = ds.Tables[0];
                 };
-                gridWifiList.Invoke(uniinvoke);
+                gridWifiList.Invoke(bindGrid);
 
-                MethodInvoker unihilate = delegate
+                MethodInvoker hidePanel = delegate
                 {
                     progressPanelWifi.Hide();
                 };
-                progressPanelWifi.Invoke(unihilate);
+                progressPanelWifi.Invoke(hidePanel);
                 
             });
         }
 
         private void btnConectar_Click(object sender, EventArgs e)
         {
-            string conf = "";
+            string ssid = "";
 
             // If several rows are selected, the last one wins. Negative handles are skipped, and
             // with no valid row the dialog opens with an empty name.
@@ -385,11 +381,11 @@ namespace TeldeNia
             {
                 if (selectionRow >= 0)
                 {
-                    conf = (grid.GetDataRow(selectionRow)["Nome"]).ToString();
+                    ssid = (grid.GetDataRow(selectionRow)["Nome"]).ToString();
                 }
             }
 
-            var form = new frmWifiConfig(conf, false, "");
+            var form = new frmWifiConfig(ssid, false, "");
             if (form.ShowDialog() == DialogResult.OK)
             {
                 Close();  // Fecha o formulario de configurações.
@@ -568,17 +564,17 @@ namespace TeldeNia
             btn.TabStop = false;
             btn.Cursor = Cursors.Help;
 
-            DevExpress.Utils.SuperToolTip st = new DevExpress.Utils.SuperToolTip();
-            DevExpress.Utils.ToolTipTitleItem item1 = new DevExpress.Utils.ToolTipTitleItem();
-            item1.Text = titulo;
-            DevExpress.Utils.ToolTipItem item2 = new DevExpress.Utils.ToolTipItem();
-            item2.Text = texto;
-            st.Items.Add(item1);
-            st.Items.Add(item2);
+            DevExpress.Utils.SuperToolTip superTip = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipTitleItem titleItem = new DevExpress.Utils.ToolTipTitleItem();
+            titleItem.Text = titulo;
+            DevExpress.Utils.ToolTipItem textItem = new DevExpress.Utils.ToolTipItem();
+            textItem.Text = texto;
+            superTip.Items.Add(titleItem);
+            superTip.Items.Add(textItem);
 
             // The tip is registered on the controller, and the button must also point to that
             // controller for hover to show it.
-            toolTipControllerInfo.SetSuperTip(btn, st);
+            toolTipControllerInfo.SetSuperTip(btn, superTip);
             btn.ToolTipController = toolTipControllerInfo;
 
             // BringToFront keeps the button above any designer control it overlaps.
@@ -688,22 +684,22 @@ namespace TeldeNia
             if (unidadeAtual == unidadeDesejada)
                 return textInput;
 
-            float valueMM;
+            float value;
             // Only mm and cm exist, so converting to mm always assumes cm input (×10) and
             // converting to cm assumes mm input (÷10). For example, 8.5 cm gives 85 and 85 mm
             // gives 8.5.
             switch (unidadeDesejada)
             {
                 case UnidadeEixo.mm:
-                    valueMM = float.Parse(textInput, CultureInfo.InvariantCulture);
-                    valueMM = valueMM * 10f;
+                    value = float.Parse(textInput, CultureInfo.InvariantCulture);
+                    value = value * 10f;
                     // ToString uses the current culture and may emit a comma. Every parser in this
                     // form replaces commas before parsing.
-                    return valueMM.ToString();
+                    return value.ToString();
                 case UnidadeEixo.cm:
-                    valueMM = float.Parse(textInput, CultureInfo.InvariantCulture);
-                    valueMM = valueMM / 10f;
-                    return valueMM.ToString();
+                    value = float.Parse(textInput, CultureInfo.InvariantCulture);
+                    value = value / 10f;
+                    return value.ToString();
                 default:
                     return textInput;
             }
@@ -713,7 +709,7 @@ namespace TeldeNia
         {
             try
             {
-                float MM = 0;
+                float stepsPerMm = 0;
                 float circunferencia = 0;
                 float diametro = 0;
                 // A diameter takes precedence over a circumference. The circumference is used only
@@ -740,11 +736,11 @@ namespace TeldeNia
                 // For example, a diameter of 80 mm gives π·80 ≈ 251.33 and 3200 / 251.33 ≈ 12.73.
                 // If neither input was given, the diameter stays 0 and the division gives infinity
                 // instead of throwing.
-                MM = (float)((3200) / (Math.PI * diametro));
+                stepsPerMm = (float)((3200) / (Math.PI * diametro));
 
                 // The value is formatted with the current culture, so it may carry a comma as the
                 // decimal separator.
-                EltaToApiEsp32.Change102(MM.ToString());
+                EltaToApiEsp32.Change102(stepsPerMm.ToString());
                 // Both values are kept in mm and converted back to the selected unit only for this
                 // message.
                 if (showMsg)

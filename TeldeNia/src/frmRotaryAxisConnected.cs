@@ -21,16 +21,16 @@ namespace TeldeNia
         {
             try
             {
-                float val = 0;
+                float stepsPerMm = 0;
                 Program.EixoRotativo = (bool)chkActivateRotary.EditValue;
                 if (txtDiameter.Text != "")
                 {
                     // Divides 3200 by the circumference π·d; a 50 mm diameter gives 3200 / 157.08
                     // ≈ 20.37. A non-numeric entry throws into the message box below, and zero
                     // gives Infinity.
-                    val = (float)(3200 / (Math.PI * float.Parse(txtDiameter.EditValue.ToString())));
+                    stepsPerMm = (float)(3200 / (Math.PI * float.Parse(txtDiameter.EditValue.ToString())));
 
-                    TeldeNia.Services.EltaToApiEsp32.Change102(val.ToString());
+                    TeldeNia.Services.EltaToApiEsp32.Change102(stepsPerMm.ToString());
                 }
 
                 // Stored even when empty, so an empty field skips the send but still reopens
