@@ -136,15 +136,13 @@ namespace TeldeNia
             // A null EditValue converts to 0. A fractional value is rounded to the nearest
             // integer, with halves going to the even one, so 2.5 gives 2. Text that is not a
             // number throws.
-            int velMax = Convert.ToInt32(txtVelMaxCorte.EditValue);
-            Globals.TelraVik.DueConfiguration.Values.MaxCuttingFeedrate = velMax;
+            Globals.TelraVik.DueConfiguration.Values.MaxCuttingFeedrate = Convert.ToInt32(txtVelMaxCorte.EditValue);
             saveUsrSettings();
         }
 
         private void bVelMaxContorno_Click(object sender, EventArgs e)
         {
-            int velMax = Convert.ToInt32(txtVelMaxContorno.EditValue);
-            Globals.TelraVik.DueConfiguration.Values.MaxContourFeedrate = velMax;
+            Globals.TelraVik.DueConfiguration.Values.MaxContourFeedrate = Convert.ToInt32(txtVelMaxContorno.EditValue);
             saveUsrSettings();
         }
 

@@ -227,7 +227,7 @@ namespace TeldeNia
             Program.EixoRotativo = bool.Parse(chkAtivarEixo.EditValue.ToString());
             if (Program.EixoRotativo)
             {
-                if (!((EltaToApiEsp32.Connected || FlowUsbConnection.UsbFound) && AtualizaParametrosEixoRotativo(out var response, out var _, txtDiametro.Text, "", false)))
+                if (!((EltaToApiEsp32.Connected || FlowUsbConnection.UsbFound) && AtualizaParametrosEixoRotativo(out _, out _, txtDiametro.Text, "", false)))
                 {
                     XtraMessageBox.Show("Não foi possivel aplicar configuração. Sem conexão com a máquina.", "Erro");
                     Program.EixoRotativo = false;
@@ -431,11 +431,10 @@ namespace TeldeNia
                 return;
             }
 
-            MethodInvoker action1 = new MethodInvoker(() => {
+            Program.fMain.Invoke(new MethodInvoker(() => {
                 memOutput.Text = "";
                 lblStatusGravacao.Text = "";
-            });
-            Program.fMain.Invoke(action1);
+            }));
 
             // Kept in a field so that process_Exited can read ExitCode; the last run's process is
             // released here.
@@ -469,7 +468,7 @@ namespace TeldeNia
         private void process_Exited(object sender, EventArgs e)
         {
             Thread.Sleep(5000);
-            MethodInvoker action1 = new MethodInvoker(() => {
+            Program.fMain.Invoke(new MethodInvoker(() => {
                 memOutput.Text += $"process exited with code {process.ExitCode.ToString()}\r\n";
 
                 _busy = false;
@@ -480,16 +479,14 @@ namespace TeldeNia
 
                 lblStatusGravacao.Text = "Gravação finalizada.";
                 bGravarFirmware.Enabled = true;
-            });
-            Program.fMain.Invoke(action1);
+            }));
         }
 
         private void process_ErrorDataReceived(object sender, DataReceivedEventArgs e)
         {
-            MethodInvoker action = new MethodInvoker(() => {
+            Program.fMain.Invoke(new MethodInvoker(() => {
                 memOutput.Text += e.Data + "\r\n";
-            });
-            Program.fMain.Invoke(action);
+            }));
         }
 
         /// <summary>
@@ -498,7 +495,7 @@ namespace TeldeNia
         /// </summary>
         private void process_OutputDataReceived(object sender, DataReceivedEventArgs e)
         {
-            MethodInvoker action = new MethodInvoker(() => {
+            Program.fMain.Invoke(new MethodInvoker(() => {
                 memOutput.Text += e.Data + "\r\n";
 
                 int prog = DecodeWritingProgress(e.Data);
@@ -506,8 +503,7 @@ namespace TeldeNia
                 {
                     UpdatePbGravacaoFirmware(prog);
                 }
-            });
-            Program.fMain.Invoke(action);
+            }));
         }
 
         /// <summary>
@@ -557,8 +553,7 @@ namespace TeldeNia
             if (_sdCard != null)
             {
                 string selectedSsid = "";
-                int[] indexes = grid.GetSelectedRows();
-                foreach (int index in indexes)
+                foreach (int index in grid.GetSelectedRows())
                 {
                     if (index >= 0)
                         selectedSsid = grid.GetDataRow(index)["Nome"].ToString();
@@ -586,9 +581,8 @@ namespace TeldeNia
         /// </summary>
         private void timerSearchSdCard_Tick(object sender, EventArgs e)
         {
-            DriveInfo[] drives = DriveInfo.GetDrives();
             bool sdCardFounded = false;
-            foreach (DriveInfo drive in drives)
+            foreach (DriveInfo drive in DriveInfo.GetDrives())
             {
                 if (drive.DriveType == DriveType.Removable)
                 {
@@ -670,11 +664,9 @@ namespace TeldeNia
         {
             AtualizaInputsEixo();
 
-            var power = TelraVik.DueConfiguration.Values.PotenciaDisparo;
-            txtPotencia.Text = power.ToString();
+            txtPotencia.Text = TelraVik.DueConfiguration.Values.PotenciaDisparo.ToString();
 
-            var nxtPower = TelraVik.DueConfiguration.Values.PotenciaMira;
-            txtPotenciaNxt.Text = nxtPower.ToString();
+            txtPotenciaNxt.Text = TelraVik.DueConfiguration.Values.PotenciaMira.ToString();
 
             // START PRO keeps its own aiming power, and the label shows its default (130 against
             // 150 for START).
@@ -684,8 +676,7 @@ namespace TeldeNia
             lblMiraStart.Text = isProVersion ? "Mira (START PRO):" : "Mira (START):";
             lblPotenciaStart.Text = isProVersion ? "Potência (padrão 130)" : "Potência (padrão 150)";
 
-            var adjustLine = TelraVik.DueConfiguration.Values.AdjustLine;
-            txtAdjustLine.Text = adjustLine.ToString();
+            txtAdjustLine.Text = TelraVik.DueConfiguration.Values.AdjustLine.ToString();
 
             chkLimitarVelCorte.Checked = TelraVik.DueConfiguration.Values.LimitCuttingFeedrate;
             chkLimitarVelContorno.Checked = TelraVik.DueConfiguration.Values.LimitContourFeedrate;
@@ -695,14 +686,11 @@ namespace TeldeNia
             chkHabilitarBuscaUsb.Checked = TelraVik.DueConfiguration.Values.SearchUsb;
 
             chkOverscanning.Checked = TelraVik.DueConfiguration.Values.DefaulLimitOverscanning;
-            var overscanning = TelraVik.DueConfiguration.Values.Overscanning;
-            textOverscanning.Text = overscanning.ToString();
+            textOverscanning.Text = TelraVik.DueConfiguration.Values.Overscanning.ToString();
 
             chkThinLineDetector.Checked = TelraVik.DueConfiguration.Values.DefaulThinLineDetection;
-            var thresholdMM = TelraVik.DueConfiguration.Values.ThinLineThresholdMM;
-            textthinLineThresholdMM.Text = thresholdMM.ToString();
-            var powerMultiplier = TelraVik.DueConfiguration.Values.ThinLinePowerMultiplier;
-            textthinLinePowerMultiplier.Text = powerMultiplier.ToString();
+            textthinLineThresholdMM.Text = TelraVik.DueConfiguration.Values.ThinLineThresholdMM.ToString();
+            textthinLinePowerMultiplier.Text = TelraVik.DueConfiguration.Values.ThinLinePowerMultiplier.ToString();
         }
         #endregion
 
@@ -730,8 +718,7 @@ namespace TeldeNia
         {
             using (frmTerminalPass frm = new frmTerminalPass())
             {
-                var response = frm.ShowDialog();
-                if (response == DialogResult.OK)
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
                     if (frm._isAdmin)
                     {
