@@ -120,13 +120,13 @@ namespace TeldeNia
             if (!_floodOn)
             {
                 _floodOn = true;
-                FloodOn((int)trackCoolerWork.Value);
+                FloodOn(trackCoolerWork.Value);
             }
             else
             {
                 _floodOn = false;
                 // Turning off passes the stand-by slider value, not zero.
-                FloodOff((int)trackCoolerIdle.Value);
+                FloodOff(trackCoolerIdle.Value);
             }
 
             // Update buttons font color based on state
@@ -199,11 +199,11 @@ namespace TeldeNia
             lblNivelState.ForeColor = waterLevel ? Color.LightBlue : Color.LightCoral;
 
             // sensor vazão
-            float waterFlowOriginal = waterFlow > 100 ? 100 : waterFlow;
-            // waterFlowOriginal is the reading capped at 100, so 120 shows as 100%. 70% or more is
+            float waterFlowCapped = waterFlow > 100 ? 100 : waterFlow;
+            // waterFlowCapped is the reading capped at 100, so 120 shows as 100%. 70% or more is
             // blue, so 69.5 shows coral.
-            lblVazaoState.Text = waterFlowOriginal + "%";
-            lblVazaoState.ForeColor = (waterFlowOriginal >= 70) ? Color.LightBlue : Color.LightCoral;
+            lblVazaoState.Text = waterFlowCapped + "%";
+            lblVazaoState.ForeColor = (waterFlowCapped >= 70) ? Color.LightBlue : Color.LightCoral;
 
             // sensor temperatura
             lblTempState.Text = temperature + "ºC";
