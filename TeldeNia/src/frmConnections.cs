@@ -71,9 +71,9 @@ namespace TeldeNia
                             // A deleted row exposes only its Original version, so the saved value
                             // is read here. If the removed device was the connected one, the
                             // session is closed as well.
-                            bool x = (bool)o["Connected", DataRowVersion.Original];
+                            bool wasConnected = (bool)o["Connected", DataRowVersion.Original];
 
-                            if (x)
+                            if (wasConnected)
                             {
                                 EltaToApiEsp32.SetDisconnected();
                                 RefToFrmToolbar.OnChangeConnectionState(false);
@@ -100,11 +100,11 @@ namespace TeldeNia
 
             // Grid row handles are turned into table rows by the view, so a sorted or filtered
             // list still connects the selected device.
-            var index = grid.GetSelectedRows();
+            var selectedRows = grid.GetSelectedRows();
 
-            if (index.Length > 0)
+            if (selectedRows.Length > 0)
             {
-                var row = grid.GetDataRow(index[0]);
+                var row = grid.GetDataRow(selectedRows[0]);
                 ConnectNewDevice(row);
             }
         }
@@ -422,9 +422,7 @@ namespace TeldeNia
                                 {
                                     //Controladora Esp32Api ou Desconhecida
 
-                                    bool connected = CheckIfConnected();
-
-                                    if (!connected)
+                                    if (!CheckIfConnected())
                                     {
                                         ConnectNewDevice(row, true);
                                     }
