@@ -236,7 +236,7 @@ namespace TeldeNia
             this.tabConfiguration.Size = new System.Drawing.Size(701, 396);
             this.tabConfiguration.TabIndex = 0;
             this.tabConfiguration.Text = "Resolução";
-            this.tabConfiguration.SelectedPageChanged += new DevExpress.XtraBars.Navigation.SelectedPageChangedEventHandler(this.tabResolution_SelectedPageChanged);
+            this.tabConfiguration.SelectedPageChanged += new DevExpress.XtraBars.Navigation.SelectedPageChangedEventHandler(this.tabConfiguration_SelectedPageChanged);
             // 
             // tabWifi
             // 

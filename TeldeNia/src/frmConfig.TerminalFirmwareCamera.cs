@@ -538,7 +538,7 @@ namespace TeldeNia
             memOutput.MaskBox.MaskBoxScrollToCaret();
         }
 
-        private void tabResolution_SelectedPageChanged(object sender, DevExpress.XtraBars.Navigation.SelectedPageChangedEventArgs e)
+        private void tabConfiguration_SelectedPageChanged(object sender, DevExpress.XtraBars.Navigation.SelectedPageChangedEventArgs e)
         {
             
         }
