@@ -53,7 +53,7 @@ namespace TeldeNia
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraGrid.GridControl gridWifiList;
         private DevExpress.XtraGrid.Views.Grid.GridView grid;
-        private DevExpress.XtraWaitForm.ProgressPanel progressPanel1;
+        private DevExpress.XtraWaitForm.ProgressPanel progressPanelWifi;
         private DevExpress.XtraEditors.SimpleButton btnEsquecerWifi;
         private DevExpress.XtraEditors.SimpleButton btnAtualizar;
         private DevExpress.XtraEditors.LabelControl lblAddress;
@@ -136,11 +136,11 @@ namespace TeldeNia
         private DevExpress.XtraEditors.SimpleButton bAdjustLine;
         private DevExpress.XtraEditors.TextEdit txtAdjustLine;
         private DevExpress.XtraEditors.CheckEdit chkPreenchimentoUnidirecional;
-        private System.Windows.Forms.Label label4;
-        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private System.Windows.Forms.Label lblAjusteLinha;
+        private DevExpress.XtraEditors.LabelControl lblVelMaxContorno;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;
-        private DevExpress.XtraEditors.LabelControl labelControl6;
+        private DevExpress.XtraEditors.LabelControl lblVelMaxCorte;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabConexao;
         private DevExpress.XtraEditors.SimpleButton btnInstalarDriverUsb;
         private DevExpress.XtraEditors.LabelControl labelControl10;
@@ -150,15 +150,15 @@ namespace TeldeNia
         private System.Windows.Forms.Label lblEstadoHomingAutomatico;
         private System.Windows.Forms.Label label11;
         private DevExpress.XtraEditors.SimpleButton btnHabilitarHomingAutomatico;
-        private DevExpress.XtraEditors.LabelControl labelControl9;
+        private DevExpress.XtraEditors.LabelControl lblHomingAutomatico;
         private System.Windows.Forms.Label lblEstadoPortaFrontal;
         private System.Windows.Forms.Label label10;
         private DevExpress.XtraEditors.SimpleButton btnPortaFrontal;
-        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraEditors.LabelControl lblPortaFrontal;
         private System.Windows.Forms.Label lblEstadoSoftLimit;
         private System.Windows.Forms.Label label9;
         private DevExpress.XtraEditors.SimpleButton btnHabilitarSoftLimit;
-        private DevExpress.XtraEditors.LabelControl labelControl7;
+        private DevExpress.XtraEditors.LabelControl lblSoftLimit;
         private DevExpress.XtraEditors.SimpleButton btnSensoresInfo;
         private DevExpress.XtraEditors.SimpleButton btnHabilitarSensores;
         private System.Windows.Forms.Label lblEstadoVazao;
@@ -177,7 +177,7 @@ namespace TeldeNia
         private DevExpress.XtraEditors.SeparatorControl separatorControl4;
         private DevExpress.XtraEditors.SimpleButton bMiraStart;
         private DevExpress.XtraEditors.TextEdit txtPotenciaStart;
-        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label lblPotenciaStart;
         private DevExpress.XtraEditors.LabelControl lblMiraStart;
         private System.Windows.Forms.Label label12;
         private DevExpress.XtraEditors.SimpleButton bThinLineDetector;
@@ -186,7 +186,7 @@ namespace TeldeNia
         private System.Windows.Forms.Label lblThinLineDetector;
         private DevExpress.XtraEditors.TextEdit textthinLinePowerMultiplier;
         private System.Windows.Forms.Label label13;
-        private DevExpress.Utils.ToolTipController toolTipController1;
+        private DevExpress.Utils.ToolTipController toolTipControllerInfo;
         private DevExpress.XtraEditors.SimpleButton btnInfoResolucao;
         private DevExpress.XtraEditors.SimpleButton btnInfoOverscanning;
         private DevExpress.XtraEditors.SimpleButton btnInfoThinLine;
@@ -250,7 +250,7 @@ namespace TeldeNia
         
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
-            progressPanel1.Show();
+            progressPanelWifi.Show();
 
             // Over USB the returned list is not used here. The grid is refreshed through the
             // UsbWifiList.ValueChanged handler set in the constructor, which also hides the
@@ -272,7 +272,7 @@ namespace TeldeNia
 
         private void UpdateWifiList()
         {
-            progressPanel1.Show();
+            progressPanelWifi.Show();
 
             // The schema is rebuilt from scratch so that stale rows from an earlier scan never
             // reach the grid.
@@ -292,33 +292,31 @@ namespace TeldeNia
                 {
                     foreach (var item in wifiList.ap_list)
                     {
-                        string status2 = "Desconectado";
+                        string status = "Desconectado";
                         // Signal must be an integer string. Otherwise int.Parse throws inside the
                         // task and the panel stays visible.
-                        decimal _dec = int.Parse(item.signal);
+                        decimal signal = int.Parse(item.signal);
 
-                        object[] o = new object[] { item.ssid, _dec, status2 };
-
-                        ds.Tables[0].Rows.Add(o);
+                        ds.Tables[0].Rows.Add(new object[] { item.ssid, signal, status });
                     }
                     ds.AcceptChanges();
                 }
 
-                MethodInvoker unihilate = delegate
+                MethodInvoker hidePanel = delegate
                 {
-                    progressPanel1.Hide();
+                    progressPanelWifi.Hide();
                 };
                 // Controls may only be touched on the UI thread, so hiding the panel and binding
                 // the grid go through Invoke.
-                progressPanel1.Invoke(unihilate);
+                progressPanelWifi.Invoke(hidePanel);
 
-                MethodInvoker uniinvoke = delegate
+                MethodInvoker bindGrid = delegate
                 {                    
                     // The grid is bound only after every row has been added on the background
                     // thread.
                     gridWifiList.DataSource = ds.Tables[0];
                 };
-                gridWifiList.Invoke(uniinvoke);
+                gridWifiList.Invoke(bindGrid);
             });
         }
 
@@ -342,42 +340,40 @@ namespace TeldeNia
                 {
                     foreach (var item in wifiList.ap_list)
                     {
-                        string status2 = "Desconectado";
+                        string status = "Desconectado";
                         // Only the network whose SSID matches the machine's current SSID is marked
                         // as connected.
                         if (TelraVik.MachineInfo.ssid == item.ssid)
                         {
-                            status2 = "Conectado";
+                            status = "Conectado";
                         }
 
-                        decimal _dec = int.Parse(item.signal);
+                        decimal signal = int.Parse(item.signal);
 
-                        object[] o = new object[] { item.ssid, _dec, status2 };
-
-                        ds.Tables[0].Rows.Add(o);
+                        ds.Tables[0].Rows.Add(new object[] { item.ssid, signal, status });
                     }
                     ds.AcceptChanges();
                 }
 
-                MethodInvoker uniinvoke = delegate
+                MethodInvoker bindGrid = delegate
                 {
 
                     gridWifiList.DataSource = ds.Tables[0];
                 };
-                gridWifiList.Invoke(uniinvoke);
+                gridWifiList.Invoke(bindGrid);
 
-                MethodInvoker unihilate = delegate
+                MethodInvoker hidePanel = delegate
                 {
-                    progressPanel1.Hide();
+                    progressPanelWifi.Hide();
                 };
-                progressPanel1.Invoke(unihilate);
+                progressPanelWifi.Invoke(hidePanel);
                 
             });
         }
 
         private void btnConectar_Click(object sender, EventArgs e)
         {
-            string conf = "";
+            string ssid = "";
 
             // If several rows are selected, the last one wins. Negative handles are skipped, and
             // with no valid row the dialog opens with an empty name.
@@ -385,11 +381,11 @@ namespace TeldeNia
             {
                 if (selectionRow >= 0)
                 {
-                    conf = (grid.GetDataRow(selectionRow)["Nome"]).ToString();
+                    ssid = (grid.GetDataRow(selectionRow)["Nome"]).ToString();
                 }
             }
 
-            var form = new frmWifiConfig(conf, false, "");
+            var form = new frmWifiConfig(ssid, false, "");
             if (form.ShowDialog() == DialogResult.OK)
             {
                 Close();  // Fecha o formulario de configurações.
@@ -433,7 +429,7 @@ namespace TeldeNia
             CriarBotaoInfo(tabSvgConverter, lblThinLineDetector,
                 "Detecção de linhas finas",
                 "Em gravações delicadas, detecta bordas e traços finos e aumenta suavemente a potência, melhorando a queima. Ajuste o limite de detecção (em mm) e o aumento de potência (em %).");
-            CriarBotaoInfo(tabSvgConverter, label4,
+            CriarBotaoInfo(tabSvgConverter, lblAjusteLinha,
                 "Ajuste de linha",
                 "Ajusta eventuais deslocamentos horizontais na varredura do laser.");
 
@@ -466,23 +462,23 @@ namespace TeldeNia
             CriarBotaoInfo(tabAvancado, lblMiraStart,
                 "Mira (START)",
                 "Força do laser ao ativar a mira e o frame. Ajuste gradualmente e verifique se a luz está visível sem marcar o material.");
-            CriarBotaoInfo(tabAvancado, labelControl6,
+            CriarBotaoInfo(tabAvancado, lblVelMaxCorte,
                 "Velocidade máxima — Corte",
                 "Define um limite máximo de velocidade durante o corte. Útil para materiais que exigem passes mais lentos.");
-            CriarBotaoInfo(tabAvancado, labelControl2,
+            CriarBotaoInfo(tabAvancado, lblVelMaxContorno,
                 "Velocidade máxima — Contorno",
                 "Define um limite máximo de velocidade durante o contorno. Útil para melhorar a precisão em bordas e detalhes.");
         }
 
         private void ConfigurarSensores()
         {
-            CriarBotaoInfo(tabSensores, labelControl9,
+            CriarBotaoInfo(tabSensores, lblHomingAutomatico,
                 "Homing Automático (HA)",
                 "Quando habilitado, o homing é feito automaticamente quando a máquina é ligada.");
-            CriarBotaoInfo(tabSensores, labelControl7,
+            CriarBotaoInfo(tabSensores, lblSoftLimit,
                 "Limite de Área (Soft Limit)",
                 "Habilita um limite de movimentação via software. Pode ser utilizado em máquinas sem sensor de fim de curso para impedir que o carro bata nas laterais.");
-            CriarBotaoInfo(tabSensores, labelControl8,
+            CriarBotaoInfo(tabSensores, lblPortaFrontal,
                 "Porta frontal",
                 "Habilita o sensor de porta frontal (Flow 2 e Flow 2 PRO). Quando aberta durante a gravação, a máquina para automaticamente.");
         }
@@ -568,18 +564,18 @@ namespace TeldeNia
             btn.TabStop = false;
             btn.Cursor = Cursors.Help;
 
-            DevExpress.Utils.SuperToolTip st = new DevExpress.Utils.SuperToolTip();
-            DevExpress.Utils.ToolTipTitleItem item1 = new DevExpress.Utils.ToolTipTitleItem();
-            item1.Text = titulo;
-            DevExpress.Utils.ToolTipItem item2 = new DevExpress.Utils.ToolTipItem();
-            item2.Text = texto;
-            st.Items.Add(item1);
-            st.Items.Add(item2);
+            DevExpress.Utils.SuperToolTip superTip = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipTitleItem titleItem = new DevExpress.Utils.ToolTipTitleItem();
+            titleItem.Text = titulo;
+            DevExpress.Utils.ToolTipItem textItem = new DevExpress.Utils.ToolTipItem();
+            textItem.Text = texto;
+            superTip.Items.Add(titleItem);
+            superTip.Items.Add(textItem);
 
             // The tip is registered on the controller, and the button must also point to that
             // controller for hover to show it.
-            toolTipController1.SetSuperTip(btn, st);
-            btn.ToolTipController = toolTipController1;
+            toolTipControllerInfo.SetSuperTip(btn, superTip);
+            btn.ToolTipController = toolTipControllerInfo;
 
             // BringToFront keeps the button above any designer control it overlaps.
             parent.Controls.Add(btn);
@@ -688,22 +684,22 @@ namespace TeldeNia
             if (unidadeAtual == unidadeDesejada)
                 return textInput;
 
-            float valueMM;
+            float value;
             // Only mm and cm exist, so converting to mm always assumes cm input (×10) and
             // converting to cm assumes mm input (÷10). For example, 8.5 cm gives 85 and 85 mm
             // gives 8.5.
             switch (unidadeDesejada)
             {
                 case UnidadeEixo.mm:
-                    valueMM = float.Parse(textInput, CultureInfo.InvariantCulture);
-                    valueMM = valueMM * 10f;
+                    value = float.Parse(textInput, CultureInfo.InvariantCulture);
+                    value = value * 10f;
                     // ToString uses the current culture and may emit a comma. Every parser in this
                     // form replaces commas before parsing.
-                    return valueMM.ToString();
+                    return value.ToString();
                 case UnidadeEixo.cm:
-                    valueMM = float.Parse(textInput, CultureInfo.InvariantCulture);
-                    valueMM = valueMM / 10f;
-                    return valueMM.ToString();
+                    value = float.Parse(textInput, CultureInfo.InvariantCulture);
+                    value = value / 10f;
+                    return value.ToString();
                 default:
                     return textInput;
             }
@@ -713,7 +709,7 @@ namespace TeldeNia
         {
             try
             {
-                float MM = 0;
+                float stepsPerMm = 0;
                 float circunferencia = 0;
                 float diametro = 0;
                 // A diameter takes precedence over a circumference. The circumference is used only
@@ -740,11 +736,11 @@ namespace TeldeNia
                 // For example, a diameter of 80 mm gives π·80 ≈ 251.33 and 3200 / 251.33 ≈ 12.73.
                 // If neither input was given, the diameter stays 0 and the division gives infinity
                 // instead of throwing.
-                MM = (float)((3200) / (Math.PI * diametro));
+                stepsPerMm = (float)((3200) / (Math.PI * diametro));
 
                 // The value is formatted with the current culture, so it may carry a comma as the
                 // decimal separator.
-                EltaToApiEsp32.Change102(MM.ToString());
+                EltaToApiEsp32.Change102(stepsPerMm.ToString());
                 // Both values are kept in mm and converted back to the selected unit only for this
                 // message.
                 if (showMsg)
