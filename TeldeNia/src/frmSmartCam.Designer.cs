@@ -19,7 +19,7 @@ namespace TeldeNia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSmartCam));
             this.btnSmartCut = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton5 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnCamera = new DevExpress.XtraEditors.SimpleButton();
             this.panWait = new DevExpress.XtraWaitForm.ProgressPanel();
             this.timCameraFound = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
@@ -28,7 +28,7 @@ namespace TeldeNia
             // 
             this.btnSmartCut.AllowFocus = false;
             this.btnSmartCut.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-            this.btnSmartCut.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButton1.ImageOptions.SvgImage")));
+            this.btnSmartCut.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnSmartCut.ImageOptions.SvgImage")));
             this.btnSmartCut.ImageOptions.SvgImageSize = new System.Drawing.Size(32, 32);
             this.btnSmartCut.Location = new System.Drawing.Point(12, 12);
             this.btnSmartCut.Name = "btnSmartCut";
@@ -49,18 +49,18 @@ namespace TeldeNia
             this.simpleButton2.TabIndex = 55;
             this.simpleButton2.Tag = "GroupToolbar";
             // 
-            // simpleButton5
+            // btnCamera
             // 
-            this.simpleButton5.AllowFocus = false;
-            this.simpleButton5.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-            this.simpleButton5.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButton5.ImageOptions.SvgImage")));
-            this.simpleButton5.ImageOptions.SvgImageSize = new System.Drawing.Size(32, 32);
-            this.simpleButton5.Location = new System.Drawing.Point(310, 12);
-            this.simpleButton5.Name = "simpleButton5";
-            this.simpleButton5.Size = new System.Drawing.Size(48, 48);
-            this.simpleButton5.TabIndex = 54;
-            this.simpleButton5.Tag = "GroupToolbar";
-            this.simpleButton5.Click += new System.EventHandler(this.simpleButton5_Click);
+            this.btnCamera.AllowFocus = false;
+            this.btnCamera.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnCamera.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("btnCamera.ImageOptions.SvgImage")));
+            this.btnCamera.ImageOptions.SvgImageSize = new System.Drawing.Size(32, 32);
+            this.btnCamera.Location = new System.Drawing.Point(310, 12);
+            this.btnCamera.Name = "btnCamera";
+            this.btnCamera.Size = new System.Drawing.Size(48, 48);
+            this.btnCamera.TabIndex = 54;
+            this.btnCamera.Tag = "GroupToolbar";
+            this.btnCamera.Click += new System.EventHandler(this.btnCamera_Click);
             // 
             // panWait
             // 
@@ -87,7 +87,7 @@ namespace TeldeNia
             this.ClientSize = new System.Drawing.Size(372, 75);
             this.Controls.Add(this.panWait);
             this.Controls.Add(this.simpleButton2);
-            this.Controls.Add(this.simpleButton5);
+            this.Controls.Add(this.btnCamera);
             this.Controls.Add(this.btnSmartCut);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -101,7 +101,7 @@ namespace TeldeNia
 
         private DevExpress.XtraEditors.SimpleButton btnSmartCut;
         private DevExpress.XtraEditors.SimpleButton simpleButton2;
-        private DevExpress.XtraEditors.SimpleButton simpleButton5;
+        private DevExpress.XtraEditors.SimpleButton btnCamera;
         public DevExpress.XtraWaitForm.ProgressPanel panWait;
         private System.Windows.Forms.Timer timCameraFound;
     }

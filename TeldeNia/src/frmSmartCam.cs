@@ -22,7 +22,7 @@ namespace TeldeNia
         }
 
 
-        private void simpleButton5_Click(object sender, EventArgs e)
+        private void btnCamera_Click(object sender, EventArgs e)
         {
             if (Globals.TelraVik.fCamera == null)
                 Globals.TelraVik.fCamera = new frmCamera();
@@ -65,24 +65,24 @@ namespace TeldeNia
                     var contours = DalreRenV2.GetContourFromImage(image,true, DalreRenV2.Configuration.Values.MinWidth, DalreRenV2.Configuration.Values.MaxWidth, true);
                     // All-white canvas with the contours filled black, giving the tracer solid
                     // shapes on a white ground.
-                    var image2 = image.CopyBlank();
-                    CvInvoke.BitwiseNot(image2, image2);
-                    CvInvoke.FillPoly(image2, contours, new MCvScalar());
+                    var mask = image.CopyBlank();
+                    CvInvoke.BitwiseNot(mask, mask);
+                    CvInvoke.FillPoly(mask, contours, new MCvScalar());
                      // The mask is resized to 550 by 250 mm through MilimeterToPX before tracing.
                      int pxWidth = DalreRenV2.MilimeterToPX(550);
                      int pxHeight = DalreRenV2.MilimeterToPX(250);
-                    image2 = image2.Resize(pxWidth, pxHeight, Inter.Area);
+                    mask = mask.Resize(pxWidth, pxHeight, Inter.Area);
                     // Cleared first so paths from an earlier scan are not added to this one.
                     DueLaser.Trace.Clear();
                     frmCamera.ListOfPathes.Clear();
-                    DueLaser.Trace.DueLaser_Trace(image2.ToBitmap(), frmCamera.ListOfPathes);
+                    DueLaser.Trace.DueLaser_Trace(mask.ToBitmap(), frmCamera.ListOfPathes);
                     var svg = DueLaser.Trace.getSVG("DalreRen", 1, 100);
                     // SpecialFolderOption.Create makes the folder if it is missing. The SVG is
                     // deleted once conversion finishes; the G-code stays, as the upload to the
                     // machine reads it after ConvertSvgToGcode returns.
-                    var path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "\\temp.svg";
-                    var path2 = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "\\temp.g";
-                    var file = new StreamWriter(path);
+                    var svgPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "\\temp.svg";
+                    var gcodePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "\\temp.g";
+                    var file = new StreamWriter(svgPath);
                     file.WriteLine(svg);
                     file.Flush();
                     file.Close();
@@ -91,15 +91,15 @@ namespace TeldeNia
                         panWait.Caption = "Gerando G-Code!";
                         panWait.Invalidate();
                     }));
-                    // Reads the SVG at path and writes G-code to path2, with the same 1 and 100
-                    // passed to getSVG.
-                    Utils.Gcode.ConvertSvgToGcode(path, 1, 100, path2, false, true);
+                    // Reads the SVG at svgPath and writes G-code to gcodePath, with the same 1 and
+                    // 100 passed to getSVG.
+                    Utils.Gcode.ConvertSvgToGcode(svgPath, 1, 100, gcodePath, false, true);
                     Invoke(new Action(() =>
                     {
                         panWait.Caption = "Finalizado!";
                         panWait.Invalidate();
                     }));
-                    File.Delete(path);
+                    File.Delete(svgPath);
                     Invoke(new Action(() =>
                     {
                         panWait.Visible = false;
