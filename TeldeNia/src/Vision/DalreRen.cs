@@ -326,12 +326,12 @@ namespace TeldeNia.Vision
 
                 // Element 2 is the first-child index and element 3 is the parent index. Each is -1
                 // when absent.
-                int Current = int.Parse(hier.GetData(true).GetValue(0, c, 2).ToString());
-                int Prev = int.Parse(hier.GetData(true).GetValue(0, c, 3).ToString());
+                int firstChild = int.Parse(hier.GetData(true).GetValue(0, c, 2).ToString());
+                int parent = int.Parse(hier.GetData(true).GetValue(0, c, 3).ToString());
 
                 // Only contours that have both a parent and a child are considered. All others are
                 // skipped.
-                if (Current != -1 && Prev != -1)
+                if (firstChild != -1 && parent != -1)
                 {
                     // The first such contour is not emitted. Its parent index becomes the
                     // reference, and later contours are kept only when their parent index is
@@ -343,7 +343,7 @@ namespace TeldeNia.Vision
                         isFirstIteration = false;
                         continue;
                     }
-                    else if (firstLineIndex < Prev)
+                    else if (firstLineIndex < parent)
                     {
                         shapes.Add(contours[c].ToArray());
                         continue;

@@ -176,9 +176,9 @@ namespace TeldeNia.Vision
             // count equals contours.Size, so the loop below walks contours in detection order, not
             // in sorted order.
             int count = mainShape.Length;
-            bool flag = true;
+            bool isFirst = true;
             bool init = true;
-            double up = -2;
+            double firstParent = -2;
 
             for (int i = 0; i < count; i++)
             {
@@ -190,25 +190,26 @@ namespace TeldeNia.Vision
 
 
                 //Verificamos se o contorno possui final e proximo
-                int next = int.Parse(hier.GetData(true).GetValue(0, i, 2).ToString());
+                int firstChild = int.Parse(hier.GetData(true).GetValue(0, i, 2).ToString());
                 // Index 2 of a hierarchy entry is the first child and index 3 the parent, so the
                 // test below keeps contours that have both a parent and a child.
-                int final = int.Parse(hier.GetData(true).GetValue(0, i, 3).ToString());
+                int parent = int.Parse(hier.GetData(true).GetValue(0, i, 3).ToString());
 
                 // Se os contornos forem finalizados, acrecentamos ao retorno da funcao
-                if (next != -1 && final != -1)
+                if (firstChild != -1 && parent != -1)
                 {
-                    // init never changes, so flag alone decides. The first qualifying contour only
-                    // records its parent index in up. Later ones are added only when their
-                    // parent index is higher: with up = 3, parent 5 passes and parent 2 does not.
-                    if (flag && init)
+                    // init never changes, so isFirst alone decides. The first qualifying contour
+                    // only records its parent index in firstParent. Later ones are added only when
+                    // their parent index is higher: with firstParent = 3, parent 5 passes and
+                    // parent 2 does not.
+                    if (isFirst && init)
                     {
-                        up = int.Parse(hier.GetData(true).GetValue(0, i, 3).ToString());
-                        flag = false;
+                        firstParent = int.Parse(hier.GetData(true).GetValue(0, i, 3).ToString());
+                        isFirst = false;
                     }
                     else
                     {
-                        if (up < final)
+                        if (firstParent < parent)
                         {
                             approxContours.Add(contours[i].ToArray());
                         }
