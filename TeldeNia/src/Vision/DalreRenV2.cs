@@ -303,7 +303,7 @@ namespace TeldeNia.Vision
             List<PointF[]> lstSmoothed = new List<PointF[]>();
             StringBuilder sb = new StringBuilder();
             float Intensity = 0;
-            int v = 0;
+            int laserSpeed = 0;
 
             // Both branches give 118.9 at power 1, so the mapping is continuous: 0.5 gives 59.45
             // and 50 gives 555.
@@ -317,9 +317,9 @@ namespace TeldeNia.Vision
             }
 
             // Calcula velocidade em mm/min
-            v = (feed * 50) + 50;
-            // Fixed feed for moves with the laser off. The cutting feed v above is feed * 50 + 50,
-            // so feed 10 gives 550 mm/min.
+            laserSpeed = (feed * 50) + 50;
+            // Fixed feed for moves with the laser off. The cutting feed laserSpeed above is
+            // feed * 50 + 50, so feed 10 gives 550 mm/min.
             int velocidadeRapida = 5050;
             string Type = "Corte";
 
@@ -359,7 +359,7 @@ namespace TeldeNia.Vision
                     }
                     else
                     {
-                        sb.AppendLine("G1X" + string.Format("{0:0.00}", X) + "Y" + string.Format("{0:0.00}", Y) + "F" + v.ToString());
+                        sb.AppendLine("G1X" + string.Format("{0:0.00}", X) + "Y" + string.Format("{0:0.00}", Y) + "F" + laserSpeed.ToString());
                     }
                 }
                 // Returning to the first point closes the outline. Each shape needs at least one
@@ -368,7 +368,7 @@ namespace TeldeNia.Vision
                 Y = -(float)GetRealSizeMM(points[0].Y) + offsetY;
                 X = X * 1;
                 Y = Y * 1;
-                sb.AppendLine("G1X" + string.Format("{0:0.00}", X) + "Y" + string.Format("{0:0.00}", Y) + "F" + v.ToString());
+                sb.AppendLine("G1X" + string.Format("{0:0.00}", X) + "Y" + string.Format("{0:0.00}", Y) + "F" + laserSpeed.ToString());
             }
             return sb.ToString();
         }
@@ -415,7 +415,7 @@ namespace TeldeNia.Vision
         }
 
         // Junta os pontos das formas detectadas em uma única lista de pontos
-        private static System.Drawing.PointF[][] SmoothEdges(System.Drawing.Point[][] shapesArray)
+        private static System.Drawing.PointF[][] MergeShapes(System.Drawing.Point[][] shapesArray)
         {
 
             // All shapes merge into one array, returned as the single element of the outer array,
@@ -434,7 +434,7 @@ namespace TeldeNia.Vision
             {
                 for (int i = 0; i < points.Count(); i++)
                 {
-                    pF = new PointF((float)points[i].X, (float)points[i].Y);
+                    pF = new PointF(points[i].X, points[i].Y);
 
                     lstPointF.Add(pF);
                 }
@@ -676,7 +676,7 @@ namespace TeldeNia.Vision
             List<System.Drawing.Rectangle> lstRec = new List<System.Drawing.Rectangle>();
 
             // Array de contornos retornados
-            List<System.Drawing.Point[]> eClean = new List<System.Drawing.Point[]>();
+            List<System.Drawing.Point[]> keptContours = new List<System.Drawing.Point[]>();
 
             for (int i = 0; i < contours.Size; i++)
             {
@@ -699,27 +699,25 @@ namespace TeldeNia.Vision
                         if (RemoveInside)
                         {
                             //Validamos se o contorno é interno para descartar
-                            var retInside = IsInside(rect, lstRec);
-
-                            if (!retInside)
+                            if (!IsInside(rect, lstRec))
                             {
                                 lstRec.Add(rect);
-                                eClean.Add(contours[i].ToArray());
+                                keptContours.Add(contours[i].ToArray());
                             }
                         }
                         else
                         {
-                            eClean.Add(contours[i].ToArray());
+                            keptContours.Add(contours[i].ToArray());
                         }
                     }
                 }
                 else
                 {
-                    eClean.Add(contours[i].ToArray());
+                    keptContours.Add(contours[i].ToArray());
                 }
             }
 
-            VectorOfVectorOfPoint v = new VectorOfVectorOfPoint(eClean.ToArray());
+            VectorOfVectorOfPoint v = new VectorOfVectorOfPoint(keptContours.ToArray());
 
             //Desenha contorno na imagem
             if (DrawingCountor)
