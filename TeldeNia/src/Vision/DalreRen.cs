@@ -34,7 +34,7 @@ namespace TeldeNia.Vision
         /// </summary>
         private static string _gcodePath;
         private static bool _debug = false;
-        private static bool _debug2 = false;
+        private static bool _debugEdges = false;
 
         /// <summary>
         /// When true, SmoothEdges drops points that lie within _gcodeReduceVal millimetres of the
@@ -299,9 +299,7 @@ namespace TeldeNia.Vision
                     points.Add(pt);
                 }
 
-                var ptToApx = points.ToArray();
-
-                contourToApprox.Add(ptToApx);
+                contourToApprox.Add(points.ToArray());
 
                 points = new System.Collections.Generic.List<System.Drawing.Point>();
             }
@@ -384,7 +382,7 @@ namespace TeldeNia.Vision
                 Task.Factory.StartNew(() => UploadFileAsync(), TaskCreationOptions.None).Unwrap().ContinueWith(t => MessageBox.Show(t.Exception.InnerException.Message), TaskContinuationOptions.OnlyOnFaulted);
             }
 
-            if (_debug2)
+            if (_debugEdges)
             {
                 CvInvoke.Imshow("Original", origin);
                 CvInvoke.Imshow("Blur", blur);
@@ -530,14 +528,13 @@ namespace TeldeNia.Vision
             Image<Bgr, Byte> resultImage = new Image<Bgr, Byte>(origResized.Width, origResized.Height);
             screenCntMat = new Mat(); //To store shape from Approx poly
 
-            Image<Gray, Byte> countourImage = thres;
             // Find contours        
             VectorOfVectorOfPoint contours = new VectorOfVectorOfPoint();
             Mat hier = new Mat();
 
             // ChainApproxNone keeps every boundary point, so arc length and area are measured on
             // the full outline.
-            CvInvoke.FindContours(countourImage, contours, hier, Emgu.CV.CvEnum.RetrType.List, Emgu.CV.CvEnum.ChainApproxMethod.ChainApproxNone);
+            CvInvoke.FindContours(thres, contours, hier, Emgu.CV.CvEnum.RetrType.List, Emgu.CV.CvEnum.ChainApproxMethod.ChainApproxNone);
 
             System.Collections.Generic.List<AreaPoint> listaArea = new System.Collections.Generic.List<AreaPoint>();
             int count = 0;
@@ -565,9 +562,7 @@ namespace TeldeNia.Vision
                     points.Add(pt);
                 }
 
-                var ptToApx = points.ToArray();
-
-                lp.Add(ptToApx);
+                lp.Add(points.ToArray());
 
                 points = new System.Collections.Generic.List<System.Drawing.Point>();
             }
@@ -614,12 +609,11 @@ namespace TeldeNia.Vision
             Image<Bgr, Byte> resultImage = new Image<Bgr, Byte>(origResized.Width, origResized.Height);
             screenCntMat = new Mat(); //To store shape from Approx poly
 
-            Image<Gray, Byte> countourImage = thres;
             // Find contours        
             VectorOfVectorOfPoint contours = new VectorOfVectorOfPoint();
             Mat hier = new Mat();
 
-            CvInvoke.FindContours(countourImage, contours, hier, Emgu.CV.CvEnum.RetrType.List, Emgu.CV.CvEnum.ChainApproxMethod.ChainApproxNone);
+            CvInvoke.FindContours(thres, contours, hier, Emgu.CV.CvEnum.RetrType.List, Emgu.CV.CvEnum.ChainApproxMethod.ChainApproxNone);
 
             System.Collections.Generic.List<AreaPoint> listaArea = new System.Collections.Generic.List<AreaPoint>();
             int count = 0;
@@ -647,9 +641,7 @@ namespace TeldeNia.Vision
                     points.Add(pt);
                 }
 
-                var ptToApx = points.ToArray();
-
-                lp.Add(ptToApx);
+                lp.Add(points.ToArray());
 
                 points = new System.Collections.Generic.List<System.Drawing.Point>();
             }
@@ -861,8 +853,7 @@ namespace TeldeNia.Vision
                     firstMove = false;
                 }
 
-                var convertedPtfList = shapesArrayPtfList.ToArray();
-                shapesArrayNew.Add(convertedPtfList);
+                shapesArrayNew.Add(shapesArrayPtfList.ToArray());
                 shapesArrayPtfList = new System.Collections.Generic.List<PointF>();
             }
 

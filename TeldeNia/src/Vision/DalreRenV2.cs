@@ -154,8 +154,7 @@ namespace TeldeNia.Vision
                     lstPoints.Add(point);
                 }
 
-                var points = lstPoints.ToArray();
-                lstSorted.Add(points);
+                lstSorted.Add(lstPoints.ToArray());
 
                 lstPoints = new List<System.Drawing.Point>();
             }

@@ -12,10 +12,10 @@ namespace TeldeNia.Vision.Geometry
         {
             this.OrigWidth = origWidth;
             this.OrigHeight = origHeight;
-            this.OrigRatio = (double)origWidth / (double)origHeight;
-            this.Ratio = (double)origHeight / (double)newHeight;
-            this.ScaledWidth = (int)((double)(newHeight) * OrigRatio);
-            this.ScaledHeight = (int)(newHeight);
+            this.OrigRatio = (double)origWidth / origHeight;
+            this.Ratio = (double)origHeight / newHeight;
+            this.ScaledWidth = (int)(newHeight * OrigRatio);
+            this.ScaledHeight = newHeight;
         }
     }
 
