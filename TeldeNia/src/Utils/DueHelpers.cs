@@ -19,19 +19,19 @@ namespace TeldeNia.Utils
         /// </summary>
         public static void String2IntCheck(string value, ref int number, int? min = null, int? max = null)
         {
-            if (int.TryParse(value, out int number2))
+            if (int.TryParse(value, out int parsed))
             {
-                if (min.HasValue && number2 < min.GetValueOrDefault() && min.HasValue)
+                if (min.HasValue && parsed < min.GetValueOrDefault())
                 {
                     number = (int)min;
                     return;
                 }
-                if (max.HasValue && number2 > max.GetValueOrDefault() && max.HasValue)
+                if (max.HasValue && parsed > max.GetValueOrDefault())
                 {
                     number = (int)max;
                     return;
                 }
-                number = number2;
+                number = parsed;
             }
         }
 
@@ -41,9 +41,9 @@ namespace TeldeNia.Utils
         /// </summary>
         public static void String2DoubleCheck(string value, ref double number)
         {
-            if (double.TryParse(value, out double number2))
+            if (double.TryParse(value, out double parsed))
             {
-                number = number2;
+                number = parsed;
             }
         }
     }
@@ -200,8 +200,7 @@ namespace TeldeNia.Utils
                     try
                     {
                         Core.Configure(currentWrapper, parms);
-                        var connected = Core.OpenComDue();
-                        if (!connected) throw new Exception("Não foi possível conversar");
+                        if (!Core.OpenComDue()) throw new Exception("Não foi possível conversar");
                     }
                     catch (Exception)
                     {

@@ -12,8 +12,7 @@ namespace TeldeNia.Utils {
                 throw new ArgumentOutOfRangeException();
             }
             TimeSpan ts = TimeSpan.FromSeconds(totalTimeSec);
-            string str = $"{Math.Floor(ts.TotalHours):00}:{ts.Minutes:D2}:{ts.Seconds:D2}";
-            return str;
+            return $"{Math.Floor(ts.TotalHours):00}:{ts.Minutes:D2}:{ts.Seconds:D2}";
         }
 
         public static string MinToTimeString(double totalTimeMin) {
@@ -23,8 +22,7 @@ namespace TeldeNia.Utils {
             TimeSpan ts = TimeSpan.FromMinutes(totalTimeMin);
             // Hours do not wrap at a day: 1500 minutes gives "25:00:00" and 90.5 minutes gives
             // "01:30:30".
-            string str = $"{Math.Floor(ts.TotalHours):00}:{ts.Minutes:D2}:{ts.Seconds:D2}";
-            return str;
+            return $"{Math.Floor(ts.TotalHours):00}:{ts.Minutes:D2}:{ts.Seconds:D2}";
         }
     }
 }

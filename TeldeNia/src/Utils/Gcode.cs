@@ -347,8 +347,8 @@ namespace TeldeNia.Utils {
             float feedMax = 5050;
             float feedCorte = 5000;
             float xA = 0, yA = 0, time = 0.0f, feed = 0, feedTemp = 0, xTemp = 0, dx = 0, dxTemp = 0, dyTemp = 0;
-            string srtThis = "";
-            int gCode, CharXCount, CharYCount;
+            string valueText = "";
+            int feedIdx, xIdx, yIdx;
             float invertedFactor = 1, inverteDx = 0.1f, inverteDy = 0.1f;
             bool inverted = false;
             float segTime = 0;
@@ -361,30 +361,30 @@ namespace TeldeNia.Utils {
                 if (!line.Contains(';')) {
 
                     if (line.Contains('F')) {
-                        gCode = line.IndexOf('F');
-                        srtThis = Range(line, gCode + 1, line.Length);
-                        feed = SafeParse(srtThis);
+                        feedIdx = line.IndexOf('F');
+                        valueText = Range(line, feedIdx + 1, line.Length);
+                        feed = SafeParse(valueText);
                         feedTemp = feedCorte * feed / feedMax;
                     }
 
                     if (line.Contains('X') && line.Contains(yAxis)) {
-                        CharXCount = line.IndexOf('X');
-                        CharYCount = line.IndexOf(yAxis);
-                        srtThis = Range(line, CharXCount + 1, CharYCount);
-                        xTemp = SafeParse(srtThis);
+                        xIdx = line.IndexOf('X');
+                        yIdx = line.IndexOf(yAxis);
+                        valueText = Range(line, xIdx + 1, yIdx);
+                        xTemp = SafeParse(valueText);
 
                         if (line.Contains('S')) {
                             int inds = line.IndexOf('S');
-                            srtThis = Range(line, CharYCount + 1, inds);
+                            valueText = Range(line, yIdx + 1, inds);
                         } else if (line.Contains('I')) {
                             int indi = line.IndexOf('I');
-                            srtThis = Range(line, CharYCount + 1, indi);
+                            valueText = Range(line, yIdx + 1, indi);
                             inverted = true;
                         } else {
-                            srtThis = Range(line, CharYCount + 1, line.Length);
+                            valueText = Range(line, yIdx + 1, line.Length);
                         }
 
-                        float yAtemp = SafeParse(srtThis);
+                        float yAtemp = SafeParse(valueText);
                         dxTemp = Math.Abs(xTemp - xA);
                         dyTemp = Math.Abs(yAtemp - yA);
                         dx += dxTemp + dyTemp;
