@@ -159,9 +159,9 @@ namespace TeldeNia.Vision
                     CvInvoke.DrawChessboardCorners(image, patternSize, ApCorners, bCorners);
                     CvInvoke.Imshow("Corners " + item, image);
                     // Print corners
-                    foreach (PointF item2 in ApCorners.ToArray())
+                    foreach (PointF corner in ApCorners.ToArray())
                     {
-                        Console.WriteLine(item2.X.ToString() + ", " + item2.Y.ToString());
+                        Console.WriteLine(corner.X.ToString() + ", " + corner.Y.ToString());
                     }
                 }
             }
@@ -548,7 +548,7 @@ namespace TeldeNia.Vision
 
             var listaAreaSorted = listaArea.OrderByDescending(i => i.Area).ToList();
 
-            var lp = new System.Collections.Generic.List<System.Drawing.Point[]>();
+            var candidateContours = new System.Collections.Generic.List<System.Drawing.Point[]>();
             var points = new System.Collections.Generic.List<System.Drawing.Point>();
 
             // Only the five largest contours are tested. The first that simplifies to four points
@@ -562,12 +562,12 @@ namespace TeldeNia.Vision
                     points.Add(pt);
                 }
 
-                lp.Add(points.ToArray());
+                candidateContours.Add(points.ToArray());
 
                 points = new System.Collections.Generic.List<System.Drawing.Point>();
             }
 
-            var contoursToApprox = new VectorOfVectorOfPoint(lp.ToArray());
+            var contoursToApprox = new VectorOfVectorOfPoint(candidateContours.ToArray());
 
             // Find target contour and make it a pointsArray
             int targetContour = -1;
@@ -627,7 +627,7 @@ namespace TeldeNia.Vision
 
             var listaAreaSorted = listaArea.OrderByDescending(i => i.Area).ToList();
 
-            var lp = new System.Collections.Generic.List<System.Drawing.Point[]>();
+            var candidateContours = new System.Collections.Generic.List<System.Drawing.Point[]>();
             var points = new System.Collections.Generic.List<System.Drawing.Point>();
 
             int contourLength = listaAreaSorted.Count > 5 ? 5 : listaAreaSorted.Count;
@@ -641,12 +641,12 @@ namespace TeldeNia.Vision
                     points.Add(pt);
                 }
 
-                lp.Add(points.ToArray());
+                candidateContours.Add(points.ToArray());
 
                 points = new System.Collections.Generic.List<System.Drawing.Point>();
             }
 
-            var contoursToApprox = new VectorOfVectorOfPoint(lp.ToArray());
+            var contoursToApprox = new VectorOfVectorOfPoint(candidateContours.ToArray());
 
             // Find target contour and make it a pointsArray
             int targetContour = -1;
