@@ -586,8 +586,7 @@ namespace TeldeNia.Vision
         {
 
             //Carrega imagem do disco e retorna para a tela
-            Image<Bgr, Byte> img = new Image<Bgr, Byte>(CameraApi.CameraPhotoPath);
-            return img;
+            return new Image<Bgr, Byte>(CameraApi.CameraPhotoPath);
         }
 
         // Retorna a imagem filtrada

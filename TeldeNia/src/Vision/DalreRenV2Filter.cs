@@ -30,14 +30,12 @@ namespace TeldeNia.Vision
 
         public void Save()
         {
-            string json = JsonConvert.SerializeObject(FilterTemplates);
-            System.IO.File.WriteAllText(_FilePath, json);
+            System.IO.File.WriteAllText(_FilePath, JsonConvert.SerializeObject(FilterTemplates));
         }
 
         public void Load()
         {
-            string resultJson = System.IO.File.ReadAllText(_FilePath);
-            FilterTemplates = JsonConvert.DeserializeObject<List<DalreRenV2FilterTemplate>>(resultJson);
+            FilterTemplates = JsonConvert.DeserializeObject<List<DalreRenV2FilterTemplate>>(System.IO.File.ReadAllText(_FilePath));
         }
 
         public void Clear()

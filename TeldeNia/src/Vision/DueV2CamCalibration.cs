@@ -99,15 +99,13 @@ namespace TeldeNia.Vision
         //Salvar o arquivo de configuração
         public void Save()
         {
-            string jsonValues = JsonConvert.SerializeObject(this.Values);
-            File.WriteAllText(_FilePath, jsonValues);
+            File.WriteAllText(_FilePath, JsonConvert.SerializeObject(this.Values));
         }
 
         //Carrega arquivo de configuração
         public void Load()
         {
-            string jsonValues = File.ReadAllText(_FilePath);
-            Values = JsonConvert.DeserializeObject<DalreRenV2CalibrationValues>(jsonValues);
+            Values = JsonConvert.DeserializeObject<DalreRenV2CalibrationValues>(File.ReadAllText(_FilePath));
         }
 
         //Limpa os dados do arquivo de configuração
