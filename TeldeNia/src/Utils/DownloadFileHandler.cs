@@ -18,8 +18,7 @@ namespace TeldeNia.Utils
             }
             else
             {
-                string downloadsFolderPath = GetUserDownloadsFolderPath();
-                filePath = System.IO.Path.Combine(downloadsFolderPath, filename);
+                filePath = System.IO.Path.Combine(GetUserDownloadsFolderPath(), filename);
             }
             using (WebClient webClient = new WebClient())
                 await webClient.DownloadFileTaskAsync(url, filePath);

@@ -12,9 +12,8 @@ namespace TeldeNia.Utils {
         /// <returns>True se formulario aberto</returns>
         public static bool FocusOnFormIfOpen(string frmName) {
             // Every form with a matching Name is focused. Returns true if at least one matched.
-            var openForms = Application.OpenForms;
             bool ret = false;
-            foreach (Form form in openForms) {
+            foreach (Form form in Application.OpenForms) {
                 if (form.Name == frmName) {
                     ret = true;
                     form.Focus();
@@ -31,9 +30,8 @@ namespace TeldeNia.Utils {
             // Matching forms are collected first because closing a form removes it from
             // Application.OpenForms, and changing that collection while enumerating it would
             // throw.
-            var openForms = Application.OpenForms;
             List<Form> forms = new List<Form>();
-            foreach (Form form in openForms) {
+            foreach (Form form in Application.OpenForms) {
                 if (form.Name == frmName) {
                     forms.Add(form);
                 }
