@@ -119,12 +119,12 @@ namespace TeldeNia.Utils {
         private static string _lastG = "G1";
         private static bool _flipY = true;
         private static string _y_or_z = "Y";
-        private static float _T = 0;
+        private static float _totalTime = 0;
         private static int _feed = 0;
         private static float _x = 0, _lastX = 0, _vix = 0;
-        private static int _pathx = 0;
+        private static int _directionX = 0;
         private static float _y = 0, _lastY = 0, _viy = 0;
-        private static int _pathy = 0;
+        private static int _directionY = 0;
 
         /// <summary>
         /// Lines starting with ';' and blank lines are skipped. Only G0 and G1 moves reach
@@ -258,29 +258,29 @@ namespace TeldeNia.Utils {
             // Reversing or stopping on an axis restarts it from zero speed. Continuing in the same
             // direction keeps the previous end speed.
             if (_x - _lastX < 0) {
-                if (_pathx != -1)
+                if (_directionX != -1)
                     _vix = 0;
-                _pathx = -1;
+                _directionX = -1;
             } else if (_x - _lastX > 0) {
-                if (_pathx != 1)
+                if (_directionX != 1)
                     _vix = 0;
-                _pathx = 1;
+                _directionX = 1;
             } else {
                 _vix = 0;
-                _pathx = 0;
+                _directionX = 0;
             }
 
             if (_y - _lastY < 0) {
-                if (_pathy != -1)
+                if (_directionY != -1)
                     _viy = 0;
-                _pathy = -1;
+                _directionY = -1;
             } else if (_y - _lastY > 0) {
-                if (_pathy != 1)
+                if (_directionY != 1)
                     _viy = 0;
-                _pathy = 1;
+                _directionY = 1;
             } else {
                 _viy = 0;
-                _pathy = 0;
+                _directionY = 0;
             }
 
             // This is the speed reached after accelerating over the distance, v = sqrt(v0^2 +
@@ -293,7 +293,7 @@ namespace TeldeNia.Utils {
 
             float vx = vfx;
             if (vx != 0)
-                _T += (dx / vx);
+                _totalTime += (dx / vx);
 
             // The Y time is added to the X time rather than taking the larger of the two.
             float vfy = (float)Math.Sqrt(_viy * _viy + 2 * _ay * dy);
@@ -302,7 +302,7 @@ namespace TeldeNia.Utils {
 
             float vy = vfy;
             if (vy != 0)
-                _T += (dy / vy);
+                _totalTime += (dy / vy);
 
             _vix = vfx;
             _viy = vfy;
@@ -318,16 +318,16 @@ namespace TeldeNia.Utils {
             _lastG = "G1";
             _flipY = true;
             _y_or_z = "Y";
-            _T = 0;
+            _totalTime = 0;
             _feed = 0;
             _x = 0;
             _lastX = 0;
             _vix = 0;
-            _pathx = 0;
+            _directionX = 0;
             _y = 0;
             _lastY = 0;
             _viy = 0;
-            _pathy = 0;
+            _directionY = 0;
 
             if (Program.EixoRotativo)
                 _y_or_z = "Z";
@@ -338,7 +338,7 @@ namespace TeldeNia.Utils {
             }
 
             // Throws when no time was accumulated, for example for a file with no moves.
-            return FlowConversions.MinToTimeString(_T);
+            return FlowConversions.MinToTimeString(_totalTime);
         }
 
         private static string EstimateTimeOld(StreamReader file) {
