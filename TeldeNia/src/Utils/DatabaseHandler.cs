@@ -6,11 +6,10 @@ namespace TeldeNia.Utils
     {
         public static DataRow GetRowFromId(DataTable table, int id)
         {
-            int rows = table.Rows.Count;
             DataRow row = null;
 
             DataColumn column = table.Columns[0];
-            for (int i = rows - 1; i >= 0; i--)
+            for (int i = table.Rows.Count - 1; i >= 0; i--)
             {
                 row = table.Rows[i];
                 if ((int)row[column] == id)

@@ -180,9 +180,8 @@ namespace TeldeNia.Vision
                 PointF p4 = new PointF(0, (float)max_height - 1);
                 dst_points.Add(p4);
 
-                var dst_points_array = dst_points.ToArray();
                 //get the perspective transformation matrix
-                Mat matrix = CvInvoke.GetPerspectiveTransform(order_points, dst_points_array);
+                Mat matrix = CvInvoke.GetPerspectiveTransform(order_points, dst_points.ToArray());
 
                 //Apply Matrix
                 Mat result = new Mat();
