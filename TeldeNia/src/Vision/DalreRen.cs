@@ -34,7 +34,7 @@ namespace TeldeNia.Vision
         /// </summary>
         private static string _gcodePath;
         private static bool _debug = false;
-        private static bool _debug2 = false;
+        private static bool _debugEdges = false;
 
         /// <summary>
         /// When true, SmoothEdges drops points that lie within _gcodeReduceVal millimetres of the
@@ -159,9 +159,9 @@ namespace TeldeNia.Vision
                     CvInvoke.DrawChessboardCorners(image, patternSize, ApCorners, bCorners);
                     CvInvoke.Imshow("Corners " + item, image);
                     // Print corners
-                    foreach (PointF item2 in ApCorners.ToArray())
+                    foreach (PointF corner in ApCorners.ToArray())
                     {
-                        Console.WriteLine(item2.X.ToString() + ", " + item2.Y.ToString());
+                        Console.WriteLine(corner.X.ToString() + ", " + corner.Y.ToString());
                     }
                 }
             }
@@ -299,9 +299,7 @@ namespace TeldeNia.Vision
                     points.Add(pt);
                 }
 
-                var ptToApx = points.ToArray();
-
-                contourToApprox.Add(ptToApx);
+                contourToApprox.Add(points.ToArray());
 
                 points = new System.Collections.Generic.List<System.Drawing.Point>();
             }
@@ -326,12 +324,12 @@ namespace TeldeNia.Vision
 
                 // Element 2 is the first-child index and element 3 is the parent index. Each is -1
                 // when absent.
-                int Current = int.Parse(hier.GetData(true).GetValue(0, c, 2).ToString());
-                int Prev = int.Parse(hier.GetData(true).GetValue(0, c, 3).ToString());
+                int firstChild = int.Parse(hier.GetData(true).GetValue(0, c, 2).ToString());
+                int parent = int.Parse(hier.GetData(true).GetValue(0, c, 3).ToString());
 
                 // Only contours that have both a parent and a child are considered. All others are
                 // skipped.
-                if (Current != -1 && Prev != -1)
+                if (firstChild != -1 && parent != -1)
                 {
                     // The first such contour is not emitted. Its parent index becomes the
                     // reference, and later contours are kept only when their parent index is
@@ -343,7 +341,7 @@ namespace TeldeNia.Vision
                         isFirstIteration = false;
                         continue;
                     }
-                    else if (firstLineIndex < Prev)
+                    else if (firstLineIndex < parent)
                     {
                         shapes.Add(contours[c].ToArray());
                         continue;
@@ -384,7 +382,7 @@ namespace TeldeNia.Vision
                 Task.Factory.StartNew(() => UploadFileAsync(), TaskCreationOptions.None).Unwrap().ContinueWith(t => MessageBox.Show(t.Exception.InnerException.Message), TaskContinuationOptions.OnlyOnFaulted);
             }
 
-            if (_debug2)
+            if (_debugEdges)
             {
                 CvInvoke.Imshow("Original", origin);
                 CvInvoke.Imshow("Blur", blur);
@@ -530,14 +528,13 @@ namespace TeldeNia.Vision
             Image<Bgr, Byte> resultImage = new Image<Bgr, Byte>(origResized.Width, origResized.Height);
             screenCntMat = new Mat(); //To store shape from Approx poly
 
-            Image<Gray, Byte> countourImage = thres;
             // Find contours        
             VectorOfVectorOfPoint contours = new VectorOfVectorOfPoint();
             Mat hier = new Mat();
 
             // ChainApproxNone keeps every boundary point, so arc length and area are measured on
             // the full outline.
-            CvInvoke.FindContours(countourImage, contours, hier, Emgu.CV.CvEnum.RetrType.List, Emgu.CV.CvEnum.ChainApproxMethod.ChainApproxNone);
+            CvInvoke.FindContours(thres, contours, hier, Emgu.CV.CvEnum.RetrType.List, Emgu.CV.CvEnum.ChainApproxMethod.ChainApproxNone);
 
             System.Collections.Generic.List<AreaPoint> listaArea = new System.Collections.Generic.List<AreaPoint>();
             int count = 0;
@@ -551,7 +548,7 @@ namespace TeldeNia.Vision
 
             var listaAreaSorted = listaArea.OrderByDescending(i => i.Area).ToList();
 
-            var lp = new System.Collections.Generic.List<System.Drawing.Point[]>();
+            var candidateContours = new System.Collections.Generic.List<System.Drawing.Point[]>();
             var points = new System.Collections.Generic.List<System.Drawing.Point>();
 
             // Only the five largest contours are tested. The first that simplifies to four points
@@ -565,14 +562,12 @@ namespace TeldeNia.Vision
                     points.Add(pt);
                 }
 
-                var ptToApx = points.ToArray();
-
-                lp.Add(ptToApx);
+                candidateContours.Add(points.ToArray());
 
                 points = new System.Collections.Generic.List<System.Drawing.Point>();
             }
 
-            var contoursToApprox = new VectorOfVectorOfPoint(lp.ToArray());
+            var contoursToApprox = new VectorOfVectorOfPoint(candidateContours.ToArray());
 
             // Find target contour and make it a pointsArray
             int targetContour = -1;
@@ -614,12 +609,11 @@ namespace TeldeNia.Vision
             Image<Bgr, Byte> resultImage = new Image<Bgr, Byte>(origResized.Width, origResized.Height);
             screenCntMat = new Mat(); //To store shape from Approx poly
 
-            Image<Gray, Byte> countourImage = thres;
             // Find contours        
             VectorOfVectorOfPoint contours = new VectorOfVectorOfPoint();
             Mat hier = new Mat();
 
-            CvInvoke.FindContours(countourImage, contours, hier, Emgu.CV.CvEnum.RetrType.List, Emgu.CV.CvEnum.ChainApproxMethod.ChainApproxNone);
+            CvInvoke.FindContours(thres, contours, hier, Emgu.CV.CvEnum.RetrType.List, Emgu.CV.CvEnum.ChainApproxMethod.ChainApproxNone);
 
             System.Collections.Generic.List<AreaPoint> listaArea = new System.Collections.Generic.List<AreaPoint>();
             int count = 0;
@@ -633,7 +627,7 @@ namespace TeldeNia.Vision
 
             var listaAreaSorted = listaArea.OrderByDescending(i => i.Area).ToList();
 
-            var lp = new System.Collections.Generic.List<System.Drawing.Point[]>();
+            var candidateContours = new System.Collections.Generic.List<System.Drawing.Point[]>();
             var points = new System.Collections.Generic.List<System.Drawing.Point>();
 
             int contourLength = listaAreaSorted.Count > 5 ? 5 : listaAreaSorted.Count;
@@ -647,14 +641,12 @@ namespace TeldeNia.Vision
                     points.Add(pt);
                 }
 
-                var ptToApx = points.ToArray();
-
-                lp.Add(ptToApx);
+                candidateContours.Add(points.ToArray());
 
                 points = new System.Collections.Generic.List<System.Drawing.Point>();
             }
 
-            var contoursToApprox = new VectorOfVectorOfPoint(lp.ToArray());
+            var contoursToApprox = new VectorOfVectorOfPoint(candidateContours.ToArray());
 
             // Find target contour and make it a pointsArray
             int targetContour = -1;
@@ -861,8 +853,7 @@ namespace TeldeNia.Vision
                     firstMove = false;
                 }
 
-                var convertedPtfList = shapesArrayPtfList.ToArray();
-                shapesArrayNew.Add(convertedPtfList);
+                shapesArrayNew.Add(shapesArrayPtfList.ToArray());
                 shapesArrayPtfList = new System.Collections.Generic.List<PointF>();
             }
 

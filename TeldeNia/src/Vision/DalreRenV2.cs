@@ -154,8 +154,7 @@ namespace TeldeNia.Vision
                     lstPoints.Add(point);
                 }
 
-                var points = lstPoints.ToArray();
-                lstSorted.Add(points);
+                lstSorted.Add(lstPoints.ToArray());
 
                 lstPoints = new List<System.Drawing.Point>();
             }
@@ -176,9 +175,9 @@ namespace TeldeNia.Vision
             // count equals contours.Size, so the loop below walks contours in detection order, not
             // in sorted order.
             int count = mainShape.Length;
-            bool flag = true;
+            bool isFirst = true;
             bool init = true;
-            double up = -2;
+            double firstParent = -2;
 
             for (int i = 0; i < count; i++)
             {
@@ -190,25 +189,26 @@ namespace TeldeNia.Vision
 
 
                 //Verificamos se o contorno possui final e proximo
-                int next = int.Parse(hier.GetData(true).GetValue(0, i, 2).ToString());
+                int firstChild = int.Parse(hier.GetData(true).GetValue(0, i, 2).ToString());
                 // Index 2 of a hierarchy entry is the first child and index 3 the parent, so the
                 // test below keeps contours that have both a parent and a child.
-                int final = int.Parse(hier.GetData(true).GetValue(0, i, 3).ToString());
+                int parent = int.Parse(hier.GetData(true).GetValue(0, i, 3).ToString());
 
                 // Se os contornos forem finalizados, acrecentamos ao retorno da funcao
-                if (next != -1 && final != -1)
+                if (firstChild != -1 && parent != -1)
                 {
-                    // init never changes, so flag alone decides. The first qualifying contour only
-                    // records its parent index in up. Later ones are added only when their
-                    // parent index is higher: with up = 3, parent 5 passes and parent 2 does not.
-                    if (flag && init)
+                    // init never changes, so isFirst alone decides. The first qualifying contour
+                    // only records its parent index in firstParent. Later ones are added only when
+                    // their parent index is higher: with firstParent = 3, parent 5 passes and
+                    // parent 2 does not.
+                    if (isFirst && init)
                     {
-                        up = int.Parse(hier.GetData(true).GetValue(0, i, 3).ToString());
-                        flag = false;
+                        firstParent = int.Parse(hier.GetData(true).GetValue(0, i, 3).ToString());
+                        isFirst = false;
                     }
                     else
                     {
-                        if (up < final)
+                        if (firstParent < parent)
                         {
                             approxContours.Add(contours[i].ToArray());
                         }
@@ -302,7 +302,7 @@ namespace TeldeNia.Vision
             List<PointF[]> lstSmoothed = new List<PointF[]>();
             StringBuilder sb = new StringBuilder();
             float Intensity = 0;
-            int v = 0;
+            int laserSpeed = 0;
 
             // Both branches give 118.9 at power 1, so the mapping is continuous: 0.5 gives 59.45
             // and 50 gives 555.
@@ -316,9 +316,9 @@ namespace TeldeNia.Vision
             }
 
             // Calcula velocidade em mm/min
-            v = (feed * 50) + 50;
-            // Fixed feed for moves with the laser off. The cutting feed v above is feed * 50 + 50,
-            // so feed 10 gives 550 mm/min.
+            laserSpeed = (feed * 50) + 50;
+            // Fixed feed for moves with the laser off. The cutting feed laserSpeed above is
+            // feed * 50 + 50, so feed 10 gives 550 mm/min.
             int velocidadeRapida = 5050;
             string Type = "Corte";
 
@@ -358,7 +358,7 @@ namespace TeldeNia.Vision
                     }
                     else
                     {
-                        sb.AppendLine("G1X" + string.Format("{0:0.00}", X) + "Y" + string.Format("{0:0.00}", Y) + "F" + v.ToString());
+                        sb.AppendLine("G1X" + string.Format("{0:0.00}", X) + "Y" + string.Format("{0:0.00}", Y) + "F" + laserSpeed.ToString());
                     }
                 }
                 // Returning to the first point closes the outline. Each shape needs at least one
@@ -367,7 +367,7 @@ namespace TeldeNia.Vision
                 Y = -(float)GetRealSizeMM(points[0].Y) + offsetY;
                 X = X * 1;
                 Y = Y * 1;
-                sb.AppendLine("G1X" + string.Format("{0:0.00}", X) + "Y" + string.Format("{0:0.00}", Y) + "F" + v.ToString());
+                sb.AppendLine("G1X" + string.Format("{0:0.00}", X) + "Y" + string.Format("{0:0.00}", Y) + "F" + laserSpeed.ToString());
             }
             return sb.ToString();
         }
@@ -414,7 +414,7 @@ namespace TeldeNia.Vision
         }
 
         // Junta os pontos das formas detectadas em uma única lista de pontos
-        private static System.Drawing.PointF[][] SmoothEdges(System.Drawing.Point[][] shapesArray)
+        private static System.Drawing.PointF[][] MergeShapes(System.Drawing.Point[][] shapesArray)
         {
 
             // All shapes merge into one array, returned as the single element of the outer array,
@@ -433,7 +433,7 @@ namespace TeldeNia.Vision
             {
                 for (int i = 0; i < points.Count(); i++)
                 {
-                    pF = new PointF((float)points[i].X, (float)points[i].Y);
+                    pF = new PointF(points[i].X, points[i].Y);
 
                     lstPointF.Add(pF);
                 }
@@ -586,8 +586,7 @@ namespace TeldeNia.Vision
         {
 
             //Carrega imagem do disco e retorna para a tela
-            Image<Bgr, Byte> img = new Image<Bgr, Byte>(CameraApi.CameraPhotoPath);
-            return img;
+            return new Image<Bgr, Byte>(CameraApi.CameraPhotoPath);
         }
 
         // Retorna a imagem filtrada
@@ -675,7 +674,7 @@ namespace TeldeNia.Vision
             List<System.Drawing.Rectangle> lstRec = new List<System.Drawing.Rectangle>();
 
             // Array de contornos retornados
-            List<System.Drawing.Point[]> eClean = new List<System.Drawing.Point[]>();
+            List<System.Drawing.Point[]> keptContours = new List<System.Drawing.Point[]>();
 
             for (int i = 0; i < contours.Size; i++)
             {
@@ -698,27 +697,25 @@ namespace TeldeNia.Vision
                         if (RemoveInside)
                         {
                             //Validamos se o contorno é interno para descartar
-                            var retInside = IsInside(rect, lstRec);
-
-                            if (!retInside)
+                            if (!IsInside(rect, lstRec))
                             {
                                 lstRec.Add(rect);
-                                eClean.Add(contours[i].ToArray());
+                                keptContours.Add(contours[i].ToArray());
                             }
                         }
                         else
                         {
-                            eClean.Add(contours[i].ToArray());
+                            keptContours.Add(contours[i].ToArray());
                         }
                     }
                 }
                 else
                 {
-                    eClean.Add(contours[i].ToArray());
+                    keptContours.Add(contours[i].ToArray());
                 }
             }
 
-            VectorOfVectorOfPoint v = new VectorOfVectorOfPoint(eClean.ToArray());
+            VectorOfVectorOfPoint v = new VectorOfVectorOfPoint(keptContours.ToArray());
 
             //Desenha contorno na imagem
             if (DrawingCountor)
