@@ -31,13 +31,13 @@ namespace TeldeNia
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmWorkspace));
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
-            this.checkEdit1 = new DevExpress.XtraEditors.CheckEdit();
+            this.chkCorte = new DevExpress.XtraEditors.CheckEdit();
             this.lblVisibilidade = new DevExpress.XtraEditors.LabelControl();
-            this.checkEdit2 = new DevExpress.XtraEditors.CheckEdit();
+            this.chkPreenchimento = new DevExpress.XtraEditors.CheckEdit();
             this.btnZoomWholeArea = new DevExpress.XtraEditors.SimpleButton();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
-            this.checkEdit3 = new DevExpress.XtraEditors.CheckEdit();
+            this.chkLaserDesligado = new DevExpress.XtraEditors.CheckEdit();
             this.colorDialog1 = new System.Windows.Forms.ColorDialog();
             this.lblConfigs = new DevExpress.XtraEditors.LabelControl();
             this.lblTamanho = new DevExpress.XtraEditors.LabelControl();
@@ -63,7 +63,7 @@ namespace TeldeNia
             this.btnReplicar = new DevExpress.XtraEditors.SimpleButton();
             this.btnCentralizar = new DevExpress.XtraEditors.SimpleButton();
             this.lblPrintTime = new DevExpress.XtraEditors.LabelControl();
-            this.checkEdit4 = new DevExpress.XtraEditors.CheckEdit();
+            this.chkContorno = new DevExpress.XtraEditors.CheckEdit();
             this.btnRadialMenu = new DevExpress.XtraEditors.SimpleButton();
             this.clrPurple = new System.Windows.Forms.PictureBox();
             this.clrGray = new System.Windows.Forms.PictureBox();
@@ -91,15 +91,15 @@ namespace TeldeNia
             this.btnTravaLiberaMotores = new DevExpress.XtraEditors.SimpleButton();
             this.chkUploadRunUsb = new DevExpress.XtraEditors.CheckEdit();
             this.lblAvisoSpin = new DevExpress.XtraEditors.LabelControl();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit1.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit2.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit3.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkCorte.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkPreenchimento.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkLaserDesligado.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tablePanel1)).BeginInit();
             this.tablePanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.diagramControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.diagramPanAndZoomControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbWork.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit4.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkContorno.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.clrPurple)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.clrGray)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.clrBlue)).BeginInit();
@@ -113,22 +113,22 @@ namespace TeldeNia
             ((System.ComponentModel.ISupportInitialize)(this.chkUploadRunUsb.Properties)).BeginInit();
             this.SuspendLayout();
             // 
-            // checkEdit1
+            // chkCorte
             // 
-            this.checkEdit1.EditValue = true;
-            this.checkEdit1.Location = new System.Drawing.Point(837, 145);
-            this.checkEdit1.Margin = new System.Windows.Forms.Padding(5);
-            this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Properties.AllowFocused = false;
-            this.checkEdit1.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-            this.checkEdit1.Properties.Appearance.Options.UseFont = true;
-            this.checkEdit1.Properties.Caption = "Corte";
-            this.checkEdit1.Properties.CheckBoxOptions.SvgColorChecked = System.Drawing.Color.DarkRed;
-            this.checkEdit1.Properties.CheckBoxOptions.SvgColorGrayed = System.Drawing.Color.DarkRed;
-            this.checkEdit1.Properties.CheckBoxOptions.SvgColorUnchecked = System.Drawing.Color.DarkRed;
-            this.checkEdit1.Size = new System.Drawing.Size(64, 20);
-            this.checkEdit1.TabIndex = 3;
-            this.checkEdit1.CheckedChanged += new System.EventHandler(this.checkButtons_CheckedChanged);
+            this.chkCorte.EditValue = true;
+            this.chkCorte.Location = new System.Drawing.Point(837, 145);
+            this.chkCorte.Margin = new System.Windows.Forms.Padding(5);
+            this.chkCorte.Name = "chkCorte";
+            this.chkCorte.Properties.AllowFocused = false;
+            this.chkCorte.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+            this.chkCorte.Properties.Appearance.Options.UseFont = true;
+            this.chkCorte.Properties.Caption = "Corte";
+            this.chkCorte.Properties.CheckBoxOptions.SvgColorChecked = System.Drawing.Color.DarkRed;
+            this.chkCorte.Properties.CheckBoxOptions.SvgColorGrayed = System.Drawing.Color.DarkRed;
+            this.chkCorte.Properties.CheckBoxOptions.SvgColorUnchecked = System.Drawing.Color.DarkRed;
+            this.chkCorte.Size = new System.Drawing.Size(64, 20);
+            this.chkCorte.TabIndex = 3;
+            this.chkCorte.CheckedChanged += new System.EventHandler(this.checkButtons_CheckedChanged);
             // 
             // lblVisibilidade
             // 
@@ -141,19 +141,19 @@ namespace TeldeNia
             this.lblVisibilidade.TabIndex = 4;
             this.lblVisibilidade.Text = "Visibilidade:";
             // 
-            // checkEdit2
+            // chkPreenchimento
             // 
-            this.checkEdit2.EditValue = true;
-            this.checkEdit2.Location = new System.Drawing.Point(837, 206);
-            this.checkEdit2.Margin = new System.Windows.Forms.Padding(5);
-            this.checkEdit2.Name = "checkEdit2";
-            this.checkEdit2.Properties.AllowFocused = false;
-            this.checkEdit2.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-            this.checkEdit2.Properties.Appearance.Options.UseFont = true;
-            this.checkEdit2.Properties.Caption = "Preenchimento";
-            this.checkEdit2.Size = new System.Drawing.Size(130, 20);
-            this.checkEdit2.TabIndex = 5;
-            this.checkEdit2.CheckedChanged += new System.EventHandler(this.checkButtons_CheckedChanged);
+            this.chkPreenchimento.EditValue = true;
+            this.chkPreenchimento.Location = new System.Drawing.Point(837, 206);
+            this.chkPreenchimento.Margin = new System.Windows.Forms.Padding(5);
+            this.chkPreenchimento.Name = "chkPreenchimento";
+            this.chkPreenchimento.Properties.AllowFocused = false;
+            this.chkPreenchimento.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+            this.chkPreenchimento.Properties.Appearance.Options.UseFont = true;
+            this.chkPreenchimento.Properties.Caption = "Preenchimento";
+            this.chkPreenchimento.Size = new System.Drawing.Size(130, 20);
+            this.chkPreenchimento.TabIndex = 5;
+            this.chkPreenchimento.CheckedChanged += new System.EventHandler(this.checkButtons_CheckedChanged);
             // 
             // btnZoomWholeArea
             // 
@@ -186,18 +186,18 @@ namespace TeldeNia
             this.notifyIcon1.Text = "notifyIcon1";
             this.notifyIcon1.Visible = true;
             // 
-            // checkEdit3
+            // chkLaserDesligado
             // 
-            this.checkEdit3.Location = new System.Drawing.Point(837, 236);
-            this.checkEdit3.Margin = new System.Windows.Forms.Padding(5);
-            this.checkEdit3.Name = "checkEdit3";
-            this.checkEdit3.Properties.AllowFocused = false;
-            this.checkEdit3.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-            this.checkEdit3.Properties.Appearance.Options.UseFont = true;
-            this.checkEdit3.Properties.Caption = "Laser desligado";
-            this.checkEdit3.Size = new System.Drawing.Size(130, 20);
-            this.checkEdit3.TabIndex = 9;
-            this.checkEdit3.CheckedChanged += new System.EventHandler(this.checkButtons_CheckedChanged);
+            this.chkLaserDesligado.Location = new System.Drawing.Point(837, 236);
+            this.chkLaserDesligado.Margin = new System.Windows.Forms.Padding(5);
+            this.chkLaserDesligado.Name = "chkLaserDesligado";
+            this.chkLaserDesligado.Properties.AllowFocused = false;
+            this.chkLaserDesligado.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+            this.chkLaserDesligado.Properties.Appearance.Options.UseFont = true;
+            this.chkLaserDesligado.Properties.Caption = "Laser desligado";
+            this.chkLaserDesligado.Size = new System.Drawing.Size(130, 20);
+            this.chkLaserDesligado.TabIndex = 9;
+            this.chkLaserDesligado.CheckedChanged += new System.EventHandler(this.checkButtons_CheckedChanged);
             // 
             // lblConfigs
             // 
@@ -505,19 +505,19 @@ namespace TeldeNia
             this.lblPrintTime.TabIndex = 40;
             this.lblPrintTime.Text = "hh:mm:ss";
             // 
-            // checkEdit4
+            // chkContorno
             // 
-            this.checkEdit4.EditValue = true;
-            this.checkEdit4.Location = new System.Drawing.Point(837, 175);
-            this.checkEdit4.Margin = new System.Windows.Forms.Padding(5);
-            this.checkEdit4.Name = "checkEdit4";
-            this.checkEdit4.Properties.AllowFocused = false;
-            this.checkEdit4.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
-            this.checkEdit4.Properties.Appearance.Options.UseFont = true;
-            this.checkEdit4.Properties.Caption = "Contorno";
-            this.checkEdit4.Size = new System.Drawing.Size(92, 20);
-            this.checkEdit4.TabIndex = 41;
-            this.checkEdit4.CheckedChanged += new System.EventHandler(this.checkButtons_CheckedChanged);
+            this.chkContorno.EditValue = true;
+            this.chkContorno.Location = new System.Drawing.Point(837, 175);
+            this.chkContorno.Margin = new System.Windows.Forms.Padding(5);
+            this.chkContorno.Name = "chkContorno";
+            this.chkContorno.Properties.AllowFocused = false;
+            this.chkContorno.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
+            this.chkContorno.Properties.Appearance.Options.UseFont = true;
+            this.chkContorno.Properties.Caption = "Contorno";
+            this.chkContorno.Size = new System.Drawing.Size(92, 20);
+            this.chkContorno.TabIndex = 41;
+            this.chkContorno.CheckedChanged += new System.EventHandler(this.checkButtons_CheckedChanged);
             // 
             // btnRadialMenu
             // 
@@ -912,7 +912,7 @@ namespace TeldeNia
             this.Controls.Add(this.btnSetaInicio);
             this.Controls.Add(this.btnRadialMenu);
             this.Controls.Add(this.clrPurple);
-            this.Controls.Add(this.checkEdit4);
+            this.Controls.Add(this.chkContorno);
             this.Controls.Add(this.lblPrintTime);
             this.Controls.Add(this.btnCentralizar);
             this.Controls.Add(this.btnReplicar);
@@ -937,12 +937,12 @@ namespace TeldeNia
             this.Controls.Add(this.lblObjeto);
             this.Controls.Add(this.lblTamanho);
             this.Controls.Add(this.lblConfigs);
-            this.Controls.Add(this.checkEdit3);
+            this.Controls.Add(this.chkLaserDesligado);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.btnZoomWholeArea);
-            this.Controls.Add(this.checkEdit2);
+            this.Controls.Add(this.chkPreenchimento);
             this.Controls.Add(this.lblVisibilidade);
-            this.Controls.Add(this.checkEdit1);
+            this.Controls.Add(this.chkCorte);
             this.Controls.Add(this.pbWork);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
@@ -958,15 +958,15 @@ namespace TeldeNia
             this.TopMost = true;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmWorkspace_FormClosed);
             this.Load += new System.EventHandler(this.frmWorkspace_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit1.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit2.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit3.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkCorte.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkPreenchimento.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkLaserDesligado.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tablePanel1)).EndInit();
             this.tablePanel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.diagramControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.diagramPanAndZoomControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbWork.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit4.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkContorno.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.clrPurple)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.clrGray)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.clrBlue)).EndInit();
@@ -985,13 +985,13 @@ namespace TeldeNia
 
         #endregion
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
-        private DevExpress.XtraEditors.CheckEdit checkEdit1;
+        private DevExpress.XtraEditors.CheckEdit chkCorte;
         private DevExpress.XtraEditors.LabelControl lblVisibilidade;
-        private DevExpress.XtraEditors.CheckEdit checkEdit2;
+        private DevExpress.XtraEditors.CheckEdit chkPreenchimento;
         private DevExpress.XtraEditors.SimpleButton btnZoomWholeArea;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private System.Windows.Forms.NotifyIcon notifyIcon1;
-        private DevExpress.XtraEditors.CheckEdit checkEdit3;
+        private DevExpress.XtraEditors.CheckEdit chkLaserDesligado;
         private System.Windows.Forms.ColorDialog colorDialog1;
         private DevExpress.XtraEditors.LabelControl lblConfigs;
         private DevExpress.XtraEditors.LabelControl lblTamanho;
@@ -1020,7 +1020,7 @@ namespace TeldeNia
         private DevExpress.XtraEditors.SimpleButton btnReplicar;
         private DevExpress.XtraEditors.SimpleButton btnCentralizar;
         private DevExpress.XtraEditors.LabelControl lblPrintTime;
-        private DevExpress.XtraEditors.CheckEdit checkEdit4;
+        private DevExpress.XtraEditors.CheckEdit chkContorno;
         private System.Windows.Forms.PictureBox clrPurple;
         private DevExpress.XtraEditors.SimpleButton btnRadialMenu;
         private DevExpress.XtraEditors.SimpleButton btnSetaInicio;

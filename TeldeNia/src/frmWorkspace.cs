@@ -233,10 +233,10 @@ namespace TeldeNia
 
         private void checkButtons_CheckedChanged(object sender, EventArgs e)
         {
-            _redEnabled = checkEdit1.Checked;
-            _purpleEnabled = checkEdit4.Checked;
-            _blueEnabled = checkEdit2.Checked;
-            _greyEnabled = checkEdit3.Checked;
+            _redEnabled = chkCorte.Checked;
+            _purpleEnabled = chkContorno.Checked;
+            _blueEnabled = chkPreenchimento.Checked;
+            _greyEnabled = chkLaserDesligado.Checked;
             // Clearing the cache flag forces UpdateDiagramControl to redraw with the new layer
             // flags. The flags are set before the task starts so the worker reads the new values.
             _bmpGenerated = false;
