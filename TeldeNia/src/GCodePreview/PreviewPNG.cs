@@ -199,7 +199,7 @@ namespace TeldeNia.GCodePreview
 
             int heightInPixels = bmpData.Height;
             // Pixels per row; the helpers scale x by bytesPerPixel.
-            int widthInBytes = bmpData.Width;
+            int widthInPixels = bmpData.Width;
             byte white = 255;
             byte black = 0;
 
@@ -210,7 +210,7 @@ namespace TeldeNia.GCodePreview
                 {
                     int currentLine = y * bmpData.Stride;
 
-                    for (int x = 0; x < widthInBytes; x++)
+                    for (int x = 0; x < widthInPixels; x++)
                     {
                         byte pixelIntensity = GetPixelIntensity(pixels, x, currentLine, bytesPerPixel);
 
@@ -266,7 +266,7 @@ namespace TeldeNia.GCodePreview
                 Marshal.Copy(bmpDataSrc.Scan0, pixelsSrc, 0, pixelsSrc.Length);
 
                 int heightInPixelsSrc = bmpDataSrc.Height;
-                int widthInBytesSrc = bmpDataSrc.Width;
+                int widthInPixelsSrc = bmpDataSrc.Width;
                 #endregion
 
                 // Darker averages get more black cells: grey1 has 0 of 25, grey2 has 5, grey3 has
@@ -312,7 +312,7 @@ namespace TeldeNia.GCodePreview
                 // their original pixels.
                 for (int y = 0; y < (heightInPixelsSrc / 5); y++)
                 {
-                    for (int x = 0; x < (widthInBytesSrc / 5); x++)
+                    for (int x = 0; x < (widthInPixelsSrc / 5); x++)
                     {
                         int multLineBmpData;
                         #region "Get medPixel"
