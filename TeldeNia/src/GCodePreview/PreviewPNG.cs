@@ -326,8 +326,7 @@ namespace TeldeNia.GCodePreview
                             for (int i = 0; i < 5; i++)
                             {
                                 // pos i selects column x * 5 + i of the block.
-                                byte pixelTemp = GetPixelIntensity(pixels, (x) * 5, multLineBmpData, bytesPerPixel, i);
-                                medPixel += pixelTemp;
+                                medPixel += GetPixelIntensity(pixels, (x) * 5, multLineBmpData, bytesPerPixel, i);
                             }
                         }
                         // Integer mean of 25 intensities, so it stays within 0..255.
