@@ -650,16 +650,16 @@ namespace TeldeNia.SVGConverter
             // -0.075 marks that no row has been engraved yet, so no lead-in is written before the
             // first run.
             float last_yline = -0.075f;
-            float px_width = 0;
+            float max_power = 0;
             // Same mapping as _laser_power_on, but fed by _laser_power from SetupRasterParams
             // rather than Parametros. This is the power for a fully black pixel.
             if (_laser_power >= 1)
             {
-                px_width = _laser_power * 8.9f + 110;
+                max_power = _laser_power * 8.9f + 110;
             }
             else
             {
-                px_width = _laser_power * 118.9f;
+                max_power = _laser_power * 118.9f;
             }
             
             int lastPowerState = 0;//laser_power_0; //start with laser off
@@ -747,9 +747,9 @@ namespace TeldeNia.SVGConverter
                     //calculate grey laser power
                     float intensity = Math.Abs((GetPixelIntensity(pixels, px, currentLine, bytesPerPixel) - 255) * 0.003921568f); //3921568 = 1/255
                     // Intensity 0 is white and 1 is black. The loop below snaps the power to one
-                    // of five levels: 0, ¼, ½, ¾ or full. Example with px_width 555: grey 128
+                    // of five levels: 0, ¼, ½, ¾ or full. Example with max_power 555: grey 128
                     // gives 276, which lies in 222..333 and becomes 277.
-                    matrix_power_value[px, py] = (int)(px_width * intensity);
+                    matrix_power_value[px, py] = (int)(max_power * intensity);
                     
                     const int Q = 5;
                     for (float i = 0; i < Q; i++)
@@ -757,12 +757,12 @@ namespace TeldeNia.SVGConverter
                         float start = (float) i / Q;      // 0.0  0.2  0.4  0.6  0.8
                         float stop = (float)(i + 1) / Q; // 0.2  0.4  0.6  0.8  1.0
                         float new_value = (float)i / (Q - 1); // 0.0  0.25 0.50 0.75 1.0
-                        int fn_intensity = (int)(px_width * intensity);
+                        int fn_intensity = (int)(max_power * intensity);
                         // Both bounds are inclusive, so a value on a band edge goes to the lower
                         // band, where the loop stops.
-                        if (fn_intensity >= (int)(px_width * start) && fn_intensity <= (int)(px_width * stop))
+                        if (fn_intensity >= (int)(max_power * start) && fn_intensity <= (int)(max_power * stop))
                         {
-                            matrix_power_value[px, py] = (int)(px_width * new_value);
+                            matrix_power_value[px, py] = (int)(max_power * new_value);
                             break;
                         }
                     }
