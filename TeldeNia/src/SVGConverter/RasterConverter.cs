@@ -663,9 +663,9 @@ namespace TeldeNia.SVGConverter
             }
             
             int lastPowerState = 0;//laser_power_0; //start with laser off
-            // Example: speed 50 gives F2550. move_time is a fixed travel feed.
-            int on_time = _speed_on * 50 + 50;
-            int move_time = 5050;
+            // Example: speed 50 gives F2550. move_feed is a fixed travel feed.
+            int on_feed = _speed_on * 50 + 50;
+            int move_feed = 5050;
 
             int width = bitmapBW.Width;
             int heightInPixels = bitmapBW.Height;
@@ -734,7 +734,7 @@ namespace TeldeNia.SVGConverter
                 gcode_sb.Append("M20\n");
             
             gcode_sb.Append("F");
-            gcode_sb.Append(on_time);
+            gcode_sb.Append(on_feed);
             gcode_sb.Append("\n");
             
 
@@ -796,14 +796,14 @@ namespace TeldeNia.SVGConverter
                                     // Before a new row, first move along the previous row to a
                                     // point _over_scanning ahead of the start, with the laser at
                                     // lastPowerState (always 0 here).
-                                    AppendLineG(gcode_sb, (float)(x * xstep) - (float)_over_scanning, yOrZ, last_yline, lastPowerState, on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep) - (float)_over_scanning, yOrZ, last_yline, lastPowerState, on_feed);
                                 }
-                                int feed = on_time;
+                                int feed = on_feed;
                                 // Rows step toward negative Y unless _flipY is set. Travel onto a
-                                // lower row uses move_time instead of the engraving feed.
+                                // lower row uses move_feed instead of the engraving feed.
                                 if (lineY < last_yline)
                                 {
-                                    feed = move_time;
+                                    feed = move_feed;
                                 }
                                 AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, lastPowerState, feed);
                                 firstPxLineJump = true;
@@ -811,7 +811,7 @@ namespace TeldeNia.SVGConverter
 
                             if (x == widthInPixels_Data - 1)
                             {
-                                AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                 firstPxLineJump = false;
                             }
                             else
@@ -822,12 +822,12 @@ namespace TeldeNia.SVGConverter
                                 byte nextIntensity = GetPixelIntensity(pixels, x, currentLine, bytesPerPixel, 1);
                                 if (nextIntensity == whiteIntensity)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                     firstPxLineJump = false;
                                 }
                                 else if (pxIntensity != nextIntensity)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                 }
                             }
                             last_yline = lineY;
@@ -837,7 +837,7 @@ namespace TeldeNia.SVGConverter
                     if (_unidirectionalFill && lastLaserPixel >= 0 && _over_scanning != 0)
                     {
                         float overscanning = (float)(lastLaserPixel * xstep + Math.Abs(_over_scanning));
-                        AppendLineG(gcode_sb, overscanning, yOrZ, lineY, lastPowerState, on_time);
+                        AppendLineG(gcode_sb, overscanning, yOrZ, lineY, lastPowerState, on_feed);
                     }
                 }
                 else  // Preenche bidirecional na linha ímpar (da direita para a esquerda)
@@ -853,12 +853,12 @@ namespace TeldeNia.SVGConverter
                                 // Movimento até o início do trecho com o laser desligado
                                 if (last_yline != lineY && last_yline != -0.075f)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep) + (float)_over_scanning, yOrZ, last_yline, lastPowerState, on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep) + (float)_over_scanning, yOrZ, last_yline, lastPowerState, on_feed);
                                 }
-                                int feed = on_time;
+                                int feed = on_feed;
                                 if (lineY < last_yline)
                                 {
-                                    feed = move_time;
+                                    feed = move_feed;
                                 }
                                 // Going right to left, the run starts at the right edge of the
                                 // pixel, one xstep past its left edge.
@@ -868,7 +868,7 @@ namespace TeldeNia.SVGConverter
 
                             if (x == 0)
                             {
-                                AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                 firstPxLineJump = false;
                             }
                             else
@@ -876,12 +876,12 @@ namespace TeldeNia.SVGConverter
                                 byte nextIntensity = GetPixelIntensity(pixels, x, currentLine, bytesPerPixel, -1);
                                 if (nextIntensity == whiteIntensity)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                     firstPxLineJump = false;
                                 }
                                 else if (pxIntensity != nextIntensity)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                 }
                             }
                             last_yline = lineY;
@@ -986,13 +986,13 @@ namespace TeldeNia.SVGConverter
             int bytesPerPixel = 4;
             int stride = bitmapBW.Info.RowBytes;
             
-            int on_time = _speed_on*50 + 5;
+            int on_feed = _speed_on*50 + 5;
             StringBuilder gcode_sb = new StringBuilder(); 
             
             gcode_sb.Append(_header);
             gcode_sb.AppendLine("G21");
             gcode_sb.AppendLine("G90");
-            gcode_sb.AppendLine($"F{on_time}");
+            gcode_sb.AppendLine($"F{on_feed}");
             
             if (TeldeNia.Globals.TelraVik.MachineInfo.dynamicAccelerationEnabled)
                 gcode_sb.AppendLine("M20");
