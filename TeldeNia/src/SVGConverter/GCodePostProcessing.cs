@@ -238,8 +238,8 @@ namespace TeldeNia.SVGConverter {
 
             StringBuilder sb = new StringBuilder();
 
-            float tmpX = 0;
-            float tmpY = 0;
+            float tileX = 0;
+            float tileY = 0;
 
             // Both orders place tile (row r, column c) at X = c*stepX, Y = r*stepY; only the
             // cutting order differs. The label is always written as row,column.
@@ -249,14 +249,14 @@ namespace TeldeNia.SVGConverter {
                 {
                     for (int j = 0; j < columns; j++)
                     {
-                        string newTile = NewTile(tmpX, tmpY);
+                        string newTile = NewTile(tileX, tileY);
                         string appendTile = string.Format("\n;***** tile {0},{1}\n", i, j);
                         sb.AppendLine(appendTile);
                         sb.AppendLine(newTile);
-                        tmpX += offsetX;
+                        tileX += offsetX;
                     }
-                    tmpX = 0;
-                    tmpY += offsetY;
+                    tileX = 0;
+                    tileY += offsetY;
                 }
             }
             else
@@ -265,14 +265,14 @@ namespace TeldeNia.SVGConverter {
                 {
                     for (int j = 0; j < rows; j++)
                     {
-                        string newTile = NewTile(tmpX, tmpY);
+                        string newTile = NewTile(tileX, tileY);
                         string appendTile = string.Format("\n;***** tile {0},{1}\n", j, i);
                         sb.AppendLine(appendTile);
                         sb.AppendLine(newTile);
-                        tmpY += offsetY;
+                        tileY += offsetY;
                     }
-                    tmpX += offsetX;
-                    tmpY = 0;
+                    tileX += offsetX;
+                    tileY = 0;
                 }
             }
             string newGcode = sb.ToString();
