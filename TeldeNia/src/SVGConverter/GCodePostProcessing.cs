@@ -191,15 +191,15 @@ namespace TeldeNia.SVGConverter {
                     // order wins.
                     if (sLine.Contains(strCorte))
                     {
-                        layerFlag = enableCutting ? true : false;
+                        layerFlag = enableCutting;
                     }
                     else if (sLine.Contains(strContorno))
                     {
-                        layerFlag = enableContour ? true : false;
+                        layerFlag = enableContour;
                     }
                     else if (sLine.Contains(strPreenchimento))
                     {
-                        layerFlag = enableEngraving ? true : false;
+                        layerFlag = enableEngraving;
                     }
                 }
                 else if (layerFlag)
