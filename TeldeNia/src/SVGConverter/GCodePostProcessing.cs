@@ -390,7 +390,7 @@ namespace TeldeNia.SVGConverter {
             var items = orderedDict.Count();
 
             int i = 0;
-            int idx__ = 0;
+            int numberStart = 0;
             int distance_to_next = 0;
 
 
@@ -398,7 +398,7 @@ namespace TeldeNia.SVGConverter {
             float y = 0;
             foreach (var item in orderedDict)
             {
-                idx__ = item.Value + 1;
+                numberStart = item.Value + 1;
                 if (i < (items - 1))
                 {
                     distance_to_next = orderedDict.ElementAt(++i).Value - item.Value - 1;
@@ -408,11 +408,11 @@ namespace TeldeNia.SVGConverter {
                     string number = "";
                     if (distance_to_next != 0)
                     {
-                        number = line.Substring(idx__, distance_to_next);
+                        number = line.Substring(numberStart, distance_to_next);
                     }
                     else
                     {
-                        number = line.Substring(idx__);
+                        number = line.Substring(numberStart);
                     }
                     x = float.Parse(number, CultureInfo.InvariantCulture);
                     xy[0] = x;
@@ -422,11 +422,11 @@ namespace TeldeNia.SVGConverter {
                     string number = "";
                     if (distance_to_next != 0)
                     {
-                        number = line.Substring(idx__, distance_to_next);
+                        number = line.Substring(numberStart, distance_to_next);
                     }
                     else
                     {
-                        number = line.Substring(idx__);
+                        number = line.Substring(numberStart);
                     }
                     y = float.Parse(number, CultureInfo.InvariantCulture);
                     xy[1] = y;
@@ -471,7 +471,7 @@ namespace TeldeNia.SVGConverter {
             var items = orderedDict.Count();
 
             int i = 0;
-            int idx__ = 0;
+            int numberStart = 0;
             int distance_to_next = 0;
 
 
@@ -479,7 +479,7 @@ namespace TeldeNia.SVGConverter {
             float y = 0;
             foreach (var item in orderedDict)
             {
-                idx__ = item.Value + 1;
+                numberStart = item.Value + 1;
                 if (i < (items - 1))
                 {
                     distance_to_next = orderedDict.ElementAt(++i).Value - item.Value - 1;
@@ -489,11 +489,11 @@ namespace TeldeNia.SVGConverter {
                     string number = "";
                     if (distance_to_next != 0)
                     {
-                        number = line.Substring(idx__, distance_to_next);
+                        number = line.Substring(numberStart, distance_to_next);
                     }
                     else
                     {
-                        number = line.Substring(idx__);
+                        number = line.Substring(numberStart);
                     }
                     x = float.Parse(number, CultureInfo.InvariantCulture);
                     x += offsetX;
@@ -511,11 +511,11 @@ namespace TeldeNia.SVGConverter {
                     string number = "";
                     if (distance_to_next != 0)
                     {
-                        number = line.Substring(idx__, distance_to_next);
+                        number = line.Substring(numberStart, distance_to_next);
                     }
                     else
                     {
-                        number = line.Substring(idx__);
+                        number = line.Substring(numberStart);
                     }
                     y = float.Parse(number, CultureInfo.InvariantCulture);
                     y += offsetY;
