@@ -6,7 +6,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using TeldeNia.Globals;
-using TeldeNia.SVGConverter;
 
 namespace TeldeNia.SVGConverter
 {
