@@ -346,17 +346,17 @@ namespace TeldeNia
             
         }
 
-        private Bitmap MergedBitmaps(Bitmap bmp1, Bitmap bmp2)
+        private Bitmap MergedBitmaps(Bitmap overlay, Bitmap background)
         {
-            var bmMerge = new Bitmap(bmp2.Width, bmp2.Height);
+            var bmMerge = new Bitmap(background.Width, background.Height);
             var g = Graphics.FromImage(bmMerge);
             g.Clear(SystemColors.AppWorkspace);
-            g.DrawImage(bmp2, new Point(0, 0));
+            g.DrawImage(background, new Point(0, 0));
 
-            // White pixels of bmp1 are made transparent in place, so the caller's bitmap changes.
-            // The result takes bmp2's size.
-            bmp1.MakeTransparent(Color.White);
-            g.DrawImage(bmp1, new Point(0, 0));
+            // White pixels of overlay are made transparent in place, so the caller's bitmap
+            // changes. The result takes background's size.
+            overlay.MakeTransparent(Color.White);
+            g.DrawImage(overlay, new Point(0, 0));
 
             return bmMerge;
         }
