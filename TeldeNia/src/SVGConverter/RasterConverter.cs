@@ -364,12 +364,9 @@ namespace TeldeNia.SVGConverter
             // The PNG path must match the file the export produced: the SVG name, then "_" and the
             // layer if one was given.
             if (layer != "") layer = "_" + layer;
-            string[] pngParts = { directory, fileName + layer + ".png" };
-            string[] pngBwParts = { directory, fileName + layer + "_bw.png" };
-            string[] gcodeParts = { directory, fileName + layer + ".gcode" };
-            _pngPath = Path.Combine(pngParts);
-            _pngBwPath = Path.Combine(pngBwParts);
-            _gcodePath = Path.Combine(gcodeParts);
+            _pngPath = Path.Combine(directory, fileName + layer + ".png");
+            _pngBwPath = Path.Combine(directory, fileName + layer + "_bw.png");
+            _gcodePath = Path.Combine(directory, fileName + layer + ".gcode");
 
             if (_type == 3) // Escala de cinza
             {
