@@ -1002,7 +1002,7 @@ namespace TeldeNia.SVGConverter
             bool firstPxLineJump = false;
             double transverseStep = _pixelMmX;
             double yStep = -_pixelMmY;
-            double lastPowerState = 0;
+            double lastBlackPixel = 0;
             string yOrZ = Program.EixoRotativo ? "Z" : "Y";
             
             //each line of pixels
@@ -1014,9 +1014,9 @@ namespace TeldeNia.SVGConverter
                 // across calls on the same instance.
                 if (_unidirectionalFill || _current_line % 2 == 0) //fill direction in right direction
                 {
-                    // In this method lastPowerState holds the X index of the last black pixel in
+                    // In this method lastBlackPixel holds the X index of the last black pixel in
                     // the row, or -1 when the row has none yet.
-                    lastPowerState = -1;
+                    lastBlackPixel = -1;
                     _adjustLine = Math.Abs(_adjustLine);
                     // _over_scanning and _adjustLine take the direction sign. AppendLineG
                     // subtracts both, so lead-in and adjustment fall behind the run start in
@@ -1033,9 +1033,9 @@ namespace TeldeNia.SVGConverter
                                 AppendLineG(gcode_sb, x * transverseStep, yOrZ, yAtPixel * yStep, adjustedPower);
                             }
 
-                            if (lastPowerState != -1)
+                            if (lastBlackPixel != -1)
                             {
-                                AppendLineG(gcode_sb, lastPowerState * transverseStep, yOrZ, yAtPixel * yStep, _laser_power_off);
+                                AppendLineG(gcode_sb, lastBlackPixel * transverseStep, yOrZ, yAtPixel * yStep, _laser_power_off);
                             }
                             firstPxLineJump = false;
                             break;
@@ -1057,12 +1057,12 @@ namespace TeldeNia.SVGConverter
                             }
                             
                             firstPxLineJump = true;
-                            lastPowerState = (int) x;
+                            lastBlackPixel = (int) x;
                         }
                         else if (firstPxLineJump)
                         {
                             // Potência ajustada medida no último pixel preto do trecho
-                            int adjustedPower = GetAdjustedPowerForBW(bitmap, (int)lastPowerState, py, stride, bytesPerPixel, width, transverseStep, _laser_power_on);
+                            int adjustedPower = GetAdjustedPowerForBW(bitmap, (int)lastBlackPixel, py, stride, bytesPerPixel, width, transverseStep, _laser_power_on);
                             // The run ends at the first white pixel minus xScaled_adjust. Example:
                             // black 10..19, white at 20, 0.01 mm pixels give X 0.19. Power is
                             // measured on the last black pixel of the run.
@@ -1073,15 +1073,15 @@ namespace TeldeNia.SVGConverter
                     // Only in unidirectional mode: run past the last black pixel by the overscan
                     // distance with the laser off. _laser_power_off is never assigned in this
                     // class, so off moves carry S0.
-                    if (_unidirectionalFill && lastPowerState != -1 && _over_scanning != 0)
+                    if (_unidirectionalFill && lastBlackPixel != -1 && _over_scanning != 0)
                     {
-                        double overscanning = lastPowerState * transverseStep + Math.Abs(_over_scanning);
+                        double overscanning = lastBlackPixel * transverseStep + Math.Abs(_over_scanning);
                         AppendLineG(gcode_sb, overscanning, yOrZ, yAtPixel * yStep, _laser_power_off);
                     }
                 }
                 else //fill direction in left direction
                 {
-                    lastPowerState = -1;
+                    lastBlackPixel = -1;
                     _adjustLine = -Math.Abs(_adjustLine);
                     _over_scanning = -Math.Abs(_over_scanning);
                     for (double x = width-1; x >= 0; x--)
@@ -1095,9 +1095,9 @@ namespace TeldeNia.SVGConverter
                                 AppendLineG(gcode_sb, x * transverseStep, yOrZ, yAtPixel * yStep, adjustedPower);
                             }
 
-                            if (lastPowerState != -1)
+                            if (lastBlackPixel != -1)
                             {
-                                AppendLineG(gcode_sb, lastPowerState * transverseStep - xScaled_adjust, yOrZ, yAtPixel * yStep, _laser_power_off);//retira overscanning
+                                AppendLineG(gcode_sb, lastBlackPixel * transverseStep - xScaled_adjust, yOrZ, yAtPixel * yStep, _laser_power_off);//retira overscanning
                             }
                             firstPxLineJump = false;
                             break;
@@ -1117,12 +1117,12 @@ namespace TeldeNia.SVGConverter
                             }
                             
                             firstPxLineJump = true;
-                            lastPowerState = (int) x;
+                            lastBlackPixel = (int) x;
                         }
                         else if (firstPxLineJump)
                         {
                             // Potência ajustada medida no último pixel preto do trecho
-                            int adjustedPower = GetAdjustedPowerForBW(bitmap, (int)lastPowerState, py, stride, bytesPerPixel, width, transverseStep, _laser_power_on);
+                            int adjustedPower = GetAdjustedPowerForBW(bitmap, (int)lastBlackPixel, py, stride, bytesPerPixel, width, transverseStep, _laser_power_on);
                             AppendLineG(gcode_sb, x * transverseStep + xScaled_adjust, yOrZ, yAtPixel * yStep, adjustedPower);
                             firstPxLineJump = false;
                         }
