@@ -191,15 +191,15 @@ namespace TeldeNia.SVGConverter {
                     // order wins.
                     if (sLine.Contains(strCorte))
                     {
-                        layerFlag = enableCutting ? true : false;
+                        layerFlag = enableCutting;
                     }
                     else if (sLine.Contains(strContorno))
                     {
-                        layerFlag = enableContour ? true : false;
+                        layerFlag = enableContour;
                     }
                     else if (sLine.Contains(strPreenchimento))
                     {
-                        layerFlag = enableEngraving ? true : false;
+                        layerFlag = enableEngraving;
                     }
                 }
                 else if (layerFlag)
@@ -238,8 +238,8 @@ namespace TeldeNia.SVGConverter {
 
             StringBuilder sb = new StringBuilder();
 
-            float tmpX = 0;
-            float tmpY = 0;
+            float tileX = 0;
+            float tileY = 0;
 
             // Both orders place tile (row r, column c) at X = c*stepX, Y = r*stepY; only the
             // cutting order differs. The label is always written as row,column.
@@ -249,14 +249,14 @@ namespace TeldeNia.SVGConverter {
                 {
                     for (int j = 0; j < columns; j++)
                     {
-                        string newTile = NewTile(tmpX, tmpY);
+                        string newTile = NewTile(tileX, tileY);
                         string appendTile = string.Format("\n;***** tile {0},{1}\n", i, j);
                         sb.AppendLine(appendTile);
                         sb.AppendLine(newTile);
-                        tmpX += offsetX;
+                        tileX += offsetX;
                     }
-                    tmpX = 0;
-                    tmpY += offsetY;
+                    tileX = 0;
+                    tileY += offsetY;
                 }
             }
             else
@@ -265,14 +265,14 @@ namespace TeldeNia.SVGConverter {
                 {
                     for (int j = 0; j < rows; j++)
                     {
-                        string newTile = NewTile(tmpX, tmpY);
+                        string newTile = NewTile(tileX, tileY);
                         string appendTile = string.Format("\n;***** tile {0},{1}\n", j, i);
                         sb.AppendLine(appendTile);
                         sb.AppendLine(newTile);
-                        tmpY += offsetY;
+                        tileY += offsetY;
                     }
-                    tmpX += offsetX;
-                    tmpY = 0;
+                    tileX += offsetX;
+                    tileY = 0;
                 }
             }
             string newGcode = sb.ToString();
@@ -390,7 +390,7 @@ namespace TeldeNia.SVGConverter {
             var items = orderedDict.Count();
 
             int i = 0;
-            int idx__ = 0;
+            int numberStart = 0;
             int distance_to_next = 0;
 
 
@@ -398,7 +398,7 @@ namespace TeldeNia.SVGConverter {
             float y = 0;
             foreach (var item in orderedDict)
             {
-                idx__ = item.Value + 1;
+                numberStart = item.Value + 1;
                 if (i < (items - 1))
                 {
                     distance_to_next = orderedDict.ElementAt(++i).Value - item.Value - 1;
@@ -408,11 +408,11 @@ namespace TeldeNia.SVGConverter {
                     string number = "";
                     if (distance_to_next != 0)
                     {
-                        number = line.Substring(idx__, distance_to_next);
+                        number = line.Substring(numberStart, distance_to_next);
                     }
                     else
                     {
-                        number = line.Substring(idx__);
+                        number = line.Substring(numberStart);
                     }
                     x = float.Parse(number, CultureInfo.InvariantCulture);
                     xy[0] = x;
@@ -422,11 +422,11 @@ namespace TeldeNia.SVGConverter {
                     string number = "";
                     if (distance_to_next != 0)
                     {
-                        number = line.Substring(idx__, distance_to_next);
+                        number = line.Substring(numberStart, distance_to_next);
                     }
                     else
                     {
-                        number = line.Substring(idx__);
+                        number = line.Substring(numberStart);
                     }
                     y = float.Parse(number, CultureInfo.InvariantCulture);
                     xy[1] = y;
@@ -471,7 +471,7 @@ namespace TeldeNia.SVGConverter {
             var items = orderedDict.Count();
 
             int i = 0;
-            int idx__ = 0;
+            int numberStart = 0;
             int distance_to_next = 0;
 
 
@@ -479,7 +479,7 @@ namespace TeldeNia.SVGConverter {
             float y = 0;
             foreach (var item in orderedDict)
             {
-                idx__ = item.Value + 1;
+                numberStart = item.Value + 1;
                 if (i < (items - 1))
                 {
                     distance_to_next = orderedDict.ElementAt(++i).Value - item.Value - 1;
@@ -489,11 +489,11 @@ namespace TeldeNia.SVGConverter {
                     string number = "";
                     if (distance_to_next != 0)
                     {
-                        number = line.Substring(idx__, distance_to_next);
+                        number = line.Substring(numberStart, distance_to_next);
                     }
                     else
                     {
-                        number = line.Substring(idx__);
+                        number = line.Substring(numberStart);
                     }
                     x = float.Parse(number, CultureInfo.InvariantCulture);
                     x += offsetX;
@@ -511,11 +511,11 @@ namespace TeldeNia.SVGConverter {
                     string number = "";
                     if (distance_to_next != 0)
                     {
-                        number = line.Substring(idx__, distance_to_next);
+                        number = line.Substring(numberStart, distance_to_next);
                     }
                     else
                     {
-                        number = line.Substring(idx__);
+                        number = line.Substring(numberStart);
                     }
                     y = float.Parse(number, CultureInfo.InvariantCulture);
                     y += offsetY;

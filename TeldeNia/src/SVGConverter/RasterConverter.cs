@@ -364,12 +364,9 @@ namespace TeldeNia.SVGConverter
             // The PNG path must match the file the export produced: the SVG name, then "_" and the
             // layer if one was given.
             if (layer != "") layer = "_" + layer;
-            string[] pngParts = { directory, fileName + layer + ".png" };
-            string[] pngBwParts = { directory, fileName + layer + "_bw.png" };
-            string[] gcodeParts = { directory, fileName + layer + ".gcode" };
-            _pngPath = Path.Combine(pngParts);
-            _pngBwPath = Path.Combine(pngBwParts);
-            _gcodePath = Path.Combine(gcodeParts);
+            _pngPath = Path.Combine(directory, fileName + layer + ".png");
+            _pngBwPath = Path.Combine(directory, fileName + layer + "_bw.png");
+            _gcodePath = Path.Combine(directory, fileName + layer + ".gcode");
 
             if (_type == 3) // Escala de cinza
             {
@@ -650,22 +647,22 @@ namespace TeldeNia.SVGConverter
             // -0.075 marks that no row has been engraved yet, so no lead-in is written before the
             // first run.
             float last_yline = -0.075f;
-            float px_width = 0;
+            float max_power = 0;
             // Same mapping as _laser_power_on, but fed by _laser_power from SetupRasterParams
             // rather than Parametros. This is the power for a fully black pixel.
             if (_laser_power >= 1)
             {
-                px_width = _laser_power * 8.9f + 110;
+                max_power = _laser_power * 8.9f + 110;
             }
             else
             {
-                px_width = _laser_power * 118.9f;
+                max_power = _laser_power * 118.9f;
             }
             
             int lastPowerState = 0;//laser_power_0; //start with laser off
-            // Example: speed 50 gives F2550. move_time is a fixed travel feed.
-            int on_time = _speed_on * 50 + 50;
-            int move_time = 5050;
+            // Example: speed 50 gives F2550. move_feed is a fixed travel feed.
+            int on_feed = _speed_on * 50 + 50;
+            int move_feed = 5050;
 
             int width = bitmapBW.Width;
             int heightInPixels = bitmapBW.Height;
@@ -734,7 +731,7 @@ namespace TeldeNia.SVGConverter
                 gcode_sb.Append("M20\n");
             
             gcode_sb.Append("F");
-            gcode_sb.Append(on_time);
+            gcode_sb.Append(on_feed);
             gcode_sb.Append("\n");
             
 
@@ -747,9 +744,9 @@ namespace TeldeNia.SVGConverter
                     //calculate grey laser power
                     float intensity = Math.Abs((GetPixelIntensity(pixels, px, currentLine, bytesPerPixel) - 255) * 0.003921568f); //3921568 = 1/255
                     // Intensity 0 is white and 1 is black. The loop below snaps the power to one
-                    // of five levels: 0, ¼, ½, ¾ or full. Example with px_width 555: grey 128
+                    // of five levels: 0, ¼, ½, ¾ or full. Example with max_power 555: grey 128
                     // gives 276, which lies in 222..333 and becomes 277.
-                    matrix_power_value[px, py] = (int)(px_width * intensity);
+                    matrix_power_value[px, py] = (int)(max_power * intensity);
                     
                     const int Q = 5;
                     for (float i = 0; i < Q; i++)
@@ -757,12 +754,12 @@ namespace TeldeNia.SVGConverter
                         float start = (float) i / Q;      // 0.0  0.2  0.4  0.6  0.8
                         float stop = (float)(i + 1) / Q; // 0.2  0.4  0.6  0.8  1.0
                         float new_value = (float)i / (Q - 1); // 0.0  0.25 0.50 0.75 1.0
-                        int fn_intensity = (int)(px_width * intensity);
+                        int fn_intensity = (int)(max_power * intensity);
                         // Both bounds are inclusive, so a value on a band edge goes to the lower
                         // band, where the loop stops.
-                        if (fn_intensity >= (int)(px_width * start) && fn_intensity <= (int)(px_width * stop))
+                        if (fn_intensity >= (int)(max_power * start) && fn_intensity <= (int)(max_power * stop))
                         {
-                            matrix_power_value[px, py] = (int)(px_width * new_value);
+                            matrix_power_value[px, py] = (int)(max_power * new_value);
                             break;
                         }
                     }
@@ -796,14 +793,14 @@ namespace TeldeNia.SVGConverter
                                     // Before a new row, first move along the previous row to a
                                     // point _over_scanning ahead of the start, with the laser at
                                     // lastPowerState (always 0 here).
-                                    AppendLineG(gcode_sb, (float)(x * xstep) - (float)_over_scanning, yOrZ, last_yline, lastPowerState, on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep) - (float)_over_scanning, yOrZ, last_yline, lastPowerState, on_feed);
                                 }
-                                int feed = on_time;
+                                int feed = on_feed;
                                 // Rows step toward negative Y unless _flipY is set. Travel onto a
-                                // lower row uses move_time instead of the engraving feed.
+                                // lower row uses move_feed instead of the engraving feed.
                                 if (lineY < last_yline)
                                 {
-                                    feed = move_time;
+                                    feed = move_feed;
                                 }
                                 AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, lastPowerState, feed);
                                 firstPxLineJump = true;
@@ -811,7 +808,7 @@ namespace TeldeNia.SVGConverter
 
                             if (x == widthInPixels_Data - 1)
                             {
-                                AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                 firstPxLineJump = false;
                             }
                             else
@@ -822,12 +819,12 @@ namespace TeldeNia.SVGConverter
                                 byte nextIntensity = GetPixelIntensity(pixels, x, currentLine, bytesPerPixel, 1);
                                 if (nextIntensity == whiteIntensity)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                     firstPxLineJump = false;
                                 }
                                 else if (pxIntensity != nextIntensity)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                 }
                             }
                             last_yline = lineY;
@@ -837,7 +834,7 @@ namespace TeldeNia.SVGConverter
                     if (_unidirectionalFill && lastLaserPixel >= 0 && _over_scanning != 0)
                     {
                         float overscanning = (float)(lastLaserPixel * xstep + Math.Abs(_over_scanning));
-                        AppendLineG(gcode_sb, overscanning, yOrZ, lineY, lastPowerState, on_time);
+                        AppendLineG(gcode_sb, overscanning, yOrZ, lineY, lastPowerState, on_feed);
                     }
                 }
                 else  // Preenche bidirecional na linha ímpar (da direita para a esquerda)
@@ -853,12 +850,12 @@ namespace TeldeNia.SVGConverter
                                 // Movimento até o início do trecho com o laser desligado
                                 if (last_yline != lineY && last_yline != -0.075f)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep) + (float)_over_scanning, yOrZ, last_yline, lastPowerState, on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep) + (float)_over_scanning, yOrZ, last_yline, lastPowerState, on_feed);
                                 }
-                                int feed = on_time;
+                                int feed = on_feed;
                                 if (lineY < last_yline)
                                 {
-                                    feed = move_time;
+                                    feed = move_feed;
                                 }
                                 // Going right to left, the run starts at the right edge of the
                                 // pixel, one xstep past its left edge.
@@ -868,7 +865,7 @@ namespace TeldeNia.SVGConverter
 
                             if (x == 0)
                             {
-                                AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                 firstPxLineJump = false;
                             }
                             else
@@ -876,12 +873,12 @@ namespace TeldeNia.SVGConverter
                                 byte nextIntensity = GetPixelIntensity(pixels, x, currentLine, bytesPerPixel, -1);
                                 if (nextIntensity == whiteIntensity)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                     firstPxLineJump = false;
                                 }
                                 else if (pxIntensity != nextIntensity)
                                 {
-                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_time);
+                                    AppendLineG(gcode_sb, (float)(x * xstep), yOrZ, lineY, matrix_power_value[x, y1], on_feed);
                                 }
                             }
                             last_yline = lineY;
@@ -986,13 +983,13 @@ namespace TeldeNia.SVGConverter
             int bytesPerPixel = 4;
             int stride = bitmapBW.Info.RowBytes;
             
-            int on_time = _speed_on*50 + 5;
+            int on_feed = _speed_on*50 + 5;
             StringBuilder gcode_sb = new StringBuilder(); 
             
             gcode_sb.Append(_header);
             gcode_sb.AppendLine("G21");
             gcode_sb.AppendLine("G90");
-            gcode_sb.AppendLine($"F{on_time}");
+            gcode_sb.AppendLine($"F{on_feed}");
             
             if (TeldeNia.Globals.TelraVik.MachineInfo.dynamicAccelerationEnabled)
                 gcode_sb.AppendLine("M20");
@@ -1005,7 +1002,7 @@ namespace TeldeNia.SVGConverter
             bool firstPxLineJump = false;
             double transverseStep = _pixelMmX;
             double yStep = -_pixelMmY;
-            double lastPowerState = 0;
+            double lastBlackPixel = 0;
             string yOrZ = Program.EixoRotativo ? "Z" : "Y";
             
             //each line of pixels
@@ -1017,9 +1014,9 @@ namespace TeldeNia.SVGConverter
                 // across calls on the same instance.
                 if (_unidirectionalFill || _current_line % 2 == 0) //fill direction in right direction
                 {
-                    // In this method lastPowerState holds the X index of the last black pixel in
+                    // In this method lastBlackPixel holds the X index of the last black pixel in
                     // the row, or -1 when the row has none yet.
-                    lastPowerState = -1;
+                    lastBlackPixel = -1;
                     _adjustLine = Math.Abs(_adjustLine);
                     // _over_scanning and _adjustLine take the direction sign. AppendLineG
                     // subtracts both, so lead-in and adjustment fall behind the run start in
@@ -1036,9 +1033,9 @@ namespace TeldeNia.SVGConverter
                                 AppendLineG(gcode_sb, x * transverseStep, yOrZ, yAtPixel * yStep, adjustedPower);
                             }
 
-                            if (lastPowerState != -1)
+                            if (lastBlackPixel != -1)
                             {
-                                AppendLineG(gcode_sb, lastPowerState * transverseStep, yOrZ, yAtPixel * yStep, _laser_power_off);
+                                AppendLineG(gcode_sb, lastBlackPixel * transverseStep, yOrZ, yAtPixel * yStep, _laser_power_off);
                             }
                             firstPxLineJump = false;
                             break;
@@ -1060,12 +1057,12 @@ namespace TeldeNia.SVGConverter
                             }
                             
                             firstPxLineJump = true;
-                            lastPowerState = (int) x;
+                            lastBlackPixel = (int) x;
                         }
                         else if (firstPxLineJump)
                         {
                             // Potência ajustada medida no último pixel preto do trecho
-                            int adjustedPower = GetAdjustedPowerForBW(bitmap, (int)lastPowerState, py, stride, bytesPerPixel, width, transverseStep, _laser_power_on);
+                            int adjustedPower = GetAdjustedPowerForBW(bitmap, (int)lastBlackPixel, py, stride, bytesPerPixel, width, transverseStep, _laser_power_on);
                             // The run ends at the first white pixel minus xScaled_adjust. Example:
                             // black 10..19, white at 20, 0.01 mm pixels give X 0.19. Power is
                             // measured on the last black pixel of the run.
@@ -1076,15 +1073,15 @@ namespace TeldeNia.SVGConverter
                     // Only in unidirectional mode: run past the last black pixel by the overscan
                     // distance with the laser off. _laser_power_off is never assigned in this
                     // class, so off moves carry S0.
-                    if (_unidirectionalFill && lastPowerState != -1 && _over_scanning != 0)
+                    if (_unidirectionalFill && lastBlackPixel != -1 && _over_scanning != 0)
                     {
-                        double overscanning = lastPowerState * transverseStep + Math.Abs(_over_scanning);
+                        double overscanning = lastBlackPixel * transverseStep + Math.Abs(_over_scanning);
                         AppendLineG(gcode_sb, overscanning, yOrZ, yAtPixel * yStep, _laser_power_off);
                     }
                 }
                 else //fill direction in left direction
                 {
-                    lastPowerState = -1;
+                    lastBlackPixel = -1;
                     _adjustLine = -Math.Abs(_adjustLine);
                     _over_scanning = -Math.Abs(_over_scanning);
                     for (double x = width-1; x >= 0; x--)
@@ -1098,9 +1095,9 @@ namespace TeldeNia.SVGConverter
                                 AppendLineG(gcode_sb, x * transverseStep, yOrZ, yAtPixel * yStep, adjustedPower);
                             }
 
-                            if (lastPowerState != -1)
+                            if (lastBlackPixel != -1)
                             {
-                                AppendLineG(gcode_sb, lastPowerState * transverseStep - xScaled_adjust, yOrZ, yAtPixel * yStep, _laser_power_off);//retira overscanning
+                                AppendLineG(gcode_sb, lastBlackPixel * transverseStep - xScaled_adjust, yOrZ, yAtPixel * yStep, _laser_power_off);//retira overscanning
                             }
                             firstPxLineJump = false;
                             break;
@@ -1120,12 +1117,12 @@ namespace TeldeNia.SVGConverter
                             }
                             
                             firstPxLineJump = true;
-                            lastPowerState = (int) x;
+                            lastBlackPixel = (int) x;
                         }
                         else if (firstPxLineJump)
                         {
                             // Potência ajustada medida no último pixel preto do trecho
-                            int adjustedPower = GetAdjustedPowerForBW(bitmap, (int)lastPowerState, py, stride, bytesPerPixel, width, transverseStep, _laser_power_on);
+                            int adjustedPower = GetAdjustedPowerForBW(bitmap, (int)lastBlackPixel, py, stride, bytesPerPixel, width, transverseStep, _laser_power_on);
                             AppendLineG(gcode_sb, x * transverseStep + xScaled_adjust, yOrZ, yAtPixel * yStep, adjustedPower);
                             firstPxLineJump = false;
                         }
