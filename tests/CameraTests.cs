@@ -34,18 +34,6 @@ namespace Tests
                 TelraVik.DueConfiguration = new DueConfiguration();
         }
 
-        // Filters that turn the dark shapes white on black, as FindContours wants them.
-        private static void ShapesWhite()
-        {
-            DalreRenV2.Filter.FilterTemplates = new List<DalreRenV2FilterTemplate>
-            {
-                new DalreRenV2FilterTemplate(DalreRenFilterType.Brightness, -1, 255),
-                new DalreRenV2FilterTemplate(DalreRenFilterType.Thresshold, 128, 255)
-            };
-            DalreRenV2.Configuration.Values.MinWidth = 0;
-            DalreRenV2.Configuration.Values.MaxWidth = 0;
-        }
-
         private static void PumpUntil(Func<bool> done, int seconds)
         {
             for (int i = 0; i < seconds * 20 && !done(); i++)
