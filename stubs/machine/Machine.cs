@@ -678,23 +678,23 @@ namespace MachineStandIn
         /// <summary>Changes the machine from outside (tests, by hand): key=value, see README.md.</summary>
         public string Control(string key, string value)
         {
-            bool flag = value == "1" || value == "on" || value == "open" || value == "true";
+            bool on = value == "1" || value == "on" || value == "open" || value == "true";
             bool announceDoor = false;
             lock (Sync)
             {
                 switch (key)
                 {
                     case "lid":
-                        announceDoor = flag && !LidOpen && Settings[50] == "1";
-                        LidOpen = flag;
+                        announceDoor = on && !LidOpen && Settings[50] == "1";
+                        LidOpen = on;
                         break;
                     case "therm": Therm = float.Parse(value, Inv); break;
                     case "level": Level = int.Parse(value); break;
                     case "flowrate": FlowRate = float.Parse(value, Inv); break;
-                    case "rotary": Rotary = flag; break;
-                    case "drvx": DriverXError = flag; break;
-                    case "drvy": DriverYError = flag; break;
-                    case "alarm": Alarm = flag; if (flag) Stop(); break;
+                    case "rotary": Rotary = on; break;
+                    case "drvx": DriverXError = on; break;
+                    case "drvy": DriverYError = on; break;
+                    case "alarm": Alarm = on; if (on) Stop(); break;
                     case "firmware": Firmware = value; break;
                     case "build": Build = value; break;
                     case "ip": Ip = value; break;
